@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalroRo
+{
+    static class Program
+    {
+        public static string phpconfig = "http://php.orders.example/app/";
+        public static bool test = false;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Form_SMSService());
+        }
+    }
+}
