@@ -1570,7 +1570,7 @@ namespace CaltaNix
                 PDF_Çizgi(document);
 
                 Bitmap qr = Barkod(deger, Resources.XGarson_Logo);
-                iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance(qr, ImageFormat.Jpeg);
+                iTextSharp.text.Image jpg; using (MemoryStream ms = new MemoryStream()) { qr.Save(ms, ImageFormat.Jpeg); jpg = iTextSharp.text.Image.GetInstance(ms.ToArray()); }
                 jpg.ScaleAbsolute(500f, 500f);
                 jpg.Alignment = Element.ALIGN_CENTER;
                 document.Add(jpg);
@@ -1606,7 +1606,7 @@ namespace CaltaNix
                 PDF_Yazı(document, fontNormal, "Masa Numarası : " + mgid + "-" + CodeÖzellik.Yazı(i));
                 PDF_Çizgi(document);
                 Bitmap qr = Barkod(Link + Entegrasyon_Token + "/masasiparis-" + mgid + "_" + CodeÖzellik.Yazı(i), Resources.XGarson_Logo);
-                iTextSharp.text.Image jpg = iTextSharp.text.Image.GetInstance(qr, ImageFormat.Jpeg);
+                iTextSharp.text.Image jpg; using (MemoryStream ms = new MemoryStream()) { qr.Save(ms, ImageFormat.Jpeg); jpg = iTextSharp.text.Image.GetInstance(ms.ToArray()); }
                 jpg.ScaleAbsolute(500f, 500f);
                 jpg.Alignment = Element.ALIGN_CENTER;
                 document.Add(jpg);
@@ -1620,7 +1620,7 @@ namespace CaltaNix
 
         void PDF_Çizgi(Document doc)
         {
-            Paragraph line = new Paragraph(new Chunk(new LineSeparator(0f, 100f, BaseColor.BLACK, Element.ALIGN_LEFT, 1)));
+            Paragraph line = new Paragraph(new Chunk(new LineSeparator(0f, 100f, BaseColor.Black, Element.ALIGN_LEFT, 1)));
             doc.Add(line);
         }
 

@@ -28,7 +28,7 @@ namespace CaltaNix
     {
         // -- Api Url -- //
 
-        public string ApiURL = "http://api.ordersystem.example/";
+        public string ApiURL = System.Configuration.ConfigurationManager.AppSettings["ApiURL"] ?? "http://api.ordersystem.example/";
 
 
 
@@ -815,9 +815,11 @@ namespace CaltaNix
 
 
 
+    }
+
         // -- Uyarı Mesajları Kendiliğinden Kapanma -- //
 
-        class AutoClosingMessageBox
+        public class AutoClosingMessageBox
         {
             /// <summary>
             /// Win32 imports used to find the message box by title and close it from the timer
@@ -901,6 +903,4 @@ namespace CaltaNix
                 _result = _timerResult;
             }
         }
-
-    }
 }

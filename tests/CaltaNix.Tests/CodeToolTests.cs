@@ -1,0 +1,29 @@
+using CaltaNix;
+using Xunit;
+
+namespace CaltaNix.Tests
+{
+    // The JSON rules of CodeTool that the web jobs rest on.
+    public class CodeToolTests
+    {
+        CodeTool tool = new CodeTool();
+
+        [Fact]
+        public void JParse_reads_a_field_and_never_throws()
+        {
+            Assert.Equal("42", tool.JParse("{\"id\":42,\"ad\":\"x\"}", "id"));
+            Assert.Null(tool.JParse("{\"id\":42}", "yok"));
+            Assert.Equal("", tool.JParse(null, "id"));
+            Assert.Equal("", tool.JParse("bozuk", "id"));
+            Assert.Equal("", tool.JParse("{\"a\":{\"b\":1}}", "a"));
+        }
+
+        [Fact]
+        public void JArrayParse_keeps_the_last_element_and_Json_Object_adds_a_field()
+        {
+            Assert.Equal("b", tool.JArrayParse("[{\"ad\":\"a\"},{\"ad\":\"b\"}]", "ad"));
+            Assert.Equal("", tool.JArrayParse("[]", "ad"));
+            Assert.Equal("{\"x\":\"1\",\"y\":\"2\"}", tool.Json_Object(tool.Json_Object("", "x", "1"), "y", "2"));
+        }
+    }
+}
