@@ -13,7 +13,7 @@ namespace ZalreTix
         static string port = "3312";
         static string database = "db_zalretix";
         static string user = "root";
-        static string password = "<db-password>"; 
+        static string password = "DB_ROOT_PASSWORD"; 
 
         public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None";
         MySqlConnection connection;

@@ -32,7 +32,7 @@ namespace DalveRen
 
         private static string user = "root";
 
-        private static string password = "CHANGE_ME";
+        private static string password = "DB_ROOT_PASSWORD";
 
         /// <summary>
         /// Same connection string db_connect builds inline; changing one without the other makes

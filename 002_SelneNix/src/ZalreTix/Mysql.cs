@@ -15,7 +15,7 @@ namespace ZalreTix
         private static String port = "3312";
         private static String database = "db_zalretix";
         private static String user = "root";
-        private static String password = "DB_PASSWORD";
+        private static String password = "DB_ROOT_PASSWORD";
         public static String baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8; SslMode=None";
 
         MySqlConnection connection;

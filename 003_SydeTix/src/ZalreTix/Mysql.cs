@@ -11,7 +11,7 @@ namespace ZalreTix
         private static string port = "3312";
         private static string database = "db_zalretix";
         private static string user = "root";
-        private static string password = "YOUR_DB_PASSWORD";
+        private static string password = "DB_ROOT_PASSWORD";
         public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8; SslMode=None";
                
         MySqlConnection connection;

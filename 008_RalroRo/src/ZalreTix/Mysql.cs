@@ -18,7 +18,7 @@ namespace ZalreTix
         static string port = "3312";
         static string database = "db_zalretix";
         static string user = "root";
-        static string password = "DB_PASSWORD_PLACEHOLDER";
+        static string password = "DB_ROOT_PASSWORD";
         public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8; SslMode=None";
 
         bool conn;

@@ -20,7 +20,7 @@ namespace ZalreTix
         static string port = "3312";
         static string database = "db_zalretix";
         static string user = "root";
-        static string password = "DB_PASSWORD";
+        static string password = "DB_ROOT_PASSWORD";
 
         /// <summary>
         /// utf8 charset is set so that Turkish text survives round trips; SSL is switched off for

@@ -22,7 +22,7 @@ namespace ZalreTix
         static string port = "3312";
         static string database = "db_zalretix";
         static string user = "root";
-        static string password = "<db-password>";
+        static string password = "DB_ROOT_PASSWORD";
         /// <summary>
         /// Same settings as db_connect builds; Backup reads this static string so it needs no
         /// instance or open connection.

@@ -17,7 +17,7 @@ namespace ZalreTix
         private static string port = "3312";
         private static string database = "db_zalretix";
         private static string user = "root";
-        private static string password = "<DB_PASSWORD>";
+        private static string password = "DB_ROOT_PASSWORD";
         /// <summary>
         /// Built once from the static fields when the class is first used. Changes made to them
         /// later do not affect this string.
