@@ -39,6 +39,7 @@ namespace CaltaNix
         CodeDB CodeDB = new CodeDB();
         CodeTool CodeTool = new CodeTool();
         ServiceController Service = new ServiceController("ZalreTixDBServer");
+        bool Windows = Path.DirectorySeparatorChar == '\\'; //Linux İse MySQL (MariaDB) Projenin Kendi Betiği İle Kurulur ve Başlatılır
 
         bool Kasa_Yaz = false;
         string Yazıcı_ID = string.Empty;
@@ -60,7 +61,7 @@ namespace CaltaNix
                     string FlAd = Fl.Name;
                     DateTime FlZaman = Convert.ToDateTime(FlAd);
                     int Gün = (DateTime.Now - FlZaman).Days;
-                    if (Gün > 1) CodeTool.CMD("RMDIR /S /Q \"" + Dir + "\"");
+                    if (Gün > 1) Directory.Delete(Dir, true);
                 }
             }
 
@@ -75,20 +76,20 @@ namespace CaltaNix
                     string FlAd = Fl.Name.Replace("Log-", "").Replace(".txt", "");
                     DateTime FlZaman = Convert.ToDateTime(FlAd);
                     int Gün = (DateTime.Now - FlZaman).Days;
-                    if (Gün > 1) CodeTool.CMD("DEL /F /Q /A \"" + File + "\"");
+                    if (Gün > 1) System.IO.File.Delete(File);
                 }
             }
         }
 
         public void Veritabanı_Kontrol()
         {
-            if (!Directory.Exists("C:\\ZalreTix\\MySQL"))
+            if (Windows && !Directory.Exists("C:\\ZalreTix\\MySQL"))
             {
                 CodeTool.Program_Başlat("ZalreTixGerekli");
                 CodeTool.Program_Bekle("ZalreTixGerekli");
             }
 
-            if (CodeTool.INI_Bul("C:\\ZalreTix\\MySQL\\my.ini", "skip-innodb"))
+            if (Windows && CodeTool.INI_Bul("C:\\ZalreTix\\MySQL\\my.ini", "skip-innodb"))
             {
                 CodeTool.CMD("net stop ZalreTixDBServer");
                 CodeTool.INI("C:\\ZalreTix\\MySQL\\my.ini", "max_allowed_packet", "500M");
@@ -96,12 +97,12 @@ namespace CaltaNix
                 CodeTool.CMD("net start ZalreTixDBServer");
             }
 
-            CodeTool.CMD("REG add HKCU\\Software\\Policies\\Microsoft\\Windows\\System /v DisableCMD /t REG_DWORD /d 0 /f");
-            CodeTool.CMD("C:\\ZalreTix\\MySQL\\bin\\mysqld --install ZalreTixDBServer --defaults-file=\"C:\\ZalreTix\\MySQL\\my.ini\"");
-            CodeTool.CMD("net start ZalreTixDBServer");
-            CodeTool.CMD("mysqladmin -uroot -hlocalhost password \"DB_ROOT_PASSWORD\"");
+            if (Windows) CodeTool.CMD("REG add HKCU\\Software\\Policies\\Microsoft\\Windows\\System /v DisableCMD /t REG_DWORD /d 0 /f");
+            if (Windows) CodeTool.CMD("C:\\ZalreTix\\MySQL\\bin\\mysqld --install ZalreTixDBServer --defaults-file=\"C:\\ZalreTix\\MySQL\\my.ini\"");
+            if (Windows) CodeTool.CMD("net start ZalreTixDBServer");
+            if (Windows) CodeTool.CMD("mysqladmin -uroot -hlocalhost password \"DB_ROOT_PASSWORD\"");
 
-            if (Service.Status == ServiceControllerStatus.Running)
+            if (Servis_Durum())
             {
                 CodeDB.DB_Create("db_zalretix");
 
@@ -384,6 +385,13 @@ namespace CaltaNix
             catch { }
         }
 
+        bool Servis_Durum()
+        {
+            //Linux İse Servis Yerine MySQL Portu Kontrol Edilir
+            if (Windows) return Service.Status == ServiceControllerStatus.Running;
+            try { using (new TcpClient("localhost", 3312)) return true; } catch { return false; }
+        }
+
         string SQL_Metin(string Değer)
         {
             return MySqlHelper.EscapeString(Değer ?? "");
@@ -391,7 +399,7 @@ namespace CaltaNix
 
         void DB_InnoDB()
         {
-            if (Service.Status == ServiceControllerStatus.Running)
+            if (Servis_Durum())
             {
                 foreach (var XML in CodeTool.Assembly_File("CaltaNix.DB_File", "xml"))
                 {
