@@ -9,6 +9,7 @@ using CaltaNix;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Microsoft.Win32;
+using ZalreTix;
 
 namespace ZalreTix1001Service
 {
@@ -247,6 +248,12 @@ namespace ZalreTix1001Service
                 uyetel = Guvenli(item["uyetelefon"].ToString());
 
                 order1001 = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select gelensiparisid from tbl_gelensiparis where quaterexid = '" + siparisid + "'"), false);
+                // yeni siparise geçildi: önceki siparisi BEKLEMEDE yapıyoruz, satırlar önceki siparise eklenmesin...
+                if (order1001 != gelensiparisid)
+                {
+                    if (gelensiparisid != "") Veri_Guncelle("update tbl_gelensiparis set messageid = '" + siparissmsid + "', durum = 'BEKLEMEDE' where gelensiparisid = '" + gelensiparisid + "'");
+                    siparissmsid = ""; gelensiparisid = ""; kasaid = "";
+                }
 
                 // Üye kaydetme
                 uyeid = BinBirUyeKaydet(item);
@@ -864,7 +871,7 @@ namespace ZalreTix1001Service
 
                     string kategoridetayad = "";
 
-                    string[] webrankingidArray = CodeSorgu.Dizi_Array(webrankingid, ',');
+                    string[] webrankingidArray = (string[])CodeSorgu.Dizi_Array(webrankingid, ',').ToArray(typeof(string));
                     foreach (string item in webrankingidArray)
                     {
                         string urundetay__ = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select urundetay from tbl_urundetay where urundetayid = '" + item + "'"), false);
@@ -928,7 +935,7 @@ namespace ZalreTix1001Service
 
                     string weburundetay = CodeÖzellik.Yazı(dt34.Rows[0]["urundetay"], false);
                     string weburundetay_ = "";
-                    string[] weburundetayArray = CodeSorgu.Dizi_Array(weburundetay, ',');
+                    string[] weburundetayArray = (string[])CodeSorgu.Dizi_Array(weburundetay, ',').ToArray(typeof(string));
                     foreach (string item in weburundetayArray)
                     {
                         string urundetay__ = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select urundetay from tbl_urundetay where urundetayid = '" + item + "'"), false);

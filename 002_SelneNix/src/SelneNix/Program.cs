@@ -8,7 +8,7 @@ namespace SelneNix
         /// <summary>
         /// Base address for every web call; each request is posted to islem.php under it.
         /// </summary>
-        public static string phpconfig = "http://php.orderservice.example/zalretix/";
+        public static string phpconfig = System.Configuration.ConfigurationManager.AppSettings["phpconfig"] ?? "http://php.orderservice.example/zalretix/";
         /// <summary>
         /// When true, swallowed exceptions are shown in message boxes instead of being ignored.
         /// </summary>

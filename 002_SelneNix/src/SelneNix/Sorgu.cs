@@ -366,11 +366,11 @@ namespace SelneNix
                 
                 if (siparistur == "YS")
                 {
-                    sql = "select sepetdetayid,kasadetayid,tbl_kasadetay.urunid as urunidweb,'' as carpanid,'' as alturun,tbl_kasadetay.adet,tbl_kasadetay.fiyat,detay,detayyazi,ysurunad as urunad from tbl_kasadetay  \r\n                    left join tbl_siparisdetay on tbl_siparisdetay.siparisdetayid = tbl_kasadetay.siparisdetayid   \r\n                    where kasaid = '" + Mysql.escape(kasaid) + "'  and odendi = 'Y' and sepetdetayid is null";
+                    sql = "select sepetdetayid,kasadetayid,tbl_kasadetay.urunid as urunidweb,'' as carpanid,'' as alturun,tbl_kasadetay.adet,tbl_kasadetay.fiyat,detay,detayyazi,entegrasyonurunad as urunad from tbl_kasadetay  \r\n                    left join tbl_siparisdetay on tbl_siparisdetay.siparisdetayid = tbl_kasadetay.siparisdetayid   \r\n                    where kasaid = '" + Mysql.escape(kasaid) + "'  and odendi = 'Y' and sepetdetayid is null";
                 }
                 else
                 {
-                 sql = "select sepetdetayid,kasadetayid,urunidweb,tbl_siparisdetay.carpanid,tbl_siparisdetay.alturun,tbl_kasadetay.adet,tbl_kasadetay.fiyat,detay,detayyazi,urunad from tbl_kasadetay left join tbl_urun on tbl_urun.urunid = tbl_kasadetay.urunid left join tbl_siparisdetay on tbl_siparisdetay.siparisdetayid = tbl_kasadetay.siparisdetayid where kasaid = '" + Mysql.escape(kasaid) + "' and iptal = 'N' and odendi = 'Y' and sepetdetayid is null";
+                 sql = "select sepetdetayid,kasadetayid,urunidweb,tbl_siparisdetay.carpanid,tbl_siparisdetay.alturun,tbl_kasadetay.adet,tbl_kasadetay.fiyat,detay,detayyazi,tbl_urun.urunad from tbl_kasadetay left join tbl_urun on tbl_urun.urunid = tbl_kasadetay.urunid left join tbl_siparisdetay on tbl_siparisdetay.siparisdetayid = tbl_kasadetay.siparisdetayid where kasaid = '" + Mysql.escape(kasaid) + "' and iptal = 'N' and odendi = 'Y' and sepetdetayid is null";
 
                 }
 

@@ -38,7 +38,7 @@ namespace SydeTix
 
     static class Program
     {
-        public static string phpconfig = "http://php.orderservice.example/api/";
+        public static string phpconfig = System.Configuration.ConfigurationManager.AppSettings["phpconfig"] ?? "http://php.orderservice.example/api/";
         public static bool test = false;
         /// <summary>
         /// Uygulamanın ana girdi noktası.

@@ -5,7 +5,7 @@ namespace RalroRo
 {
     static class Program
     {
-        public static string phpconfig = "http://php.orders.example/app/";
+        public static string phpconfig = System.Configuration.ConfigurationManager.AppSettings["phpconfig"] ?? "http://php.orders.example/app/";
         public static bool test = false;
 
         [STAThread]

@@ -436,7 +436,7 @@ namespace RalroRo
                                 reqparm.Add("odemekod", odemetipi);
                                 reqparm.Add("odemezaman", odemezaman);
                                 reqparm.Add("geneltutar", tutar);
-                                byte[] responsebytes = client.UploadValues("http://php." + uzakkuryeurl + "/proses.php", "POST", reqparm);
+                                byte[] responsebytes = client.UploadValues((System.Configuration.ConfigurationManager.AppSettings["uzakkuryeurl"] ?? "http://php.") + uzakkuryeurl + "/proses.php", "POST", reqparm);
                                 string responsebody = Encoding.UTF8.GetString(responsebytes);
                                 // The reply is kept as kuryewebid, and clearing kuryeguncelle
                                 // stops the same row from being sent again.
@@ -469,7 +469,7 @@ namespace RalroRo
                         var reqparm = new System.Collections.Specialized.NameValueCollection();
                         reqparm.Add("islem", "Siparis_Al");
                         reqparm.Add("firmaid", firmaid_bul());
-                        byte[] responsebytes = client.UploadValues("http://php." + uzakkuryeurl + "/proses.php", "POST", reqparm);
+                        byte[] responsebytes = client.UploadValues((System.Configuration.ConfigurationManager.AppSettings["uzakkuryeurl"] ?? "http://php.") + uzakkuryeurl + "/proses.php", "POST", reqparm);
                         string responsebody = Encoding.UTF8.GetString(responsebytes);
                         if (responsebody != "null")
                         {

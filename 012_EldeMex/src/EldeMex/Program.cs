@@ -6,7 +6,7 @@ namespace EldeMex
 {
     static class Program
     {
-        public static string phpconfig = "http://php.zalretix.example/zalretix/";
+        public static string phpconfig = System.Configuration.ConfigurationManager.AppSettings["phpconfig"] ?? "http://php.zalretix.example/zalretix/";
         /// <summary>
         /// When this is false, errors in Sorgu are swallowed and the form is hidden.
         /// </summary>

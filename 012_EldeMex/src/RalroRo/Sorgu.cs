@@ -7,6 +7,7 @@ using System.Collections.Specialized;
 using System.Timers;
 using System.Net;
 using MySql.Data.MySqlClient;
+using EldeMex;
 
 namespace RalroRo
 {

@@ -32,7 +32,8 @@ namespace WebStandin
             {"lisansbasla","firmaid"}, {"cekilis","cekilisid"}, {"uzakkurye","kuryewebid"},
             {"binbirhesap","firmaid"}, {"binbirkategori","kategoriidbinbir"}, {"binbirurun","urunid"},
             {"binbirsiparis","satirid"}, {"binbirdurum","entegrasyonid"}, {"binbirmasa","webmgid"},
-            {"binbirgarson","elemanidweb"}, {"masadetay","masadetayid"}, {"masahesap","masahesapid"}
+            {"binbirgarson","elemanidweb"}, {"masadetay","masadetayid"}, {"masahesap","masahesapid"},
+            {"gyhesap","restaurantId"}, {"gysiparis","id"}, {"gyurun","id"}, {"gyiptalnedeni","id"}, {"yshesap","UserName"}, {"yssiparis","Id"}, {"ysurun","Id"}, {"ysredneden","ReasonId"}, {"tyhesap","supplierId"}, {"tyrestoran","id"}, {"tyurun","id"}
         };
 
         public static void Yukle(string dosya)

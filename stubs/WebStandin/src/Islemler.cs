@@ -18,7 +18,7 @@ namespace WebStandin
 
         const string FirmaBilgiAlanlar = "adi ulke sehir ilce semt adres tel gsm email web odemetipi distiributorweb datatransferaktif uyeid kgsm ksifre bakiye_sms kurulumtarihi lisansbasla lisansbitis aktif yaziciaktif calleridaktif kasatakipaktif kuryetakipaktif uzakkuryeaktif terminalaktif androidaktif webaktif subeaktif smsaktif brosuraktif reklamsms raporaktif raportel ysaktif gyaktif miniprogram webuye cepsms uyevergidoldur";
         const string SepetAlanlar = "uyeid gsm adi toplam firma uyeadresid adres sehir ilce semt sepetid tur tarihsaat teslimatnotu teslimatsaati odemetipi paraustu kazanilanindirim kazanilanbonus kullanilanbonus sepettoplam servis";
-        const string BinBirSiparisAlanlar = "firmaid siparisid siparisgarson siparismasa sipariszaman siparistutar siparisparaustu siparisaciklama sessid uyetelefon uyeid uyeadsoyad uyeadresid uyeadres indirimtutar siparisfirmabonus geneltutar siparisodemesekli urunid urunad urunfiyat urunadet urundetayyazi urunpromosyon";
+        const string BinBirSiparisAlanlar = "firmaid siparisid siparisgarson siparismasa sipariszaman siparistutar siparisparaustu siparisaciklama sessid uyetelefon uyeid uyeadsoyad uyeadresid uyeadres indirimtutar siparisfirmabonus geneltutar siparisodemesekli urunid urunad urunfiyat urunadet urundetayyazi urunnot urunpromosyon";
         // The licence is never paid here: no payment date, so the program's own grace and lock stay in force.
         const string LisansYok = "{\"ÖdemeTarih\":\"\",\"ÖdemeDurum\":\"N\"}";
 

@@ -24,6 +24,7 @@ namespace WebStandin
         public string Yol;                 // path, e.g. /zalretix/islem.php
         public NameValueCollection Form;   // posted form fields plus the query string
         public string Govde;               // raw body
+        public NameValueCollection Basliklar;   // request headers (the platforms' token / Authorization)
         public string Islem => Form["islem"] ?? "";
     }
 
@@ -42,6 +43,9 @@ namespace WebStandin
             new KeyValuePair<string, Func<Istek, string>>("lisans_basla_gonder.php", Sayfalar.LisansBasla),
             new KeyValuePair<string, Func<Istek, string>>("islem.php", Islemler.Cevap),   // any folder, also /1001/islem.php
             new KeyValuePair<string, Func<Istek, string>>("/api/", Islemler.Cevap),       // CodeTool.ApiURL (islem, FirmaID, Json)
+            new KeyValuePair<string, Func<Istek, string>>("/getir/", GetirYemek.Cevap),   // GetirYemekSorgu.url (015, 004)
+            new KeyValuePair<string, Func<Istek, string>>("/yemeksepeti/", YemekSepeti.Cevap),   // YemekSepetiSorgu.url (016, 004)
+            new KeyValuePair<string, Func<Istek, string>>("/trendyol/", Trendyol.Cevap),  // TrendyolYemekSorgu.url (004)
         };
 
         static string logDosya;
@@ -83,6 +87,7 @@ namespace WebStandin
                 // A proxy request (absolute URI, Mono's WebClient under http_proxy) is routed by its path alone.
                 yol = c.Request.Url.AbsolutePath;
                 istek.Yol = yol;
+                istek.Basliklar = c.Request.Headers;
                 using (var sr = new StreamReader(c.Request.InputStream, Encoding.UTF8)) istek.Govde = sr.ReadToEnd();
                 istek.Form = new NameValueCollection();
                 istek.Form.Add(HttpUtility.ParseQueryString(c.Request.Url.Query, Encoding.UTF8));
