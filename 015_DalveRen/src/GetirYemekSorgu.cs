@@ -18,7 +18,7 @@ namespace DalveRen
         CaltaNix.CodeDB CodeDB = new CaltaNix.CodeDB();
         CaltaNix.CodeTool CodeTool = new CaltaNix.CodeTool();
         JObject jObject = null;
-        public static string url = "https://food-external-api-gateway.getirapi.com";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["GetirYemekSorgu.url"] ?? "https://food-external-api-gateway.getirapi.com";
 
         public string Veri_Bul(String tablo, String kosul, String alan, string deger = "*")
         {
@@ -391,7 +391,7 @@ namespace DalveRen
                 {
                     DateTime butime = DateTime.Parse(scheduledDate);
                     butime = butime.AddHours(-1);
-                    int Minutes = Convert.ToInt32(butime.Subtract(System.DateTime.Now).Minutes);
+                    int Minutes = Convert.ToInt32(butime.Subtract(System.DateTime.Now).TotalMinutes);
                     if (scheduleVerifiedDate != null && Minutes < 0)
                     {
                         string scheck = Veri_Bul("tbl_siparis", "gelensiparisid = '" + gelensiparisid + "'", "ononayzaman");

@@ -18,7 +18,7 @@ namespace ZalreTix
         public static string log = "LogYemekSepeti.txt";
         private CodeTool CodeTool = new CodeTool();
 
-        public static string url = "http://messaging.yemeksepeti.com/MessagingWebService/Integration.asmx";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["YemekSepetiSorgu.url"] ?? "http://messaging.yemeksepeti.com/MessagingWebService/Integration.asmx";
 
         //--------------------------------------------------------------------------------
         // TÜM VERİTABANI İŞLEMLERİ
@@ -122,6 +122,7 @@ namespace ZalreTix
                 WebResponse cevap = istek.GetResponse();
                 StreamReader cevapoku = new StreamReader(cevap.GetResponseStream());
                 string oku = cevapoku.ReadToEnd();
+                cevap.Close(); // BAĞLANTI HAVUZA DÖNER; KAPATILMAYAN CEVAPLAR İKİ BAĞLANTI SINIRINI DOLDURUP ÜÇÜNCÜ İSTEĞİ BEKLETİR
                 oku = oku.Replace("&lt;", "<");
                 oku = oku.Replace("&gt;", ">");
                 oku = oku.Replace("'", "");
@@ -197,6 +198,10 @@ namespace ZalreTix
                         // Veriler
                         YemekSepeti_Siparis = YemekSepeti_Siparis.Replace("'", " ");
                         YemekSepeti_Siparis = YemekSepeti_Siparis.Replace("\\", " ");
+                        // HER SİPARİŞ KENDİ MÜŞTERİSİ, ADRESİ, ÜRÜNLERİ VE MESAJ ID'Sİ İLE AYRI KAYDEDİLİR
+                        foreach (XmlNode siparis in YemekSepeti_Parse_List(YemekSepeti_Siparis, "order") ?? new XmlDocument().ChildNodes)
+                        {
+                        YemekSepeti_Siparis = "<siparisler>" + siparis.OuterXml + "</siparisler>";
                         // SQL KAYIT PROSEDÜRLERİ //
                         string uyeid = YSMusteri(YemekSepeti_Siparis); // ÖNCE 1- MÜŞTERİ KAYIT YAP DÖNÜŞ DEĞERİ NULLSA İŞLEMİ KES
                         if (uyeid != "-1")
@@ -214,6 +219,7 @@ namespace ZalreTix
                                     YSSiparis_Onay(ysusername, yspassword, messageid);
                                 }
                             }
+                        }
                         }
                     }
                 }
