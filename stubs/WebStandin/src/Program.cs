@@ -1,10 +1,7 @@
 // Stand-in for the maker's web service (and the 1001 service, the firm pages and a courier site):
 // one small HTTP server on 127.0.0.1 that the programs' address settings point at in runs and tests.
-// Start: mono bin/WebStandin.exe [port] [seed.json] [state.json] [proxyport]
-//        (or the keys port / veri / durum / log / vekilport of WebStandin.exe.config)
-// The proxy port takes absolute-URI requests (http_proxy=http://127.0.0.1:<proxyport>/, for 009's courier site on any
-// host). HttpListener only takes other hosts on a "+" prefix, which binds every interface, so that port answers
-// requests from this machine only.
+// Start: mono bin/WebStandin.exe [port] [seed.json] [state.json]
+//        (or the keys port / veri / durum / log of WebStandin.exe.config)
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -63,12 +60,10 @@ namespace WebStandin
             Depo.Yukle(Depo.DurumDosya);
             if (seed != "") { Depo.Yukle(seed); Depo.Kaydet(); }
 
-            string vekil = args.Length > 3 ? args[3] : ayar("vekilport");
             HttpListener dinleyici = new HttpListener();
             dinleyici.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            if (vekil != "") dinleyici.Prefixes.Add("http://+:" + vekil + "/");
             dinleyici.Start();
-            Console.WriteLine("WebStandin http://127.0.0.1:" + port + "/  proxy " + (vekil == "" ? "-" : "127.0.0.1:" + vekil) + "  state " + Depo.DurumDosya + "  log " + logDosya);
+            Console.WriteLine("WebStandin http://127.0.0.1:" + port + "/  state " + Depo.DurumDosya + "  log " + logDosya);
             while (true)
             {
                 HttpListenerContext c = dinleyici.GetContext();
@@ -83,8 +78,6 @@ namespace WebStandin
             Istek istek = new Istek();
             try
             {
-                if (!IPAddress.IsLoopback(c.Request.RemoteEndPoint.Address)) { c.Response.StatusCode = 403; c.Response.Close(); return; }
-                // A proxy request (absolute URI, Mono's WebClient under http_proxy) is routed by its path alone.
                 yol = c.Request.Url.AbsolutePath;
                 istek.Yol = yol;
                 istek.Basliklar = c.Request.Headers;

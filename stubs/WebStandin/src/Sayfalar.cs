@@ -1,6 +1,6 @@
 // Stand-in for the maker's firm pages under phpconfig (urun_al.php, siparistakip*.php, lisans_basla_gonder.php)
-// and for a remote courier company's proses.php (009, address built from tbl_eleman.uzakkuryeurl; reached through
-// the http_proxy setting, so any host's .../proses.php lands here).
+// and for a remote courier company's proses.php (009, address: the uzakkuryeurl setting + tbl_eleman.uzakkuryeurl +
+// "/proses.php", so any path ending in proses.php lands here).
 using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
