@@ -1,6 +1,7 @@
 #!/bin/bash
 # Starts what the programs and the tests talk to on this machine: MariaDB (127.0.0.1:3312) and the web stand-in
-# (127.0.0.1:8090, proxy port 8091, state and log in bin/) and the receipt printer (CUPS with cups-pdf, .ci/cups.sh).
+# (127.0.0.1:8090, state and log in bin/), the receipt printer (CUPS with cups-pdf, .ci/cups.sh) and the backup FTP
+# server (Debian's python3-pyftpdlib on /tmp/zalretix-ftp: port 2121 with 011's account, 2122 with 005's).
 # A service that already answers is left as it is.
 set -e
 cd "$(dirname "$0")/.."
@@ -11,3 +12,8 @@ if ! curl -s -o /dev/null http://127.0.0.1:8090/_tester/state; then
   (cd bin && nohup mono WebStandin.exe >/dev/null 2>&1 &)
   for i in $(seq 30); do curl -s -o /dev/null http://127.0.0.1:8090/_tester/state && break; sleep 1; done
 fi
+mkdir -p /tmp/zalretix-ftp
+for f in "2121 backup@backup-host.example <ftp-password>" "2122 yedek@ornek.example FTP_PASSWORD"; do
+  set -- $f
+  (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null || nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$1" -w -d /tmp/zalretix-ftp -u "$2" -P "$3" >/dev/null 2>&1 &
+done

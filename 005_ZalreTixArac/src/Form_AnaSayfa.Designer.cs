@@ -572,13 +572,7 @@ namespace ZalreTixArac
 			// 
 			// ımageList
 			// 
-			this.ımageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList.ImageStream")));
 			this.ımageList.TransparentColor = System.Drawing.Color.Transparent;
-			this.ımageList.Images.SetKeyName(0, "Backup.png");
-			this.ımageList.Images.SetKeyName(1, "BackupArac.png");
-			this.ımageList.Images.SetKeyName(2, "BackupHata.png");
-			this.ımageList.Images.SetKeyName(3, "Restore.png");
-			this.ımageList.Images.SetKeyName(4, "RestoreFTP.png");
 			// 
 			// backgroundWorker_Download
 			// 

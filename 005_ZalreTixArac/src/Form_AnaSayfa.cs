@@ -15,7 +15,7 @@ namespace ZalreTixArac
         CaltaNix.CodeTool CodeTool = new CaltaNix.CodeTool();
         CaltaNix.CodeDB CodeDB = new CaltaNix.CodeDB();
         bool durum = false;
-        String ftpAddress = "ftp://203.0.113.10/";
+        String ftpAddress = System.Configuration.ConfigurationManager.AppSettings["ftpAddress"] ?? "ftp://203.0.113.10/";
         String ftpUser = "yedek@ornek.example";
         String ftpPassword = "FTP_PASSWORD";
 
@@ -376,7 +376,7 @@ namespace ZalreTixArac
                     {
                         label_sorunlukayit_bilgi.Text = "Sorunlu Kayıt Bulundu !";
                         progressBar_sorunlukayit_bilgi.Maximum = sayi;
-                        button_ciftkayit.Enabled = true;
+                        button_sorunlukayit.Enabled = true;
                     }
                 }
 
@@ -919,7 +919,7 @@ namespace ZalreTixArac
 
                 using (Stream ftpStream = response.GetResponseStream())
                 {
-                    using (Stream fileStream = File.Create("GeriYedek.zip"))
+                    using (Stream fileStream = File.Create(Application.StartupPath + "/GeriYedek.zip"))
                     {
                         byte[] buffer = new byte[10 * 1024];
                         int read = 0;

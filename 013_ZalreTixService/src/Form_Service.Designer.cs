@@ -63,6 +63,7 @@ namespace ZalreTixService
         private System.Windows.Forms.Label label_yedekservice;
         private System.Windows.Forms.Label label_yedekservice_label;
         private ToolStripMenuItem YedekServiceToolStripMenuItem;
+        private ToolStripMenuItem GYemekServiceToolStripMenuItem;
         private Button button_gyemekservice;
         private Label label_gyemekservice;
         private Label label_gyemekservice_label;
@@ -112,6 +113,7 @@ namespace ZalreTixService
             this.ySepetiServiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BinBirSiparisServiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.YedekServiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GYemekServiceToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.timer_Uyari = new System.Windows.Forms.Timer(this.components);
             this.button_quaterexservice = new System.Windows.Forms.Button();
             this.label_quaterexservice = new System.Windows.Forms.Label();
@@ -421,7 +423,8 @@ namespace ZalreTixService
             this.webServiceToolStripMenuItem,
             this.ySepetiServiceToolStripMenuItem,
             this.BinBirSiparisServiceToolStripMenuItem,
-            this.YedekServiceToolStripMenuItem});
+            this.YedekServiceToolStripMenuItem,
+            this.GYemekServiceToolStripMenuItem});
             this.contextMenuStrip.Name = "contextMenuStrip";
             this.contextMenuStrip.Size = new System.Drawing.Size(215, 202);
             // 

@@ -179,9 +179,9 @@ namespace ZalreTixService
 
 
             if (sorgu.program_kontrol("DalveRen"))
-                label_button_durum(label_gyemekservice, button_gyemekservice, YedekServiceToolStripMenuItem, "(Kapat) GYemek Service", true);
+                label_button_durum(label_gyemekservice, button_gyemekservice, GYemekServiceToolStripMenuItem, "(Kapat) GYemek Service", true);
             else
-                label_button_durum(label_gyemekservice, button_gyemekservice, YedekServiceToolStripMenuItem, "(Başlat) GYemek Service", false);
+                label_button_durum(label_gyemekservice, button_gyemekservice, GYemekServiceToolStripMenuItem, "(Başlat) GYemek Service", false);
 
 
         }

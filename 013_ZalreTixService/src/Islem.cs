@@ -130,9 +130,9 @@ namespace ZalreTixService
             // probing the network again.
             bool internet_kontrol = kontrol.internet_kontrol();
             if (internet_kontrol)
-                sorgu.Veri_Guncelle("tbl_ayarprogram", string.Empty, "internetkontrol", "Y");
+                sorgu.Veri_Guncelle("tbl_ayar", string.Empty, "internetkontrol", "Y");
             else
-                sorgu.Veri_Guncelle("tbl_ayarprogram", string.Empty, "internetkontrol", "N");
+                sorgu.Veri_Guncelle("tbl_ayar", string.Empty, "internetkontrol", "N");
         }
 
         public bool Internet_Durum()
@@ -140,7 +140,7 @@ namespace ZalreTixService
             bool durum = false;
             try
             {
-                string internet = sorgu.Veri_Bul("tbl_ayarprogram", string.Empty, "internetkontrol");
+                string internet = sorgu.Veri_Bul("tbl_ayar", string.Empty, "internetkontrol");
                 if (internet == "Y")
                     durum = true;
                 else
@@ -994,7 +994,7 @@ namespace ZalreTixService
                         // kategoriidweb here is the value read from the row before this upload.
                         // The id returned in cevap is stored by kategoriidweb_yaz but is not the
                         // value passed on.
-                        UrunKategoriCarpan_Gonder(firmaid, kategoriid, kategoriidweb);
+                        UrunKategoriCarpan_Gonder(firmaid, kategoriid, cevap);
                     }
                 }
                 dr.Close();

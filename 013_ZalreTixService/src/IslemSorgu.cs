@@ -1,5 +1,6 @@
 using ZalreTix;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Runtime.InteropServices;
@@ -324,22 +325,33 @@ namespace ZalreTixService
             return durum;
         }
 
+        // Under Mono every program runs as mono-sgen, so GetProcessesByName finds none of them: a mono process is
+        // counts as the program whose .exe its command line names.
+        System.Diagnostics.Process[] prosesler(string program)
+        {
+            return System.Diagnostics.Process.GetProcesses().Where(p =>
+            {
+                try { return p.ProcessName == program || (p.ProcessName.StartsWith("mono") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(a => System.IO.Path.GetFileName(a.Replace('\\', '/')) == program + ".exe")); }
+                catch { return false; }
+            }).ToArray();
+        }
+
         public bool program_kontrol(string program)
         {
             bool durum = false;
 
-            if (System.Diagnostics.Process.GetProcessesByName(program).Length < 1) durum = false; else durum = true;
+            if (prosesler(program).Length < 1) durum = false; else durum = true;
 
             return durum;
         }
 
         public void program_baslat(string program)
         {
-            if (System.Diagnostics.Process.GetProcessesByName(program).Length < 1)
+            if (prosesler(program).Length < 1)
             {
                 if (!Program.test)
                 {
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\" + program + ".exe");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, program + ".exe"));
                 }
             }
         }
@@ -348,7 +360,7 @@ namespace ZalreTixService
         {
             try
             {
-                System.Diagnostics.Process[] process = System.Diagnostics.Process.GetProcessesByName(program);
+                System.Diagnostics.Process[] process = prosesler(program);
                 process[0].Kill();
             }
             catch { }

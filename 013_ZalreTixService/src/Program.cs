@@ -5,7 +5,7 @@ namespace ZalreTixService
 {
     static class Program
     {
-        public static string phpconfig = "http://php.orderhost.example/app/";
+        public static string phpconfig = System.Configuration.ConfigurationManager.AppSettings["phpconfig"] ?? "http://php.orderhost.example/app/";
         public static bool test = false;
         /// <summary>
         /// The main entry point for the application.
@@ -17,5 +17,14 @@ namespace ZalreTixService
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Form_Service());
         }
+    }
+}
+
+namespace RalroRo
+{
+    // ZalreTix.Kontrol is built in from 008_RalroRo and reads RalroRo.Program.phpconfig: here that is this program's address.
+    static class Program
+    {
+        public static string phpconfig { get { return ZalreTixService.Program.phpconfig; } }
     }
 }

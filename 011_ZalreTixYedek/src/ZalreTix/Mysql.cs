@@ -117,6 +117,12 @@ namespace ZalreTix
                 return 0;
             }
         }
+        public long sql_lastid()
+        {
+            // Added for 005_ZalreTixArac, which builds this copy in: the id of the last insert on this instance.
+            try { return command.LastInsertedId; }
+            catch { return 0; }
+        }
         public string sql_insert(string tableName)
         {
             // Resets the counter and the buffers so the next insert_values sequence starts empty.

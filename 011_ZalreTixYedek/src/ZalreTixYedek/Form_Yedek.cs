@@ -54,7 +54,7 @@ namespace ZalreTixYedek
                             mb.ExportToFile(konum + dosya + ".sql");
                             conn.Close();
 
-                            CodeTool.Sql_Zip(true, Application.StartupPath + "/", dosya);
+                            CodeTool.Sql_Zip(true, konum, dosya);
                         }
                     }
                 }
@@ -142,7 +142,7 @@ namespace ZalreTixYedek
 
             // Backs up only when more than 10% of drive C is free; -1 from a drive that is not
             // ready also skips it.
-            if (HDD_Bilgi("C") > 10)
+            if (HDD_Bilgi(Path.GetPathRoot(Path.GetFullPath(dosyakonum))) > 10)
                 Backup(dosyakonum, dosyaadi);
             // Only yesterday's folder is pruned, so older day folders are never touched.
             Backup_Delete(oncedosyakonum);
@@ -247,7 +247,7 @@ namespace ZalreTixYedek
             try
             {
                 Ping myPing = new Ping();
-                String host = "ping.order-service.example";
+                String host = System.Configuration.ConfigurationManager.AppSettings["host"] ?? "ping.order-service.example";
                 byte[] buffer = new byte[32];
                 // One second; a timeout or an exception counts as no internet.
                 int timeout = 1000;

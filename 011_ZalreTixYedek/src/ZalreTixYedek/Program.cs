@@ -19,7 +19,7 @@ namespace ZalreTixYedek
         /// Upload URLs are built as this address plus the firm id folder plus the file name, so it
         /// must end with a slash.
         /// </summary>
-        public static string ftpAddress = "ftp://203.0.113.10/";
+        public static string ftpAddress = System.Configuration.ConfigurationManager.AppSettings["ftpAddress"] ?? "ftp://203.0.113.10/";
         public static string ftpUser = "backup@backup-host.example";
         public static string ftpPassword = "<ftp-password>";
     }
