@@ -1,5 +1,4 @@
 using MySql.Data.MySqlClient;
-using ZalreTix.Class;
 using ZalreTix.Properties;
 using CaltaNix;
 using System;

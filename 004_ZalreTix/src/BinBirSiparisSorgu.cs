@@ -14,7 +14,7 @@ namespace ZalreTix
         CodeSorgu CodeSorgu = new CodeSorgu();
         CodeTool CodeTool = new CodeTool();
 
-        public static string url = "http://php.quaterex.com/islem.php";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["BinBirSiparisSorgu.url"] ?? "http://php.quaterex.com/islem.php";
 
         static string SqlMetin(string deger)
         {

@@ -9,11 +9,6 @@ using System.IO.Ports;
 using System.Management;
 using System.Media;
 
-using GMap.NET;
-using GMap.NET.MapProviders;
-using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using CaltaNix;
 using System.Net.NetworkInformation;
 

@@ -18,9 +18,7 @@ using Newtonsoft.Json;
 #endregion
 #region using User
 
-using INTAPS.UI.HTML;
 using ZalreTix.Properties;
-using com.realhit.util;
 
 using CaltaNix;
 
@@ -32,7 +30,6 @@ namespace ZalreTix
     public partial class Form_AnaSayfa : Form
     {
         #region Default_değerler
-        ServerDb1 db = new ServerDb1();
         #endregion
         #region User_değerler
         /// <summary>
@@ -164,7 +161,6 @@ namespace ZalreTix
                 }
             }
         }
-        bool Mesai_Durum;
         private void Firma_Mesai()
         {
             string mesai = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı($"select firmamesai from tbl_ayarprogram"), false);

@@ -10,7 +10,6 @@ using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using RestSharp;
 using CaltaNix;
-using GMap.NET.MapProviders;
 
 namespace ZalreTix
 {

@@ -12,9 +12,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CaltaNix;
 using System.Management;
-using GMap.NET;
-using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
 using Newtonsoft.Json;
 using System.ServiceProcess;
 using RestSharp;
@@ -602,7 +599,7 @@ namespace ZalreTix
             // 
             // ımageList_eleman
             // 
-            this.ımageList_eleman.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_eleman.ImageStream")));
+            this.ımageList_eleman.Images.AddStrip(new System.Drawing.Bitmap(16 * 5, 16));
             this.ımageList_eleman.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_eleman.Images.SetKeyName(0, "K.png");
             this.ımageList_eleman.Images.SetKeyName(1, "E.png");
@@ -1206,7 +1203,7 @@ namespace ZalreTix
             // 
             // ımageList_sosyal
             // 
-            this.ımageList_sosyal.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_sosyal.ImageStream")));
+            this.ımageList_sosyal.Images.AddStrip(new System.Drawing.Bitmap(16 * 6, 16));
             this.ımageList_sosyal.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_sosyal.Images.SetKeyName(0, "homelogo.png");
             this.ımageList_sosyal.Images.SetKeyName(1, "quateRexLogo.png");

@@ -64,7 +64,7 @@ namespace ZalreTix
             CodeTool.Registry("cidmic", "", true, "ZalreTix");
             CodeTool.Registry("versiyon", CyvaTra.Program.versionCode, false, "ZalreTix");
 
-            if (CodeTool.Registry("test", null, false, "ZalreTix") == "false")
+            if (CodeTool.Registry("test", null, false, "ZalreTix") == "false" && Environment.OSVersion.Platform == PlatformID.Win32NT)
             {
                 CodeTool.CMD("regsvr32 SpectrumView.dll /s");
                 CodeTool.CMD("regsvr32 ToneDecoder.dll /s");

@@ -457,7 +457,7 @@ namespace ZalreTix
             // 
             // ımageList_ayar
             // 
-            this.ımageList_ayar.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_ayar.ImageStream")));
+            this.ımageList_ayar.Images.AddStrip(new System.Drawing.Bitmap(16 * 6, 16));
             this.ımageList_ayar.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_ayar.Images.SetKeyName(0, "yazici.png");
             this.ımageList_ayar.Images.SetKeyName(1, "ekle.png");

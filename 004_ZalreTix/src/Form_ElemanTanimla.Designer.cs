@@ -84,7 +84,7 @@ namespace ZalreTix
             // 
             // ımageList_eleman
             // 
-            this.ımageList_eleman.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_eleman.ImageStream")));
+            this.ımageList_eleman.Images.AddStrip(new System.Drawing.Bitmap(16 * 5, 16));
             this.ımageList_eleman.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_eleman.Images.SetKeyName(0, "K.png");
             this.ımageList_eleman.Images.SetKeyName(1, "E.png");

@@ -9,7 +9,6 @@ using System.Collections;
 using System.ComponentModel;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
-using ZalreTix.Countrycs;
 using CaltaNix;
 using static CaltaNix.CodeÖzellik;
 

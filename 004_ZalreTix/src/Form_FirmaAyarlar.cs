@@ -5,21 +5,16 @@ using System.IO;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Microsoft.Win32;
-using ZalreTix.Connection;
-using ZalreTix.MSAccess;
 using RestSharp;
 using RestSharp.Deserializers;
 using RestSharp.Authenticators;
 using ZalreTix.Properties;
-using ZalreTix.SqlServer;
 using System.Data.SqlClient;
 using System.Data;
-using ZalreTix.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using CaltaNix;
 using System.Management;
-using ZalreTix.Matik;
 
 namespace ZalreTix
 {

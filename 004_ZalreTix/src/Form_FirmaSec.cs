@@ -161,7 +161,7 @@ namespace ZalreTix
             //
             // ımageList_firmaliste
             //
-            this.ımageList_firmaliste.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_firmaliste.ImageStream")));
+            this.ımageList_firmaliste.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16));
             this.ımageList_firmaliste.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_firmaliste.Images.SetKeyName(0, "firma.png");
             //

@@ -1151,7 +1151,7 @@ namespace ZalreTix
 			// 
 			// ımageList_firma
 			// 
-			this.ımageList_firma.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_firma.ImageStream")));
+			this.ımageList_firma.Images.AddStrip(new System.Drawing.Bitmap(16 * 7, 16));
 			this.ımageList_firma.TransparentColor = System.Drawing.Color.Transparent;
 			this.ımageList_firma.Images.SetKeyName(0, "firma.png");
 			this.ımageList_firma.Images.SetKeyName(1, "ekle.png");

@@ -345,7 +345,7 @@ namespace ZalreTix
             // 
             // ımageList_buton
             // 
-            this.ımageList_buton.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_buton.ImageStream")));
+            this.ımageList_buton.Images.AddStrip(new System.Drawing.Bitmap(16 * 10, 16));
             this.ımageList_buton.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_buton.Images.SetKeyName(0, "arti.png");
             this.ımageList_buton.Images.SetKeyName(1, "eksi.png");

@@ -61,7 +61,7 @@ namespace ZalreTix
             // 
             // ımageList
             // 
-            this.ımageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList.ImageStream")));
+            this.ımageList.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16));
             this.ımageList.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList.Images.SetKeyName(0, "kurye.png");
             // 
@@ -101,7 +101,7 @@ namespace ZalreTix
             // 
             // ımageList_button
             // 
-            this.ımageList_button.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_button.ImageStream")));
+            this.ımageList_button.Images.AddStrip(new System.Drawing.Bitmap(16 * 2, 16));
             this.ımageList_button.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_button.Images.SetKeyName(0, "çıkış.png");
             this.ımageList_button.Images.SetKeyName(1, "giriş.png");

@@ -61,7 +61,7 @@ namespace ZalreTix
             // 
             // imageList_buton
             // 
-            this.imageList_buton.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_buton.ImageStream")));
+            this.imageList_buton.Images.AddStrip(new System.Drawing.Bitmap(16 * 11, 16));
             this.imageList_buton.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList_buton.Images.SetKeyName(0, "arti.png");
             this.imageList_buton.Images.SetKeyName(1, "eksi.png");
@@ -93,7 +93,7 @@ namespace ZalreTix
             // 
             // imageList_masa_kucuk
             // 
-            this.imageList_masa_kucuk.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_masa_kucuk.ImageStream")));
+            this.imageList_masa_kucuk.Images.AddStrip(new System.Drawing.Bitmap(16 * 5, 16));
             this.imageList_masa_kucuk.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList_masa_kucuk.Images.SetKeyName(0, "eksi.png");
             this.imageList_masa_kucuk.Images.SetKeyName(1, "onay.png");

@@ -78,7 +78,7 @@ namespace ZalreTix
             // 
             // ımageList_masa
             // 
-            this.ımageList_masa.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_masa.ImageStream")));
+            this.ımageList_masa.Images.AddStrip(new System.Drawing.Bitmap(16 * 8, 16));
             this.ımageList_masa.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_masa.Images.SetKeyName(0, "bos.png");
             this.ımageList_masa.Images.SetKeyName(1, "dolu.png");

@@ -58,7 +58,7 @@ namespace ZalreTix
             // 
             // ımageList_masagrup
             // 
-            this.ımageList_masagrup.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_masagrup.ImageStream")));
+            this.ımageList_masagrup.Images.AddStrip(new System.Drawing.Bitmap(16 * 6, 16));
             this.ımageList_masagrup.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_masagrup.Images.SetKeyName(0, "bos.png");
             this.ımageList_masagrup.Images.SetKeyName(1, "dolu.png");

@@ -204,7 +204,7 @@ namespace ZalreTix
             // 
             // ımageList_mesaj
             // 
-            this.ımageList_mesaj.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_mesaj.ImageStream")));
+            this.ımageList_mesaj.Images.AddStrip(new System.Drawing.Bitmap(16 * 2, 16));
             this.ımageList_mesaj.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_mesaj.Images.SetKeyName(0, "mesaj.png");
             this.ımageList_mesaj.Images.SetKeyName(1, "mesaj_okunmadi.png");

@@ -1,4 +1,3 @@
-using CaltaNix.Class;
 using System;
 using System.Linq;
 using System.Net.NetworkInformation;

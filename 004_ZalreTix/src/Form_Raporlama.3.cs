@@ -1,12 +1,9 @@
 using System;
-using ZalreTix.DAL;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Linq;
-using ZalreTix.Class;
-using CaltaNix.Class;
 
 namespace ZalreTix
 {
@@ -74,7 +71,7 @@ namespace ZalreTix
                 // empty.
                 if (urunsatis != "" && urunsatis.IndexOf("|") != -1)
                 {
-                    string[] arr_urunsatis = CodeSorgu.Dizi_Array(urunsatis, '|');
+                    var arr_urunsatis = CodeSorgu.Dizi_Array(urunsatis, '|');
                     foreach (string veri_urunsatis in arr_urunsatis)
                     {
                         // Each channel block has the form "NAME = ,item,item"; the text before the
@@ -99,7 +96,7 @@ namespace ZalreTix
                 // as product sales.
                 if (kategorisatis != "" && kategorisatis.IndexOf("|") != -1)
                 {
-                    string[] arr_kategorisatis = CodeSorgu.Dizi_Array(kategorisatis, '|');
+                    var arr_kategorisatis = CodeSorgu.Dizi_Array(kategorisatis, '|');
                     foreach (string veri_kategorisatis in arr_kategorisatis)
                     {
                         string kategorisatis_ad = veri_kategorisatis.Substring(0, veri_kategorisatis.IndexOf(" = ,"));
@@ -127,7 +124,7 @@ namespace ZalreTix
                 // The courier icons are rebuilt from the stored courier sales text. Only entries
                 // that contain "[" produce an item.
                 listView_GunSonu_Kurye.Clear();
-                string[] arr_satis = CodeSorgu.Dizi_Array(kuryesatis, ',');
+                var arr_satis = CodeSorgu.Dizi_Array(kuryesatis, ',');
                 foreach (string veri_satis in arr_satis)
                 {
                     if (veri_satis.IndexOf("[") != -1)
@@ -213,7 +210,7 @@ namespace ZalreTix
 
             listView_GunSonu_Kurye.Clear();
 
-            string[] arr_Odeme = CodeSorgu.Dizi_Array(kuryesatis, ',');
+            var arr_Odeme = CodeSorgu.Dizi_Array(kuryesatis, ',');
             foreach (string veri_Odeme in arr_Odeme)
             {
                 listView_GunSonu_Kurye.LargeImageList = CodeTool.ImageList(64, 64);

@@ -278,7 +278,7 @@ namespace ZalreTix
             // 
             // ımageList_resim
             // 
-            this.ımageList_resim.ImageStream = ((global::System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_resim.ImageStream")));
+            this.ımageList_resim.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16));
             this.ımageList_resim.TransparentColor = global::System.Drawing.Color.Transparent;
             this.ımageList_resim.Images.SetKeyName(0, "kurye.png");
             // 
@@ -2319,7 +2319,7 @@ namespace ZalreTix
             // 
             // ımageList_resim_kucuk
             // 
-            this.ımageList_resim_kucuk.ImageStream = ((global::System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_resim_kucuk.ImageStream")));
+            this.ımageList_resim_kucuk.Images.AddStrip(new System.Drawing.Bitmap(16 * 11, 16));
             this.ımageList_resim_kucuk.TransparentColor = global::System.Drawing.Color.Transparent;
             this.ımageList_resim_kucuk.Images.SetKeyName(0, "kurye.png");
             this.ımageList_resim_kucuk.Images.SetKeyName(1, "masa_iptal.png");

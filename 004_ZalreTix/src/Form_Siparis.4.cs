@@ -5,22 +5,14 @@ using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.IO;
-using ZalreTix.Enum;
 using System.Drawing.Printing;
 using System.Timers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RestSharp;
-using GMap.NET.MapProviders;
-using GMap.NET;
-using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Management;
 using System.Media;
-using static ZalreTix.CodeVeriable;
 using System.Net.Sockets;
-using ObjectExtensionMethods;
 
 namespace ZalreTix
 {
@@ -106,15 +98,6 @@ namespace ZalreTix
                     else CodeSorgu.Yazdır("GEÇMİŞADİSYON", true, kasayedekid);
                 }
             }
-        }
-
-        /// <summary>
-        /// Every value placed into a SQL string passes through here. A null value becomes an empty
-        /// string before escaping.
-        /// </summary>
-        private static string sql_deger(string deger)
-        {
-            return MySqlHelper.EscapeString(deger ?? string.Empty);
         }
 
         #region Adet_işlemleri

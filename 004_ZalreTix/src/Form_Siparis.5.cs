@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data.Sql;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
-using AxARGUSBCIDLib;
 using CaltaNix;
 using System.Drawing.Printing;
 using System.Timers;
@@ -12,10 +11,6 @@ using System.ServiceProcess;
 using Newtonsoft.Json;
 using System.Management;
 using RestSharp;
-using GMap.NET.WindowsForms;
-using GMap.NET.WindowsForms.Markers;
-using GMap.NET;
-using GMap.NET.WindowsForms.ToolTips;
 using System.Diagnostics;
 
 namespace ZalreTix

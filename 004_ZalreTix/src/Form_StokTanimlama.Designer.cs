@@ -282,7 +282,7 @@ namespace ZalreTix
             // 
             // ımageList_resim
             // 
-            this.ımageList_resim.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_resim.ImageStream")));
+            this.ımageList_resim.Images.AddStrip(new System.Drawing.Bitmap(16 * 1, 16));
             this.ımageList_resim.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_resim.Images.SetKeyName(0, "kurye.png");
             // 

@@ -112,7 +112,7 @@ namespace ZalreTix
             // 
             // ımageList_sube
             // 
-            this.ımageList_sube.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_sube.ImageStream")));
+            this.ımageList_sube.Images.AddStrip(new System.Drawing.Bitmap(16 * 3, 16));
             this.ımageList_sube.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_sube.Images.SetKeyName(0, "ekle.png");
             this.ımageList_sube.Images.SetKeyName(1, "sil.png");

@@ -113,7 +113,7 @@ namespace ZalreTix
             // 
             // imageList
             // 
-            this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList.ImageStream")));
+            this.imageList.Images.AddStrip(new System.Drawing.Bitmap(16 * 4, 16));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList.Images.SetKeyName(0, "eksi.png");
             this.imageList.Images.SetKeyName(1, "onay.png");

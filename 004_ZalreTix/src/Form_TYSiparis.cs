@@ -209,11 +209,11 @@ namespace ZalreTix
                     // Options come as "Title:a,b|Other:c". The title keeps its colon, giving rows
                     // "Title:a", "Title:b" and "Other:c". A part without a colon gets an empty
                     // title and shows whole. Empty choices are skipped.
-                    foreach (var titles in CodeSorgu.Dizi_Array(detaylar, '|'))
+                    foreach (string titles in CodeSorgu.Dizi_Array(detaylar, '|'))
                     {
                         string detay = titles.Substring(0, (titles.IndexOf(":") + 1));
                         string secenek = titles.Substring((titles.IndexOf(":") + 1));
-                        foreach (var secenekler in CodeSorgu.Dizi_Array(secenek, ','))
+                        foreach (string secenekler in CodeSorgu.Dizi_Array(secenek, ','))
                         {
                             if (secenekler != "")
                             {

@@ -1276,7 +1276,7 @@ namespace ZalreTix
             // 
             // ımageList_menu
             // 
-            this.ımageList_menu.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_menu.ImageStream")));
+            this.ımageList_menu.Images.AddStrip(new System.Drawing.Bitmap(16 * 4, 16));
             this.ımageList_menu.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_menu.Images.SetKeyName(0, "kategori.png");
             this.ımageList_menu.Images.SetKeyName(1, "urun.png");

@@ -62,7 +62,7 @@ namespace ZalreTix
             // 
             // ımageList_grup
             // 
-            this.ımageList_grup.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_grup.ImageStream")));
+            this.ımageList_grup.Images.AddStrip(new System.Drawing.Bitmap(16 * 3, 16));
             this.ımageList_grup.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_grup.Images.SetKeyName(0, "grup.png");
             this.ımageList_grup.Images.SetKeyName(1, "ekle.png");

@@ -11,7 +11,6 @@ using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using RestSharp.Deserializers;
 using CaltaNix;
-using CaltaNix.Classler;
 using Formatting = Newtonsoft.Json.Formatting;
 
 #endregion
@@ -1473,7 +1472,7 @@ namespace ZalreTix
             // 
             // ımageList_masa_kucuk
             // 
-            this.ımageList_masa_kucuk.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList_masa_kucuk.ImageStream")));
+            this.ımageList_masa_kucuk.Images.AddStrip(new System.Drawing.Bitmap(16 * 3, 16));
             this.ımageList_masa_kucuk.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList_masa_kucuk.Images.SetKeyName(0, "eksi.png");
             this.ımageList_masa_kucuk.Images.SetKeyName(1, "onay.png");

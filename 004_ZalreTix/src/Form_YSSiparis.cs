@@ -273,7 +273,7 @@ namespace ZalreTix
 
         private void button_yazdir_Click(object sender, EventArgs e)
         {
-            CodeSorgu.Yazdır(adisyonislem: "ADİSYON", yazdirsor: true, SiparisId: siparisid, KasaId: kasaid);
+            CodeSorgu.Yazdır("ADİSYON", true, siparisid, kasaid);
             kapat();
             this.Close();
         }
@@ -285,10 +285,10 @@ namespace ZalreTix
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "mesajgoster", "*") == "Y")
             {
                 DialogResult message = MessageBox.Show("Adisyon Yazdırılsın mı ?", "Uyarı", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (message == DialogResult.OK) CodeSorgu.Yazdır(adisyonislem: "ADİSYON", yazdirsor: false, SiparisId: siparisid, KasaId: kasaid);
+                if (message == DialogResult.OK) CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
                 else this.Close();
             }
-            else CodeSorgu.Yazdır(adisyonislem: "ADİSYON", yazdirsor: false, SiparisId: siparisid, KasaId: kasaid);
+            else CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
         }
 
         private void button_ys_iptal_Click(object sender, EventArgs e)
@@ -553,7 +553,7 @@ namespace ZalreTix
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
                 siparis_onay();
-                CodeSorgu.Yazdır(adisyonislem: "ADİSYON", yazdirsor: false, SiparisId: siparisid, KasaId: kasaid);
+                CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
                 if (adisyonid == "")
                 {
                     if (sorgu.siparisid_onay_kontrol(siparisid) == "ONAY") sorgu.kurye_islem(kasaid, "BEKLIYOR");
@@ -576,10 +576,10 @@ namespace ZalreTix
             // SelectedValue re-enters this handler, which stops because the values then match.
             if (odmtipi != odemetipi)
             {
-                string odmkontrol = DataTable_Tek(CodeDB.Veritabanı("select siparisodemekontrol from tbl_ayarprogram"), false);
+                string odmkontrol = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select siparisodemekontrol from tbl_ayarprogram"), false);
                 if (odmkontrol == "Y")
                 {
-                    string odmgizle = DataTable_Tek(CodeDB.Veritabanı("select odemegizle from tbl_odemetipi where odemeid = '" + sql_kacis(odmtipi) + "'"), false);
+                    string odmgizle = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select odemegizle from tbl_odemetipi where odemeid = '" + sql_kacis(odmtipi) + "'"), false);
                     // With siparisodemekontrol on, payment types flagged odemegizle cannot be
                     // chosen, and the selection reverts to the original type.
                     if (odmgizle == "Y")

@@ -186,7 +186,7 @@ namespace ZalreTix
             // 
             // ımageList
             // 
-            this.ımageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("ımageList.ImageStream")));
+            this.ımageList.Images.AddStrip(new System.Drawing.Bitmap(16 * 6, 16));
             this.ımageList.TransparentColor = System.Drawing.Color.Transparent;
             this.ımageList.Images.SetKeyName(0, "eksi.png");
             this.ımageList.Images.SetKeyName(1, "onay.png");

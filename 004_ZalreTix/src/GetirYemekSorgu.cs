@@ -10,7 +10,7 @@ namespace ZalreTix
 {
     class GetirYemekSorgu
     {
-        public static string url = "https://food-external-api-gateway.getirapi.com";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["GetirYemekSorgu.url"] ?? "https://food-external-api-gateway.getirapi.com";
 
         Sorgu sorgu = new Sorgu();
         Mysql db = new Mysql();

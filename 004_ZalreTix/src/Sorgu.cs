@@ -10,7 +10,6 @@ using Microsoft.Win32;
 using System.Net.Sockets;
 using System.Data;
 using System.Text.RegularExpressions;
-using MapCoordinate;
 using CaltaNix;
 using RestSharp;
 using System.Management;
@@ -987,12 +986,6 @@ namespace ZalreTix
             dr.Close();
             db.Close();
             return donendeger;
-        }
-
-        private static string sql_kacis(string deger)
-        {
-            if (deger == null) return null;
-            return MySqlHelper.EscapeString(deger);
         }
 
     }

@@ -11,7 +11,7 @@ namespace ZalreTix
         CodeDB  CodeDB  = new CodeDB();
         CodeSorgu CodeSorgu = new CodeSorgu();
         CodeTool CodeTool = new CodeTool();
-        public static string url = "https://api.trendyol.com/mealgw/suppliers/";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["TrendyolYemekSorgu.url"] ?? "https://api.trendyol.com/mealgw/suppliers/";
 
         JObject jObject = null;
 

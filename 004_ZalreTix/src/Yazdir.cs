@@ -12,11 +12,6 @@ namespace ZalreTix
 {
     partial class Yazdir
     {
-        private static string sql_kacis(string deger)
-        {
-            return deger == null ? "" : MySqlHelper.EscapeString(deger);
-        }
-
         public void PosClass(object sender, PrintPageEventArgs e)                                       //adisyon yazdirmak için
         {
             try

@@ -11,7 +11,7 @@ namespace ZalreTix {
         CaltaNix.CodeTool CodeTool = new CaltaNix.CodeTool();
         CaltaNix.CodeSorgu CodeSorgu = new CaltaNix.CodeSorgu();
 
-        public static string url = "http://messaging.yemeksepeti.com/MessagingWebService/Integration.asmx";
+        public static string url = System.Configuration.ConfigurationManager.AppSettings["YemekSepetiSorgu.url"] ?? "http://messaging.yemeksepeti.com/MessagingWebService/Integration.asmx";
         public string YemekSepeti_Bilgi(string sorgu) {
             try {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
