@@ -891,11 +891,20 @@ namespace CaltaNix
             /// </summary>
             void OnTimerElapsed(object state)
             {
-                // "#32770" is the standard Win32 dialog class used by MessageBox.
-                IntPtr mbWnd = FindWindow("#32770", _caption);
-                // Nothing is sent when no matching window is found.
-                if (mbWnd != IntPtr.Zero)
-                    SendMessage(mbWnd, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
+                try
+                {
+                    // "#32770" is the standard Win32 dialog class used by MessageBox.
+                    IntPtr mbWnd = FindWindow("#32770", _caption);
+                    // Nothing is sent when no matching window is found.
+                    if (mbWnd != IntPtr.Zero)
+                        SendMessage(mbWnd, WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Without user32 (Mono) the box is a form of the program: it is found by its caption and closed.
+                    Form Kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == _caption);
+                    if (Kutu != null) Kutu.BeginInvoke(new Action(Kutu.Close));
+                }
                 // The timer is released after its single firing.
                 _timeoutTimer.Dispose();
                 // Written after the close message; a race with the UI thread reading _result is

@@ -25,5 +25,13 @@ namespace CaltaNix.Tests
             Assert.Equal("", tool.JArrayParse("[]", "ad"));
             Assert.Equal("{\"x\":\"1\",\"y\":\"2\"}", tool.Json_Object(tool.Json_Object("", "x", "1"), "y", "2"));
         }
+
+        [Fact]
+        public void The_auto_closing_box_closes_itself()
+        {
+            System.Diagnostics.Stopwatch saat = System.Diagnostics.Stopwatch.StartNew();
+            AutoClosingMessageBox.Show("Sipariş Kaydedildi", "Bilgi", 300);
+            Assert.True(saat.ElapsedMilliseconds < 10000);
+        }
     }
 }
