@@ -141,7 +141,7 @@ namespace ZalreTix
                 if (durum == "Y") bol = true;
 
                 tablo.Columns[alanad].Visible = bol;
-                tablo.Columns[alanad].Width = boyut;
+                tablo.Columns[alanad].Width = Math.Max(boyut, tablo.Columns[alanad].MinimumWidth);
                 tablo.Columns[alanad].HeaderText = text;
                 tablo.Columns[alanad].DisplayIndex = sira;
             }

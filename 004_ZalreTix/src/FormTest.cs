@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZalreTix
+{
+    public partial class FormTest : Form
+    {
+        public FormTest()
+        {
+            InitializeComponent();
+        }
+    }
+}
