@@ -59,7 +59,7 @@ namespace ZalreTix
             // process; if none is running, the program closes after a warning.
             if (sorgu.test() == false && sorgu.sunucu_ip() == "localhost")
             {
-                if (Process.GetProcessesByName("ZalreTixService").Length < 1)
+                if (CodeTool.Prosesler("ZalreTixService").Length < 1)
                 {
                     timer_yenile.Enabled = false;
                     timer_SiparişKontrol.Enabled = false;

@@ -305,7 +305,7 @@ namespace ZalreTix
         {
             try
             {
-                Process[] ClsProect = Process.GetProcessesByName(program);
+                Process[] ClsProect = CaltaNix.CodeTool.Prosesler(program);
                 ClsProect[0].Kill();
             }
             catch { }

@@ -258,13 +258,13 @@ namespace ZalreTix
                     // Starts the local service only when no ZalreTixService process is running,
                     // this is not a test run and the database is on this machine. A failed start
                     // is ignored.
-                    if (Process.GetProcessesByName("ZalreTixService").Length < 1)
+                    if (CodeTool.Prosesler("ZalreTixService").Length < 1)
                     {
                         if (!sorgu.test() && sorgu.sunucu_ip() == "localhost")
                         {
                             try
                             {
-                                Process.Start(Application.StartupPath + @"\ZalreTixService.exe");
+                                Process.Start(System.IO.Path.Combine(Application.StartupPath, "ZalreTixService.exe"));
                             }catch
                             { }
                            

@@ -36,10 +36,10 @@ namespace ZalreTix
         public void program_baslat(string program)
         {
             {
-                if (Process.GetProcessesByName(program).Length < 1)
+                if (CodeTool.Prosesler(program).Length < 1)
                 {
                     if (tool.Registry_VeriOku("test").ToString() == "false")
-                        Process.Start(Application.StartupPath + "\\" + program + ".exe");
+                        Process.Start(System.IO.Path.Combine(Application.StartupPath, program + ".exe"));
                 }
             }
         }

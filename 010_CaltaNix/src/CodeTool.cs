@@ -169,7 +169,7 @@ namespace CaltaNix
                 else //Belirli Bir Uygulamayı Kapatma Durumu
                 {
                     //Seçili Uygulamaya Ait Süreci Al
-                    Process[] ActiveProcess = Process.GetProcessesByName(Program);
+                    Process[] ActiveProcess = Prosesler(Program);
 
                     //Uygulamayı Kapat
                     ActiveProcess[0].Kill();
@@ -191,7 +191,7 @@ namespace CaltaNix
                 if (Registry("test", null) == "false")
 
                     //Program Yolunu Al - Başlat
-                    Process.Start(Application.StartupPath + "\\" + Program + ".exe" + Prosses);
+                    Process.Start(Path.Combine(Application.StartupPath, Program + ".exe" + Prosses));
             }
         }
 
@@ -205,16 +205,29 @@ namespace CaltaNix
             if (TekrarKontrol)
             {
                 //Prossesi Bul
-                if (!(Process.GetProcessesByName(Program).Length > 1)) return false;
+                if (!(Prosesler(Program).Length > 1)) return false;
             }
             else
             {
                 //Prossesi Bul
-                if (Process.GetProcessesByName(Program).Length < 1) return false;
+                if (Prosesler(Program).Length < 1) return false;
             }
 
             //Varsayılan Geri Dönüş Değeri
             return true;
+        }
+
+
+
+        // -- Programın Süreçleri (Mono'da Her Program "mono" Süreci Olarak Çalışır, Komut Satırındaki .exe İle Bulunur) -- //
+
+        public static Process[] Prosesler(string Program)
+        {
+            return Process.GetProcesses().Where(p =>
+            {
+                try { return p.ProcessName == Program || (p.ProcessName.StartsWith("mono") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(a => Path.GetFileName(a.Replace('\\', '/')) == Program + ".exe")); }
+                catch { return false; }
+            }).ToArray();
         }
 
 

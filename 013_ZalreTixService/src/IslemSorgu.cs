@@ -1,6 +1,5 @@
 using ZalreTix;
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Runtime.InteropServices;
@@ -325,29 +324,18 @@ namespace ZalreTixService
             return durum;
         }
 
-        // Under Mono every program runs as mono-sgen, so GetProcessesByName finds none of them: a mono process is
-        // counts as the program whose .exe its command line names.
-        System.Diagnostics.Process[] prosesler(string program)
-        {
-            return System.Diagnostics.Process.GetProcesses().Where(p =>
-            {
-                try { return p.ProcessName == program || (p.ProcessName.StartsWith("mono") && System.IO.File.ReadAllText("/proc/" + p.Id + "/cmdline").Split('\0').Any(a => System.IO.Path.GetFileName(a.Replace('\\', '/')) == program + ".exe")); }
-                catch { return false; }
-            }).ToArray();
-        }
-
         public bool program_kontrol(string program)
         {
             bool durum = false;
 
-            if (prosesler(program).Length < 1) durum = false; else durum = true;
+            if (CaltaNix.CodeTool.Prosesler(program).Length < 1) durum = false; else durum = true;
 
             return durum;
         }
 
         public void program_baslat(string program)
         {
-            if (prosesler(program).Length < 1)
+            if (CaltaNix.CodeTool.Prosesler(program).Length < 1)
             {
                 if (!Program.test)
                 {
@@ -360,7 +348,7 @@ namespace ZalreTixService
         {
             try
             {
-                System.Diagnostics.Process[] process = prosesler(program);
+                System.Diagnostics.Process[] process = CaltaNix.CodeTool.Prosesler(program);
                 process[0].Kill();
             }
             catch { }
