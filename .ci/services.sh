@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts what the programs and the tests talk to on this machine: MariaDB (127.0.0.1:3312) and the web stand-in
 # (127.0.0.1:8090, state and log in bin/), the receipt printer (CUPS with cups-pdf, .ci/cups.sh) and the backup FTP
-# server (Debian's python3-pyftpdlib on /tmp/zalretix-ftp: port 2121 with 011's account, 2122 with 005's).
+# server (Debian's python3-pyftpdlib on /tmp/zalretix-ftp: port 2121 with 011's account, 2122 with 005's) and the
+# SMTP stand-in for the day-end e-mail (Debian's python3 smtpd on 127.0.0.1:2525, messages in /tmp/zalretix-smtp.log).
 # A service that already answers is left as it is.
 set -e
 cd "$(dirname "$0")/.."
@@ -17,3 +18,4 @@ for f in "2121 backup@backup-host.example <ftp-password>" "2122 yedek@ornek.exam
   set -- $f
   (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null || nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$1" -w -d /tmp/zalretix-ftp -u "$2" -P "$3" >/dev/null 2>&1 &
 done
+(echo > /dev/tcp/127.0.0.1/2525) 2>/dev/null || nohup /usr/bin/python3 -u -m smtpd -n -c DebuggingServer 127.0.0.1:2525 >/tmp/zalretix-smtp.log 2>&1 &

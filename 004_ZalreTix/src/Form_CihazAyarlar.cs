@@ -601,7 +601,7 @@ namespace ZalreTix
         private void button_sunucutest_Click(object sender, EventArgs e)
         {
             string ip = textBox_sunucuip.Text;
-            MySqlConnection connection = new MySqlConnection("server=" + ip + ";port=3312;database=db_zalretix;user=root;password=<db-password>;charset=utf8");
+            MySqlConnection connection = new MySqlConnection("server=" + ip + ";port=3312;database=db_zalretix;user=root;password=DB_ROOT_PASSWORD;charset=utf8");
 
             try
             {

@@ -31,11 +31,10 @@ namespace ZalreTix
 
         void siparis_doldur(string KasaID, string Durum)
         {
-            // Runs before either query is built, even when only the current-table query is used,
-            // so an empty or unparsable GünsonuZaman throws here. The "yyyy-MM-dd H:mm:ss" format
+            // Only the archived ("Geçmiş") query uses GünsonuZaman. The "yyyy-MM-dd H:mm:ss" format
             // must match how gunsonuzaman is stored in tbl_kasadetay_yedek, for example 2024-03-05
             // 9:07:00.
-            GünsonuZaman = Convert.ToDateTime(GünsonuZaman).ToString("yyyy-MM-dd H:mm:ss");
+            if (Durum == "Geçmiş") GünsonuZaman = Convert.ToDateTime(GünsonuZaman).ToString("yyyy-MM-dd H:mm:ss");
             string kasaID = MySqlHelper.EscapeString(KasaID ?? string.Empty);
             string sorgu = @"select urunad,adet,fiyat,ikram from tbl_kasadetay where kasaid = '" + kasaID + "'";
             // Only the exact string "Geçmiş" selects archived rows, matched by register id and
