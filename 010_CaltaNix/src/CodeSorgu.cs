@@ -1599,11 +1599,12 @@ namespace CaltaNix
             int Başlangıç = CodeÖzellik.Int(CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select mgbasno from tbl_masagrup where mgid = '" + mgid + "'")));
             int Bitiş = CodeÖzellik.Int(CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select mgbitno from tbl_masagrup where mgid = '" + mgid + "'")));
 
-            BaseFont bf = BaseFont.CreateFont(@"C:\Windows\Fonts\arial.ttf", "windows-1254", true);
+            BaseFont bf = BaseFont.CreateFont(File.Exists(@"C:\Windows\Fonts\arial.ttf") ? @"C:\Windows\Fonts\arial.ttf" : "/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "windows-1254", true);
             iTextSharp.text.Font fontNormal = new iTextSharp.text.Font(bf, 20, iTextSharp.text.Font.NORMAL);
 
             Document document = new Document();
 
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             PdfWriter.GetInstance(document, new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\MasaBarkod_" + mgid + ".pdf", FileMode.Create));
             document.Open();
 
@@ -1725,7 +1726,7 @@ namespace CaltaNix
                     workbook.Worksheets.Add(ArrayList_DataTable(GÜVENLİKRAPORU, new string[] { "SİPARİŞ ID", "ZAMAN", "AÇIKLAMA" }, new string[] { "] ", " : ", "" }, new int[] { 1, 0, 0 }), "Güvenlik Rapor");
                     workbook.Worksheets.Add(ArrayList_DataTable(HESAPRAPORU, new string[] { "AÇIKLAMA", "TUTAR" }, new string[] { "] ", " TL" }, new int[] { 1, 0 }), "Toplam Hesap");
 
-                    Dosya_Ad = GÜNSONUZAMAN.Replace(".", "-").Replace(":", "-");
+                    Dosya_Ad = GÜNSONUZAMAN.Replace(".", "-").Replace(":", "-").Replace("/", "-");
                     return Excel(workbook, Dosya, Dosya_Ad);
                 }
                 return null;
@@ -1750,9 +1751,9 @@ namespace CaltaNix
                 SmtpClient SmtpServer = new SmtpClient
                 {
                     Credentials = new NetworkCredential("SMTP_USER_PLACEHOLDER", "SMTP_PASSWORD_PLACEHOLDER"),
-                    Port = 587,
-                    Host = "smtp.gmail.com",
-                    EnableSsl = true
+                    Port = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["Mail.Port"] ?? "587"),
+                    Host = System.Configuration.ConfigurationManager.AppSettings["Mail.Host"] ?? "smtp.gmail.com",
+                    EnableSsl = (System.Configuration.ConfigurationManager.AppSettings["Mail.EnableSsl"] ?? "true") == "true"
                 };
 
                 msg.To.Add(Mail);
