@@ -557,7 +557,7 @@ namespace ZalreTix
         {
             if (checkBox_otobaslangic.Checked)
             {
-                RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
+                RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run");
 
                 key.SetValue("CyvaTra", "\"" + Application.ExecutablePath + "\"");
             }
@@ -733,7 +733,7 @@ namespace ZalreTix
         /// </summary>
         private void button_firmalogokaldır_Click(object sender, EventArgs e)
         {
-            sorgu.Veri_Guncelle("tbl_ayarprogram", "", "firmalogo", "");
+            CodeDB.Veritabanı("update tbl_ayarprogram set firmalogo = null");
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "firmalogo", "*") != "")
             {
                 pictureBox_firmalogo.Image = Image.FromStream(sorgu.firma_logo());

@@ -46,7 +46,7 @@ namespace WebStandin
 
             // -- Sign-in: only the firm and login that the tester registered (kind "firma") -- //
             {"firma_giris", i => { var r = Depo.Bul("firma", x => S(x, "kgsm") != "" && S(x, "kgsm") == i.Form["kgsm"] && S(x, "ksifre") == i.Form["ksifre"]).FirstOrDefault(); return r == null ? "" : S(r, "uyeid"); }},
-            {"firma_kayit", i => { if (i.Form["kgsm"] == "" || Depo.Bul("firma", x => S(x, "kgsm") == i.Form["kgsm"]).Any()) return ""; string f = Depo.YeniId("firma"); Depo.Ekle("firma", new JObject { ["firmaid"] = f, ["uyeid"] = f, ["adi"] = i.Form["adi"], ["kgsm"] = i.Form["kgsm"], ["ksifre"] = i.Form["ksifre"], ["firmaaktif"] = "Y" }); return f; }},
+            {"firma_kayit", i => { if (i.Form["kgsm"] == "" || Depo.Bul("firma", x => S(x, "kgsm") == i.Form["kgsm"]).Any()) return ""; string f = Depo.YeniId("firma"); Depo.Ekle("firma", new JObject { ["firmaid"] = f, ["uyeid"] = f, ["adi"] = i.Form["adi"], ["kgsm"] = i.Form["kgsm"], ["ksifre"] = i.Form["ksifre"] }); return f; }},
             {"firma_bul", i => Depo.Liste(Depo.Bul("firma", x => S(x, "uyeid") != "" && S(x, "uyeid") == i.Form["uyeid"]), "firmaid adi", "[]")},
             {"firma_al", i => Depo.Liste(Depo.Bul("firma", x => S(x, "firmaid") == i.Form["firmaid"]), "firmaid " + FirmaBilgiAlanlar, "null")},
             {"CyvaTra_FirmaBilgi", i => Depo.Liste(Depo.Bul("firma", x => S(x, "firmaid") == i.Form["FirmaID"]), FirmaBilgiAlanlar, "[]")},
