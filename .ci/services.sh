@@ -16,6 +16,6 @@ fi
 mkdir -p /tmp/zalretix-ftp
 for f in "2121 backup@backup-host.example <ftp-password>" "2122 yedek@ornek.example FTP_PASSWORD"; do
   set -- $f
-  (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null || nohup /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p "$1" -w -d /tmp/zalretix-ftp -u "$2" -P "$3" >/dev/null 2>&1 &
+  (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null || nohup /usr/bin/python3 .ci/ftpd.py "$1" /tmp/zalretix-ftp "$2" "$3" >/dev/null 2>&1 &
 done
 (echo > /dev/tcp/127.0.0.1/2525) 2>/dev/null || nohup /usr/bin/python3 -u -m smtpd -n -c DebuggingServer 127.0.0.1:2525 >/tmp/zalretix-smtp.log 2>&1 &

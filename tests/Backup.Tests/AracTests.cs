@@ -88,7 +88,7 @@ insert into tbl_urunkategori (kategoriid, kategoriad, kategoriidweb, guncelle, g
         }
 
         [Fact]
-        public void Backup_goes_to_a_file_and_the_FTP_server_lists_it_and_the_file_restores()
+        public void Backup_goes_to_a_file_and_the_FTP_server_and_restores_from_both()
         {
             Sql("insert into tbl_uye (uyeid, uyeadsoyad, uyetelefon) values (1, 'Yedekli', '5321112233')");
             string yer = Path.Combine(Path.GetTempPath(), "arac-" + Guid.NewGuid().ToString("N")) + "/";
@@ -108,8 +108,11 @@ insert into tbl_urunkategori (kategoriid, kategoriad, kategoriidweb, guncelle, g
             Cagir(form, "backgroundWorker_FileList_DoWork", null, null);
             var liste = (ListBox)Al(form, "listBox_Yedek");
             liste.SelectedItem = liste.Items.Cast<string>().First(x => x.Contains("_ElleYedek.zip"));
-            // The download (processFtp_Download) is left out: Mono's FtpWebRequest asks the file size (SIZE) in ASCII
-            // mode, which pyftpdlib refuses with 550 (see the report).
+            Sql("update tbl_uye set uyeadsoyad = 'Değişti'");
+            sonuc = (string)Cagir(form, "processFtp_Download", new BackgroundWorker { WorkerReportsProgress = true });
+            Assert.Contains("İndirme Tamamlandı", sonuc);
+            Cagir(form, "backgroundWorker_Download_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(sonuc, null, false));
+            Assert.Equal("Yedekli", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ using MySql.Data.MySqlClient;
 
 namespace Backup.Tests
 {
-    // The MariaDB of .ci/mariadb.sh, a stand-in of the tests' own (a copy of bin/WebStandin.exe on a free port, proxy off)
+    // The MariaDB of .ci/mariadb.sh, a stand-in of the tests' own (a copy of bin/WebStandin.exe on a free port)
     // and two FTP servers of Debian's python3-pyftpdlib on one folder: 011's account and 005's account, as on the real host.
     static class Ortam
     {
@@ -28,15 +28,16 @@ namespace Backup.Tests
             Directory.CreateDirectory(Standin);
             Directory.CreateDirectory(FtpKlasor);
             foreach (string f in new[] { "WebStandin.exe", "Newtonsoft.Json.dll" }) File.Copy(Path.Combine(kaynak, f), Path.Combine(Standin, f));
-            File.WriteAllText(Path.Combine(Standin, "WebStandin.exe.config"), File.ReadAllText(Path.Combine(kaynak, "WebStandin.exe.config")).Replace("key=\"vekilport\" value=\"8091\"", "key=\"vekilport\" value=\"\""));
+            File.WriteAllText(Path.Combine(Standin, "WebStandin.exe.config"), File.ReadAllText(Path.Combine(kaynak, "WebStandin.exe.config")));
             int port = BosPort(), p011 = BosPort(), p005 = BosPort();
             Url = "http://127.0.0.1:" + port + "/";
             Ftp011 = "ftp://127.0.0.1:" + p011 + "/";
             Ftp005 = "ftp://127.0.0.1:" + p005 + "/";
             KapaliFtp = "ftp://127.0.0.1:" + BosPort() + "/";
             Baslat("mono", "WebStandin.exe " + port, Standin);
-            Baslat("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + p011 + " -w -d " + FtpKlasor + " -u backup@backup-host.example -P \"<ftp-password>\"", kok);
-            Baslat("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p " + p005 + " -w -d " + FtpKlasor + " -u yedek@ornek.example -P FTP_PASSWORD", kok);
+            string ftpd = Path.Combine(kaynak, "..", ".ci", "ftpd.py");
+            Baslat("/usr/bin/python3", ftpd + " " + p011 + " " + FtpKlasor + " backup@backup-host.example \"<ftp-password>\"", kok);
+            Baslat("/usr/bin/python3", ftpd + " " + p005 + " " + FtpKlasor + " yedek@ornek.example FTP_PASSWORD", kok);
             foreach (int p in new[] { port, p011, p005 })
                 for (int i = 0; i < 100; i++)
                     try { new TcpClient("127.0.0.1", p).Close(); break; } catch { Thread.Sleep(200); }

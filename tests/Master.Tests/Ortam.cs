@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 namespace Master.Tests
 {
     // The MariaDB that .ci/mariadb.sh starts (127.0.0.1:3312, db_zalretix) and a stand-in of the tests' own: a copy of
-    // bin/WebStandin.exe in a temporary folder on a free port (its proxy off), so a running stand-in is left alone.
+    // bin/WebStandin.exe in a temporary folder on a free port, so a running stand-in is left alone.
     // The program's classes are internal: they are made and called by name.
     static class Ortam
     {
@@ -25,7 +25,7 @@ namespace Master.Tests
             Klasor = Path.Combine(Path.GetTempPath(), "standin-master-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Klasor);
             foreach (string f in new[] { "WebStandin.exe", "Newtonsoft.Json.dll" }) File.Copy(Path.Combine(kaynak, f), Path.Combine(Klasor, f));
-            File.WriteAllText(Path.Combine(Klasor, "WebStandin.exe.config"), File.ReadAllText(Path.Combine(kaynak, "WebStandin.exe.config")).Replace("key=\"vekilport\" value=\"8091\"", "key=\"vekilport\" value=\"\""));
+            File.WriteAllText(Path.Combine(Klasor, "WebStandin.exe.config"), File.ReadAllText(Path.Combine(kaynak, "WebStandin.exe.config")));
             int port = BosPort();
             Url = "http://127.0.0.1:" + port + "/";
             KapaliUrl = "http://127.0.0.1:" + BosPort() + "/";
