@@ -42,7 +42,7 @@ namespace ZalreTix
 
             // time() keeps only the time of day for this tab, while the archive grid shows the
             // full date and time.
-            string sql = "select mesajid,adsoyad,mesaj,time(mesajtarih) as mesajtarih from tbl_mesaj left join tbl_eleman on tbl_mesaj.elemanid = tbl_eleman.elemanid order by mesajid desc";
+            string sql = "select mesajid,adsoyad,kasaid,mesaj,time(mesajtarih) as mesajtarih from tbl_mesaj left join tbl_eleman on tbl_mesaj.elemanid = tbl_eleman.elemanid order by mesajid desc";
 
             db.sql_adapter_datagridview(sql, dataGridView_mesaj);
 

@@ -329,6 +329,7 @@ namespace ZalreTix
                     this.textBox_uyegruptanim.Clear();
                     this.textBox_iskontoorani.Text = "0";
                     this.textBox_bonusorani.Text = "0";
+                    this.dataGridView_urunler.Columns.Clear();
                     this.urun_listele();
                 }
                 else if (this.listView_grup.SelectedItems[0].Name == "sil")
