@@ -260,6 +260,7 @@ namespace ZalreTix
 
             if (webformaktif == true || webformaktif2 == true || webformaktif3 == true || webformaktif4 == true)
             {
+                if (webformaktif) ((Form_Siparis)Application.OpenForms["Form_Siparis"]).cagri_goster();
             }
             else
             {

@@ -416,7 +416,7 @@ namespace ZalreTix
             }
         }       
 
-        private void cagri_goster()
+        internal void cagri_goster()
         {
             string gelensiparis = sorgu.Cagri_Kontrol();
             if (gelensiparis != "")

@@ -412,7 +412,7 @@ namespace ZalreTix
         void emanet_listele(string uyeid)
         {
             db.db_connect(sorgu.sunucu_ip());
-            string sqlString = "select urunad,sum(adet) as adet from tbl_kasa left join tbl_siparisdetay on tbl_siparisdetay.siparisid = tbl_kasa.siparisid left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid where uyeid = '" + uyeid + "' and urunkategoriid = '97'";
+            string sqlString = "select tbl_urun.urunad,sum(adet) as adet from tbl_kasa left join tbl_siparisdetay on tbl_siparisdetay.siparisid = tbl_kasa.siparisid left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid where uyeid = '" + uyeid + "' and urunkategoriid = '97'";
             db.sql_adapter_datagridview(sqlString, dataGridView_emanet);
             dataGridView_emanet.Columns["urunad"].HeaderText = "Ürün Ad";
             dataGridView_emanet.Columns["urunad"].Width = 300;
