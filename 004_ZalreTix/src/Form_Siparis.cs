@@ -351,7 +351,7 @@ namespace ZalreTix
                 if (sorgu.uyefirmaid_bul(uyeid) != "")
                     comboBox_uyefirmaad.SelectedValue = sorgu.uyefirmaid_bul(uyeid);
                 if (sorgu.uyegrupid_bul(uyeid) != "")
-                    comboBox_uyegrup.SelectedValue = Convert.ToInt32(sorgu.uyegrupid_bul(uyeid));
+                    comboBox_uyegrup.SelectedValue = sorgu.uyegrupid_bul(uyeid);
             }
 
             if (sorgu.siparisid_uyeadresid_bul(siparisid) != "") uyeadresid = sorgu.siparisid_uyeadresid_bul(siparisid);
@@ -393,7 +393,7 @@ namespace ZalreTix
                 if (read["iskontotipi"].ToString() == "P") radioButton_iskonto_tl.Checked = true;
                 else if (read["iskontotipi"].ToString() == "Y") radioButton_iskonto_yuzde.Checked = true;
                 if (read["geneltutar"].ToString() != "") textBox_geneltutar.Text = read["geneltutar"].ToString();                
-                if (odemetipi != "") comboBox_odemetipi.SelectedValue = Convert.ToInt32(odemetipi);
+                if (odemetipi != "") comboBox_odemetipi.SelectedValue = odemetipi;
                 // Stored payment-state codes are mapped to the Turkish captions added in
                 // odeme_durum_doldur, so the two lists must stay in step.
                 if (read["odemeolay"].ToString() == "PARASIALINDI") comboBox_odemedurum.SelectedItem = "Parası Alındı";
@@ -622,7 +622,7 @@ namespace ZalreTix
             if (uyefirma != "") comboBox_uyefirmaad.SelectedValue = uyefirma;
             else comboBox_uyefirmaad.SelectedIndex = -1;
 
-            if (uyegrupid != "") comboBox_uyegrup.SelectedValue = Convert.ToInt32(uyegrupid);
+            if (uyegrupid != "") comboBox_uyegrup.SelectedValue = uyegrupid;
             else comboBox_uyegrup.SelectedIndex = 0;
 
             // Any non-zero balance, including a negative one, is shown in red.

@@ -246,7 +246,7 @@ namespace ZalreTix
                     label_kullanilanbonus_baslik.Visible = true;
                     label_indirim_tutar_baslik.Visible = false;
                 }
-                label_toplam_siparis.Text = rdr_webapi["toplamsiparis"].ToString() + " ADET";
+                label_toplam_siparis.Text = rdr_webapi["siparistoplam"].ToString() + " ADET";
                 label_firma_siparis.Text = rdr_webapi["firmasiparis"].ToString() + " ADET";
             }
             rdr_webapi.Close();

@@ -235,8 +235,8 @@ namespace ZalreTix
             <soap12:Envelope xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:soap12='http://www.w3.org/2003/05/soap-envelope'>
                 <soap12:Header>
                 <AuthHeader xmlns='http://tempuri.org/'>
-                    <UserName>YOUR_USERNAME</UserName>
-                    <Password>YOUR_PASSWORD</Password>
+                    <UserName>" + System.Security.SecurityElement.Escape(sorgu.Veri_Bul("tbl_ayarentegrasyon", "entegrasyonid = '" + sql_kacis(ysid) + "'", "entegrasyonuser", "*")) + @"</UserName>
+                    <Password>" + System.Security.SecurityElement.Escape(sorgu.Veri_Bul("tbl_ayarentegrasyon", "entegrasyonid = '" + sql_kacis(ysid) + "'", "entegrasyonpass", "*")) + @"</Password>
                 </AuthHeader>
                 </soap12:Header>
                 <soap12:Body>

@@ -283,7 +283,11 @@ namespace ZalreTix
                 MessageBox.Show("Mysql Sunucunuzun çalışıp çalışmadıgını kontrol ediniz - " + sql, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
-            name.DataSource = table;
+            // Mono's ComboBox finds SelectedValue by Equals: the values are kept as text, as callers set and read them.
+            DataTable metin = table.Clone();
+            foreach (DataColumn sutun in metin.Columns) if (sutun.DataType != typeof(byte[])) sutun.DataType = typeof(string);
+            foreach (DataRow satir in table.Rows) metin.ImportRow(satir);
+            name.DataSource = metin;
         }
 
         public void sql_adapter_listbox(string sql, ListBox name)

@@ -25,20 +25,13 @@ namespace Desktop.Tests
 
         static Ekran()
         {
-            // The schema: made by the program's own check when the database lacks it.
+            // The schema: an empty database made by the program's own check, so no other test project's rows remain.
             CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
             tool.Registry("programtip", "S");
             if (tool.Registry("firmaid") == "null") tool.Registry("firmaid", "1");
-            using (MySqlConnection sunucu = new MySqlConnection(Bağlantı.Replace("database=db_zalretix;", "")))
-            using (MySqlCommand komut = new MySqlCommand("select count(*) from information_schema.tables where table_schema = 'db_zalretix' and table_name = 'tbl_ayarprogram'", sunucu))
-            {
-                sunucu.Open();
-                if (komut.ExecuteScalar().ToString() == "0")
-                {
-                    tool.Registry("dbkontrol", "true");
-                    new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
-                }
-            }
+            new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
+            tool.Registry("dbkontrol", "true");
+            new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
         }
 
         public static void Çalıştır(Action iş)

@@ -26,14 +26,12 @@ namespace OrderJobs.Tests
 
         static Ekran()
         {
-            // The schema: made by the program's own check when the database lacks it.
+            // The schema: an empty database made by the program's own check, so no other test project's rows remain.
             CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
             tool.Registry("programtip", "S");
-            if (Sorgu("select count(*) from information_schema.tables where table_schema = 'db_zalretix' and table_name = 'tbl_ayarprogram'")[0] == "0")
-            {
-                tool.Registry("dbkontrol", "true");
-                new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
-            }
+            new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
+            tool.Registry("dbkontrol", "true");
+            new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
         }
 
         public static void Çalıştır(Action iş)

@@ -57,7 +57,7 @@ namespace OrderJobs.Tests
                 Ekran.Kontrol<RadioButton>(f, "radioButton_iskonto_yuzde").Checked = true;
                 Ekran.Kontrol<TextBox>(f, "textBox_iskonto").Text = "10";
                 Assert.Equal("45", Ekran.Kontrol<TextBox>(f, "textBox_geneltutar").Text);
-                Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = (int)nakit;
+                Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = nakit.ToString();
                 Ekran.Tıkla(f, "button_siparisonay");
                 Assert.True(f.IsDisposed);
             });

@@ -51,7 +51,7 @@ namespace Screens.Tests
 
         void Öde(Form_MasaKapat f, string tutar, long odemeid)
         {
-            Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = (int)odemeid;
+            Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = odemeid.ToString();
             Ekran.Kontrol<TextBox>(f, "textBox_tutar").Text = tutar;
             Ekran.Tıkla(f, "button_ode");
         }

@@ -224,7 +224,7 @@ namespace Screens.Tests
                 Ekran.Tıkla(f, "button_kaydet");
                 Ekran.Kontrol<RadioButton>(f, "radioButton_gider").Checked = true;
                 Ekran.Kontrol<TextBox>(f, "textBox_tutar").Text = "12,5";
-                Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = (int)odemeid;
+                Ekran.Kontrol<ComboBox>(f, "comboBox_odemetipi").SelectedValue = odemeid.ToString();
                 Ekran.Kontrol<TextBox>(f, "textBox_aciklama").Text = grup;
                 Ekran.Tıkla(f, "button_kaydet");
                 Assert.Contains(Ekran.Kontrol<DataGridView>(f, "dataGridView_kasa").Rows.Cast<DataGridViewRow>(), r => r.Cells["faturaaciklama"].Value.ToString() == grup);

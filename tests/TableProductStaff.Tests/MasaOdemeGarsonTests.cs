@@ -39,7 +39,7 @@ namespace TableProductStaff.Tests
                 Form_MasaKapatAyar f = new Form_MasaKapatAyar { siparisid = a.ToString(), kasaid = kasa.ToString() };
                 Ortam.Aç(f);
                 ComboBox tip = Ortam.Kontrol<ComboBox>(f, "comboBox_odemetipi");
-                tip.SelectedValue = (int)kart;
+                tip.SelectedValue = kart.ToString();
                 Ortam.Tıkla(f, "button_kaydet");
                 Assert.True(f.IsDisposed);
             });

@@ -11,7 +11,7 @@ namespace TableProductStaff.Tests
 {
     // Runs a screen on its own STA thread (as Screens.Tests' Ekran does), answers every message box with OK and keeps its
     // text, reaches designer controls and handlers by name. The first use builds the schema through the program's own
-    // check (CodeSorgu.Veritabanı_Kontrol) when db_zalretix has no tables yet.
+    // check (CodeSorgu.Veritabanı_Kontrol) on an empty db_zalretix.
     public static class Ortam
     {
         public const string Sunucu = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;charset=utf8;SslMode=None";
@@ -63,8 +63,10 @@ namespace TableProductStaff.Tests
             tool.Registry("kapattimer", "60000");
             tool.Registry("uyeid", "4401");             // left by the firm sign-in
             ZalreTix.Form_Kurye.Kapat = false;          // as the main page opens the courier screen (else closing it ends the process)
-            if (!şema && Sorgu(Sunucu, "select table_name from information_schema.tables where table_schema = 'db_zalretix' and table_name = 'tbl_siparis'").Count == 0)
+            if (!şema)
             {
+                // An empty database made by the program's own check, so no other test project's rows remain.
+                new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
                 tool.Registry("firmaid", "1");
                 tool.Registry("dbkontrol", "true");
                 new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
