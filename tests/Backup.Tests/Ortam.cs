@@ -10,6 +10,9 @@ using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
+// The tests share one database: they run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Backup.Tests
 {
     // The MariaDB of .ci/mariadb.sh, a stand-in of the tests' own (a copy of bin/WebStandin.exe on a free port)
@@ -43,6 +46,10 @@ namespace Backup.Tests
                     try { new TcpClient("127.0.0.1", p).Close(); break; } catch { Thread.Sleep(200); }
             var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("ZalreTix");
             k.SetValue("programtip", "S"); k.SetValue("firmaid", "1"); k.SetValue("test", "true");
+            // An empty database made by the program's own check, so no other test project's rows remain.
+            new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
+            k.SetValue("dbkontrol", "true");
+            new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
         }
 
         public static string Log => File.ReadAllText(Path.Combine(Standin, "WebStandin.log"));
