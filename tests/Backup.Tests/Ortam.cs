@@ -10,9 +10,6 @@ using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Backup.Tests
 {
     // The MariaDB of .ci/mariadb.sh, a stand-in of the tests' own (a copy of bin/WebStandin.exe on a free port)

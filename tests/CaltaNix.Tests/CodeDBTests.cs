@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using CaltaNix;
 using Xunit;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace CaltaNix.Tests
 {
     // CodeDB against the MariaDB that .ci/mariadb.sh starts (127.0.0.1:3312, db_zalretix).

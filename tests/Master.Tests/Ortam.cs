@@ -9,9 +9,6 @@ using System.Threading;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Master.Tests
 {
     // The MariaDB that .ci/mariadb.sh starts (127.0.0.1:3312, db_zalretix) and a stand-in of the tests' own: a copy of

@@ -4,9 +4,6 @@ using CaltaNix;
 using Screens.Tests;
 using Xunit;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace ReportSettings.Tests
 {
     // Once per run: the schema from the program's own check (CodeSorgu.Veritabanı_Kontrol), as tests/Database.Tests does.

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Screens.Tests
 {
     // Runs a screen on its own STA thread, answers every message box with OK and keeps its text,

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 
-// The tests share one database: they run one after another.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
 namespace TableProductStaff.Tests
 {
     // Runs a screen on its own STA thread (as Screens.Tests' Ekran does), answers every message box with OK and keeps its
