@@ -166,7 +166,7 @@ namespace OrderJobs.Tests
         public static List<string> Fişler(DateTime sonra, int adet = 1)
         {
             List<string> fişler = new List<string>();
-            for (int i = 0; i < 60 && fişler.Count < adet; i++)
+            for (int i = 0; i < 120 && fişler.Count < adet; i++)
             {
                 Thread.Sleep(500);
                 if (!Directory.Exists(PdfKlasör)) continue;
