@@ -3,6 +3,8 @@
 # (127.0.0.1:8090, state and log in bin/), the receipt printer (CUPS with cups-pdf, .ci/cups.sh) and the backup FTP
 # server (Debian's python3-pyftpdlib on /tmp/zalretix-ftp: port 2121 with 011's account, 2122 with 005's) and the
 # SMTP stand-in for the day-end e-mail (Debian's python3 smtpd on 127.0.0.1:2525, messages in /tmp/zalretix-smtp.log).
+# The caller ID device's modem-line shim (stubs/PtyModem) is built into bin/ for the test command's LD_PRELOAD.
+# No sound card here: ALSA's default device is a null one, else Mono's SoundPlayer never ends an alert sound.
 # A service that already answers is left as it is.
 set -e
 cd "$(dirname "$0")/.."
@@ -19,3 +21,5 @@ for f in "2121 backup@backup-host.example <ftp-password>" "2122 yedek@ornek.exam
   (echo > /dev/tcp/127.0.0.1/$1) 2>/dev/null || nohup /usr/bin/python3 .ci/ftpd.py "$1" /tmp/zalretix-ftp "$2" "$3" >/dev/null 2>&1 &
 done
 (echo > /dev/tcp/127.0.0.1/2525) 2>/dev/null || nohup /usr/bin/python3 -u -m smtpd -n -c DebuggingServer 127.0.0.1:2525 >/tmp/zalretix-smtp.log 2>&1 &
+mkdir -p bin && cc -shared -fPIC -o bin/libptymodem.so stubs/PtyModem/ptymodem.c -ldl
+[ -f /etc/asound.conf ] || printf 'pcm.!default { type null }\n' > /etc/asound.conf

@@ -166,7 +166,7 @@ namespace ZalreTix
         {
             if (e.KeyCode == Keys.Return)
             {
-                // KeyPress appends every typed character to barkod, and Return ends the scan. Six
+                // KeyPress appends every typed character but Return to barkod, and Return ends the scan. Six
                 // characters or more are looked up; anything shorter is dropped, so Enter on its
                 // own never opens an order form.
                 if (barkod.Length > 5)
@@ -248,7 +248,7 @@ namespace ZalreTix
 
         private void Form_AnaSayfa_KeyPress(object sender, KeyPressEventArgs e)
         {
-            barkod += e.KeyChar.ToString();
+            if (e.KeyChar != '\r') barkod += e.KeyChar.ToString();
         }
 
         private void Form_AnaSayfa_FormClosing(object sender, FormClosingEventArgs e)

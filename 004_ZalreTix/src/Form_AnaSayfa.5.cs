@@ -533,6 +533,8 @@ namespace ZalreTix
         {
             // Phone orders are checked before online orders on each tick, and both checks run on
             // the UI thread inside the timer callback.
+            // Mono never raises SerialPort.DataReceived: there the caller ID port is read on this tick.
+            if (Type.GetType("Mono.Runtime") != null && serialPort_CID.IsOpen && serialPort_CID.BytesToRead > 0) serialPort_CID_DataReceived(serialPort_CID, null);
             siparis_kontrol_tel();
             siparis_kontrol_online();
         }

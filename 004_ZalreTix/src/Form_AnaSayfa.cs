@@ -671,6 +671,8 @@ namespace ZalreTix
                 // "H" gives the hour without a leading zero, for example 2024-01-05 9:07:03.
                 db.insert_values("tarihsaat", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
                 db.insert_values("numara", tel);
+                db.insert_values("tur", tur);
+                db.insert_values("durum", "BEKLEMEDE");
                 String programad = tool.Registry_VeriOku("programad").ToString();
                 db.insert_values("program", programad);
                 String sql = db.sql_insert("tbl_gelensiparis");

@@ -194,7 +194,7 @@ namespace ZalreTix
             this.comboBox_SMPort.Size = new System.Drawing.Size(183, 23);
             this.comboBox_SMPort.TabIndex = 6;
             this.comboBox_SMPort.Text = "Port Seçiniz";
-            this.comboBox_SMPort.SelectedIndexChanged += new System.EventHandler(this.comboBox_SMPort_SelectedIndexChanged);
+            this.comboBox_SMPort.TextChanged += new System.EventHandler(this.comboBox_SMPort_SelectedIndexChanged);
             // 
             // radioButton_ZalreTixCift
             // 

@@ -693,7 +693,7 @@ namespace ZalreTix
         }
         private void comboBox_SMPort_SelectedIndexChanged(object sender, EventArgs e)
         {
-            tool.Registry_VeriYaz("cidcom", comboBox_SMPort.SelectedItem.ToString());
+            tool.Registry_VeriYaz("cidcom", comboBox_SMPort.Text);
         }
         private void comboBox_tip_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -648,6 +648,7 @@ namespace ZalreTix
 			
 			if(kasaid!="") db.insert_values("kasaid",kasaid);
 			db.insert_values("urunid",comboBox_faturadetayurun.SelectedValue.ToString());
+			db.insert_values("urunad",comboBox_faturadetayurun.Text);
 			db.insert_values("adet",textBox_faturadetayadet.Text);
 			db.insert_values("fiyat",textBox_faturadetayfiyat.Text);
 			
@@ -826,9 +827,9 @@ namespace ZalreTix
 		
 		private void onlinecari()
 		{
-			if(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakip.php?firmaid="+tedarikcikod+"&uyeid="+uyeid).ToString()!="[]")
+			if(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakip.php?firmaid="+tedarikcikod+"&uyeid="+uyeid)!="")
 			{
-				dataGridView_onlinecari.DataSource=sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakip.php?firmaid="+tedarikcikod+"&uyeid="+uyeid);
+				dataGridView_onlinecari.DataSource=JsonConvert.DeserializeObject<DataTable>(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakip.php?firmaid="+tedarikcikod+"&uyeid="+uyeid));
 
 				dataGridView_onlinecari.Columns[0].Visible=false;
 				dataGridView_onlinecari.Columns[1].HeaderText="HAREKET";
@@ -845,16 +846,17 @@ namespace ZalreTix
 
 				for(int i=0; i<dataGridView_onlinecari.RowCount; i++)
 				{
-					if(dataGridView_onlinecari.Rows[i].Cells[0].Value.ToString()=="") dataGridView_onlinecari.Rows[i].Cells[0].Value="ÖDEME";
+					if(dataGridView_onlinecari.Rows[i].Cells[1].Value.ToString()=="") dataGridView_onlinecari.Rows[i].Cells[1].Value="ÖDEME";
 				}
 			}
+			else dataGridView_onlinecari.DataSource=null;
 		}
 		
 		private void onlinecaridetay(string kasaid)
 		{
-			if(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakipdetay.php?firmaid="+tedarikcikod+"&kasaid="+kasaid).ToString()!="[]")
+			if(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakipdetay.php?firmaid="+tedarikcikod+"&kasaid="+kasaid)!="")
 			{
-				dataGridView_onlinesiparisdetay.DataSource=sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakipdetay.php?firmaid="+tedarikcikod+"&kasaid="+kasaid);
+				dataGridView_onlinesiparisdetay.DataSource=JsonConvert.DeserializeObject<DataTable>(sorgu.GetRESTData(CyvaTra.Program.phpconfig+"siparistakipdetay.php?firmaid="+tedarikcikod+"&kasaid="+kasaid));
 				dataGridView_onlinesiparisdetay.Columns[0].HeaderText="ÜRÜN";
 				dataGridView_onlinesiparisdetay.Columns[1].HeaderText="ADET";
 				dataGridView_onlinesiparisdetay.Columns[2].HeaderText="FİYAT";

@@ -322,6 +322,7 @@ namespace ZalreTix
             db.sql_adapter_combobox(sql, comboBox_odemetipi);
             comboBox_odemetipi.ValueMember = "odemeid";
             comboBox_odemetipi.DisplayMember = "odemetanim";
+            if (comboBox_odemetipi.Items.Count > 0) comboBox_odemetipi_SelectedIndexChanged(comboBox_odemetipi, EventArgs.Empty);
             db.Close();
         }
         #endregion
@@ -455,6 +456,7 @@ namespace ZalreTix
         {
             db.db_connect(sorgu.sunucu_ip());
             db.update_values("siparistutar", textBox_siparistutar.Text.Replace(",", "."));
+            if (comboBox_paraustu.SelectedIndex > 0) db.update_values("paraustu", comboBox_paraustu.SelectedItem.ToString());
             db.update_values("onay", "Y");
             db.update_values("onayzaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             db.update_values("kasiyereleman", Form_AnaSayfa.elemanid);
@@ -821,7 +823,7 @@ namespace ZalreTix
         #region Barkod Ürün Ekleme
         private void Form_HizliSiparis_KeyPress(object sender, KeyPressEventArgs e)
         {
-            barkod += e.KeyChar;
+            if (e.KeyChar != '\r') barkod += e.KeyChar;
         }
         private void barkod_islem()
         {

@@ -82,7 +82,7 @@ namespace ZalreTix
         private void hesap_doldur()
         {
             listBox_siparisler.Items.Clear();
-            DataTable tablo = sql_tablo("select tbl_siparisdetay.adet,tbl_siparisdetay.fiyat,tbl_siparisdetay.ikram,if(tbl_urun.urunad is null,tbl_siparisdetay.urunad,tbl_urun.urunad) as urunad from tbl_siparisdetay " +
+            DataTable tablo = sql_tablo("select tbl_siparisdetay.adet,tbl_siparisdetay.fiyat,tbl_siparisdetay.ikram,if(tbl_urun.urunad is null,tbl_siparisdetay.entegrasyonurunad,tbl_urun.urunad) as urunad from tbl_siparisdetay " +
                 "left join tbl_siparis on tbl_siparis.siparisid = tbl_siparisdetay.siparisid left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid " +
                 "where tbl_siparis.masagrup = @masagrup and tbl_siparis.masano = @masano and tbl_siparis.masadurum = 'D' and tbl_siparis.iptal = 'N' and tbl_siparisdetay.iptal = 'N'",
                 new MySqlParameter("@masagrup", masagrup), new MySqlParameter("@masano", masano));

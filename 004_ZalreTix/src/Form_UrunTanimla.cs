@@ -553,8 +553,8 @@ namespace ZalreTix
             comboBox_urunkategoriid.DisplayMember = "kategoriad";
             db.Close();
             // The first loaded category becomes the current product category. With no visible
-            // categories, SelectedValue is null.
-            urunkategoriid = comboBox_urunkategoriid.SelectedValue.ToString();
+            // categories, SelectedValue is null and the id is empty.
+            urunkategoriid = Convert.ToString(comboBox_urunkategoriid.SelectedValue);
         }
 
         private void checkedListBox_urundetay_Click(object sender, EventArgs e)
@@ -811,6 +811,10 @@ namespace ZalreTix
                 // prices, linked quantities and multipliers below are all written under that id.
                 // When the value is 0, the id passed in is kept.
                 if (db.sql_lastid() != 0) urunid = db.sql_lastid().ToString();
+                // Sub-products and links picked before a new product was first saved (stored with a null
+                // urunid) are attached to it.
+                sorgu.urunalt_duzelt(urunid);
+                sorgu.urunbagla_duzelt(urunid);
                 // The image is saved only when a file was chosen this session; urun_sifirla clears
                 // FileName.
                 if (openFileDialog_urunresim.FileName != "") urunresim_kaydet(urunid);

@@ -496,7 +496,7 @@ namespace ZalreTix
             db.db_connect(sorgu.sunucu_ip());
             db.insert_values("siparisid", siparisid);
             db.insert_values("urunid", urunid);
-            db.insert_values("urunad", urunad);
+            db.insert_values("entegrasyonurunad", urunad);
             db.insert_values("kategoriid", kategoriid);
             db.insert_values("kategoriad", kategoriad);
             db.insert_values("adet", adet);
@@ -1050,6 +1050,7 @@ namespace ZalreTix
                 Form_AnaSayfa.yenile = true;
                 Close();
             }
+            else if (sorgu.otosiparis() != "" && sorgu.otosiparis() != "kapat") otosiparis(); // ANA SAYFANIN OTOMATİK SİPARİŞ AYARI
         }
 
         /// <summary>

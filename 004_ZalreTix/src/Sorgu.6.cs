@@ -145,7 +145,7 @@ namespace ZalreTix
         {
             bool kontrol = false;
             db.db_connect(sunucu_ip());
-            string sql = "select tbl_urun.urunad,sum(adet) as adet from tbl_kasa left join tbl_siparisdetay on tbl_siparisdetay.siparisid = tbl_kasa.siparisid left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid where uyeid = '" + sql_deger(uyeid) + "' and urunkategoriid = '97'";
+            string sql = "select urunad,sum(adet) as adet from tbl_kasa left join tbl_siparisdetay on tbl_siparisdetay.siparisid = tbl_kasa.siparisid left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid where uyeid = '" + sql_deger(uyeid) + "' and urunkategoriid = '97'";
             MySqlDataReader dr;
             dr = db.sql_query_select(sql);
             if (dr.Read())
@@ -558,6 +558,7 @@ namespace ZalreTix
             System.Net.WebResponse response = request.GetResponse();
             System.IO.StreamReader reader = new System.IO.StreamReader(response.GetResponseStream());
             string sonuc = reader.ReadToEnd();
+            response.Close();
             if (sonuc == "[]") sonuc = string.Empty;
             return sonuc;
         }

@@ -28,6 +28,7 @@ namespace ZalreTix {
                 WebResponse response = request.GetResponse();
                 StreamReader rd1 = new StreamReader(response.GetResponseStream());
                 string cevap = rd1.ReadToEnd();
+                response.Close(); // BAĞLANTI HAVUZA DÖNER; KAPATILMAYAN CEVAPLAR İKİ BAĞLANTI SINIRINI DOLDURUP ÜÇÜNCÜ İSTEĞİ BEKLETİR
                 cevap = cevap.Replace("&lt;", "<").Replace("&gt;", ">").Replace("'", "");
                 CodeTool.Log(cevap, "YemekSepeti");
                 return cevap;

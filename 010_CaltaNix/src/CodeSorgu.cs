@@ -2149,7 +2149,7 @@ namespace CaltaNix
                     if (veresiye == "Y") odemetanim = "VERESİYE";
                     if (iskonto == "0") iskonto = "";
                     if (iskontotipi == "P") iskontotipi = " TL";
-                    if (iskontotipi == "%") iskontotipi = " %";
+                    if (iskontotipi == "Y") iskontotipi = " %";
                     if (paraustu == "YOK") paraustu = "";
                     if (indirimtutar == "0") indirimtutar = "";
 
@@ -2255,7 +2255,7 @@ namespace CaltaNix
 
                     if (veresiye == "Y") odemetanim = "VERESİYE";
                     if (iskontotipi == "P") iskontotipi = " TL";
-                    if (iskontotipi == "%") iskontotipi = " %";
+                    if (iskontotipi == "Y") iskontotipi = " %";
                     if (paraustu == "YOK") paraustu = "";
 
                     if (siparistur != "") siparistur = "Sipariş Tür : " + siparistur;
@@ -2368,7 +2368,7 @@ namespace CaltaNix
                     if (veresiye == "Y") odemetanim = "VERESİYE";
                     if (iskonto == "0") iskonto = "";
                     if (iskontotipi == "P") iskontotipi = " TL";
-                    if (iskontotipi == "%") iskontotipi = " %";
+                    if (iskontotipi == "Y") iskontotipi = " %";
                     if (paraustu == "YOK") paraustu = "";
                     if (indirimtutar == "0") indirimtutar = "";
 

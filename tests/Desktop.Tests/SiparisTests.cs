@@ -10,7 +10,7 @@ namespace Desktop.Tests
     // tbl_gelensiparis, the caller ID's record) or from a TEL row of the order board (Siparis_Ac: siparisid set).
     public class SiparisTests : IDisposable
     {
-        readonly string ad = "S" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        readonly string ad = "S" + Guid.NewGuid().ToString("N").Substring(0, 6).Replace('f', '9');   // no "ff": the slips print it as a ligature
         readonly string telefon = "55" + new Random().Next(10000000, 99999999);
         readonly string yönetici = "y" + Guid.NewGuid().ToString("N").Substring(0, 6);
         readonly long kategori, yemek, içecek, eleman;

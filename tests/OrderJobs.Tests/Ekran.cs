@@ -166,9 +166,12 @@ namespace OrderJobs.Tests
         public static List<string> Fişler(DateTime sonra, int adet = 1)
         {
             List<string> fişler = new List<string>();
-            for (int i = 0; i < 120 && fişler.Count < adet; i++)
+            bool boş = false;
+            for (int i = 0; i < 120 && fişler.Count < adet && !boş; i++)
             {
                 Thread.Sleep(500);
+                // The program hands its slips to CUPS before it returns: once the queue is empty, cups-pdf has written them all.
+                boş = i >= 2 && Process.Start(new ProcessStartInfo("lpstat", "-o PDF") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Trim() == "";
                 if (!Directory.Exists(PdfKlasör)) continue;
                 fişler = new DirectoryInfo(PdfKlasör).GetFiles("*.pdf").Where(f => f.LastWriteTime >= sonra && f.Length > 0)
                     .OrderBy(f => f.LastWriteTime).Select(f => f.FullName).ToList();

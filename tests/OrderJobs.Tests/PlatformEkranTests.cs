@@ -11,7 +11,7 @@ namespace OrderJobs.Tests
     // it: approve, cancel / reject with a reason (YemekSepeti's and GetirYemek's from the stand-in), and the auto-approve rule.
     public class PlatformEkranTests : IDisposable
     {
-        readonly string ad = "W" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        readonly string ad = "W" + Guid.NewGuid().ToString("N").Substring(0, 6).Replace('f', '9');   // no "ff": the slips print it as a ligature
         readonly string telefon = "5" + new Random().Next(100000000, 999999999);
         readonly long[] urunler, kategoriler;
         readonly long odeme, grup, uye;
@@ -59,7 +59,7 @@ namespace OrderJobs.Tests
             long kasa = Ekran.Yaz("insert into tbl_kasa (siparisid,siparistur,hareket,siparistutar,geneltutar,indirimtutar,kazanilanbonus,kullanilanbonus,uyeid,odemetipi,odemezaman,gunsonu) values (@p0,@p1,'GELIR',40,40,0,0,0,@p2,@p3,now(),'N')", siparis, tur, uye, odeme);
             foreach (long u in new[] { urunler[0], urunler[2] })
             {
-                long detay = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,gelensiparisid,urunid,urunad,entegrasyonurunad,kategoriid,adet,fiyat,ikram,iptal,detay) select @p0,@p1,urunid,urunad,urunad,urunkategoriid,1,urunfiyat,'N','N','' from tbl_urun where urunid = @p2", siparis, gelen, u);
+                long detay = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,gelensiparisid,urunid,entegrasyonurunad,kategoriid,adet,fiyat,ikram,iptal,detay) select @p0,@p1,urunid,urunad,urunkategoriid,1,urunfiyat,'N','N','' from tbl_urun where urunid = @p2", siparis, gelen, u);
                 Ekran.Yaz("insert into tbl_kasadetay (kasaid,siparisid,siparisdetayid,urunid,urunad,adet,fiyat,odendi) select @p0,@p1,@p2,urunid,urunad,1,urunfiyat,'N' from tbl_urun where urunid = @p3", kasa, siparis, detay, u);
             }
             return new[] { gelen, siparis, kasa };

@@ -10,7 +10,7 @@ namespace OrderJobs.Tests
     // from the main window's print queue (tbl_siparis.yazdir / adisyon_yazdir, Form_AnaSayfa.Yazdir_Islem on its timer).
     public class YazdirmaTests : IDisposable
     {
-        readonly string ad = "Y" + Guid.NewGuid().ToString("N").Substring(0, 6);
+        readonly string ad = "Y" + Guid.NewGuid().ToString("N").Substring(0, 6).Replace('f', '9');   // no "ff": the slips print it as a ligature
         readonly long[] urunler, kategoriler;
 
         public YazdirmaTests()
@@ -41,7 +41,7 @@ namespace OrderJobs.Tests
         {
             long siparisid = Ekran.Yaz("insert into tbl_siparis (siparistur,siparisaciklama,iptal,onay,siparistutar,sipariszaman) values ('TEL',@p0,'N','Y',0,now())", ad);
             foreach (long u in ürünler)
-                Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,urunad,entegrasyonurunad,kategoriid,adet,fiyat,ikram,iptal,yazildi,onayzaman) select @p0,urunid,urunad,urunad,urunkategoriid,1,urunfiyat,'N','N','N',now() from tbl_urun where urunid = @p1", siparisid, u);
+                Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,kategoriid,adet,fiyat,ikram,iptal,yazildi,onayzaman) select @p0,urunid,urunad,urunkategoriid,1,urunfiyat,'N','N','N',now() from tbl_urun where urunid = @p1", siparisid, u);
             Ekran.Yaz("insert into tbl_kasa (siparisid,siparistur,hareket,siparistutar,geneltutar,odemezaman) values (@p0,'TEL','GELIR',40,40,now())", siparisid);
             return siparisid;
         }

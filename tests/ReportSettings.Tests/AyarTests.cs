@@ -18,14 +18,20 @@ namespace ReportSettings.Tests
 
         public AyarTests() { Ekran.Mesajlar.Clear(); Ekran.Ayarla(); }
 
-        [Fact(Skip = "Its message boxes are no longer captured since the combo values became text; to be looked into")]
+        [Fact]
         public void Device_settings_test_the_server_find_the_head_office_and_keep_the_program_type()
         {
             ŞemaFixture.Standin("firma", "{\"firmaid\":\"" + ad + "\",\"uyeid\":\"" + ad + "\",\"adi\":\"" + ad + " Merkez\",\"firmaaktif\":\"Y\"}");
+            CodeTool tool = new CodeTool();
+            // The caller-id values the setup writes (Form_Basla.Kurulum_Ayar): the screen's Load reads them.
+            tool.Registry("cid", "0"); tool.Registry("cidcom", ""); tool.Registry("cidmic", "");
             Ekran.Çalıştır(() =>
             {
                 Form_CihazAyarlar f = new Form_CihazAyarlar();
                 Ekran.Aç(f);
+                // The server settings tab, and the client panel that holds the server test, as the user opens them.
+                Ekran.Kontrol<TabControl>(f, "tabControl_ayar").SelectedTab = Ekran.Kontrol<TabPage>(f, "tabPage_sunucuayar");
+                Ekran.Kontrol<RadioButton>(f, "radioButton_istemci").Checked = true;
                 Ekran.Kontrol<TextBox>(f, "textBox_sunucuip").Text = "127.0.0.1";
                 Ekran.Tıkla(f, "button_sunucutest");
                 Ekran.Kontrol<TextBox>(f, "textBox_merkez").Text = ad;
@@ -38,7 +44,6 @@ namespace ReportSettings.Tests
             });
             Assert.Equal(new[] { "Bağlantı Başarılı !", ad + " Merkez Firmasını Merkez Olarak Eklemek İstiyor Musunuz ?", "Lütfen Program Adı Yazınız !" }, Ekran.Mesajlar);
             Assert.Equal(new[] { ad }, Ekran.Sorgu("select merkez from tbl_ayarprogram"));
-            CodeTool tool = new CodeTool();
             Assert.Equal("127.0.0.1", tool.Registry("sunucuip"));
             Assert.Equal("S", tool.Registry("programtip"));
             Assert.Equal(ad, tool.Registry("programad"));
@@ -56,7 +61,7 @@ namespace ReportSettings.Tests
             Func<string, string> yönlendir = tür =>
             {
                 long s = Ekran.Yaz("insert into tbl_siparis (siparistur,onay,iptal) values (@p0,'Y','N')", tür);
-                Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,urunad,kategoriid,adet,fiyat,iptal) values (@p0,1,'Köfte',901,1,10,'N')", s);
+                Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,kategoriid,adet,fiyat,iptal) values (@p0,1,'Köfte',901,1,10,'N')", s);
                 return (string)typeof(CodeSorgu).GetMethod("Yazdır_Kategori", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new CodeSorgu(), new object[] { "ADİSYON", s.ToString(), null });
             };
             Assert.Equal(new[] { mutfak.ToString() }, new CodeSorgu().Dizi_Array(yönlendir("TEL")).Cast<string>().Where(x => x != ""));

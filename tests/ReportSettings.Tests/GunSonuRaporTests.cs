@@ -28,7 +28,7 @@ namespace ReportSettings.Tests
             Ekran.Yaz("insert into tbl_ayaryazici (yaziciad,yazicikasa,yazikopya,yaziboyut,yazibicim) values ('PDF','Y',1,1,'80mm')");
             Ekran.Yaz("update tbl_ayar set yaziciaktif = 'Y', firmaad = @p0, firmatel = '2120000000', firmaeposta = 'rapor@ornek.example'", ad);
             long s = Ekran.Yaz("insert into tbl_siparis (siparistur,onay,iptal,siparistutar,sipariszaman) values ('SALON','Y','N',50,now())");
-            long d = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,urunad,entegrasyonurunad,entegrasyonkategoriad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,@p1,'PİDE',2,25,'N','N','1')", s, ad + " Pide");
+            long d = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,entegrasyonkategoriad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,'PİDE',2,25,'N','N','1')", s, ad + " Pide");
             long k = Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,siparisid,siparistutar,geneltutar,odemezaman,veresiye,kuryeislem) values ('GELIR','SALON',@p0,50,50,now(),'N','TESLIM')", s);
             Ekran.Yaz("insert into tbl_kasadetay (kasaid,siparisid,siparisdetayid,urunid,urunad,kategoriid,kategoriad,adet,fiyat,odendi,ikram) values (@p0,@p1,@p2,1,@p3,1,'PİDE',2,25,'Y','N')", k, s, d, ad + " Pide");
             Assert.True(new CodeSorgu().GünSonu());

@@ -31,7 +31,7 @@ namespace ReportSettings.Tests
         long Sipariş(string tür, double tutar, object kuryeeleman, string adres, object uyeid = null, string veresiye = "N", string masadurum = "B")
         {
             long s = Ekran.Yaz("insert into tbl_siparis (siparistur,kuryeeleman,onay,iptal,siparistutar,masadurum,masano,sipariszaman) values (@p0,@p1,'Y','N',@p2,@p3,if(@p0 = 'MASA',3,null),now())", tür, kuryeeleman, tutar, masadurum);
-            long d = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,urunad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,1,@p2,'N','N','1')", s, ad + " Lahmacun", tutar);
+            long d = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,1,@p2,'N','N','1')", s, ad + " Lahmacun", tutar);
             long k = Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,siparisid,siparistutar,geneltutar,odemetipi,odemezaman,uyeid,uyesiparisadres,veresiye,kuryeislem) values ('GELIR',@p0,@p1,@p2,@p3,@p4,now(),@p5,@p6,@p7,'TESLIM')", tür, s, tutar, veresiye == "Y" ? 0 : tutar, nakit, uyeid, adres, veresiye);
             Ekran.Yaz("insert into tbl_kasadetay (kasaid,siparisid,siparisdetayid,urunid,urunad,kategoriid,adet,fiyat,odendi,ikram) values (@p0,@p1,@p2,1,@p3,1,1,@p4,'Y','N')", k, s, d, ad + " Lahmacun", tutar);
             return s;

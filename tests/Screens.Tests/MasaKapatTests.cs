@@ -36,7 +36,7 @@ namespace Screens.Tests
         long Siparis(int adet, double fiyat, string urun)
         {
             long siparisid = Ekran.Yaz("insert into tbl_siparis (siparistur,masagrup,masano,masadurum,iptal,onay,siparistutar,sipariszaman) values ('MASA',@p0,7,'D','N','Y',@p1,now())", grup, adet * fiyat);
-            Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,urunad,entegrasyonurunad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,@p1,@p2,@p3,'N','N','1')", siparisid, urun, adet, fiyat);
+            Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,adet,fiyat,ikram,iptal,onayeleman) values (@p0,1,@p1,@p2,@p3,'N','N','1')", siparisid, urun, adet, fiyat);
             return siparisid;
         }
 

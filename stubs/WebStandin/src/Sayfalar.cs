@@ -38,6 +38,8 @@ namespace WebStandin
                     new XElement("urunid", S(u, "urunkod")), new XElement("urunidweb", S(u, "urunid")), new XElement("urunad", S(u, "urunad")),
                     new XElement("urunfiyat", S(u, "fiyat")), new XElement("urunkategoriid", S(u, "kategoriid")), new XElement("urunresim", S(u, "urunresim")),
                     new XElement("urunaciklama", S(u, "urunkisaaciklama")), new XElement("urunweb", S(u, "aktif"))));
+            // No product (or no supplier code): one row of empty fields, the form checks the second field for "".
+            if (!ds.HasElements) ds.Add(new XElement("urun", "urunid urunidweb urunad urunfiyat urunkategoriid urunresim urunaciklama urunweb".Split(' ').Select(a => new XElement(a, ""))));
             return ds.ToString();
         }
 
