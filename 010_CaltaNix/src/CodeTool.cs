@@ -870,6 +870,10 @@ namespace CaltaNix
             /// The result reported on timeout. With the default None, a timed-out box returns None.
             /// </summary>
             DialogResult _timerResult;
+            /// <summary>
+            /// Set when Show has returned (Mono: the box is no longer looked for).
+            /// </summary>
+            volatile bool _dondu;
 
             /// <summary>
             /// The timer starts before Show, which blocks; the timeout is in milliseconds and
@@ -885,6 +889,7 @@ namespace CaltaNix
                 _timerResult = timerResult;
                 // This blocks the calling thread until the user or the timer closes the box.
                 _result = MessageBox.Show(text, caption, buttons, icon);
+                _dondu = true;
             }
 
             /// <summary>
@@ -915,7 +920,9 @@ namespace CaltaNix
                 catch (EntryPointNotFoundException)
                 {
                     // Without user32 (Mono) the box is a form of the program: it is found by its caption and closed.
-                    Form Kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == _caption);
+                    // A box not shown yet is looked for again a moment later.
+                    Form Kutu = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == _caption && f.IsHandleCreated && f.Visible);
+                    if (Kutu == null && !_dondu) { _timeoutTimer.Change(100, System.Threading.Timeout.Infinite); return; }
                     if (Kutu != null) Kutu.BeginInvoke(new Action(Kutu.Close));
                 }
                 // The timer is released after its single firing.
