@@ -96,6 +96,7 @@ insert into tbl_urunkategori (kategoriid, kategoriad, kategoriidweb, guncelle, g
             Cagir(form, "Backup", yer, "yedek");
             new CaltaNix.CodeTool().Sql_Zip(true, yer, "yedek");
             ((SaveFileDialog)Al(form, "saveFileDialog_Backup")).FileName = yer + "yedek.sql";
+            Directory.CreateDirectory(Path.Combine(FtpKlasor, "1"));   // the firm's folder, as 011's uploads leave it on the host
             string sonuc = (string)Cagir(form, "processFtp", new BackgroundWorker { WorkerReportsProgress = true });
             Assert.Contains("Gönderim Tamamlandı", sonuc);
             Assert.Single(Directory.GetFiles(Path.Combine(FtpKlasor, "1"), "*_ElleYedek.zip"));

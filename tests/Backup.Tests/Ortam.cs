@@ -10,6 +10,9 @@ using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
+// The screens of 005 and 011 draw text through libgdiplus, which two test classes at once corrupt: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Backup.Tests
 {
     // The MariaDB of .ci/mariadb.sh, a stand-in of the tests' own (a copy of bin/WebStandin.exe on a free port)
