@@ -7,6 +7,7 @@
 # No sound card here: ALSA's default device is a null one, else Mono's SoundPlayer never ends an alert sound.
 # A service that already answers is left as it is.
 set -e
+export LANG=tr_TR.UTF-8
 cd "$(dirname "$0")/.."
 bash .ci/mariadb.sh >/dev/null
 bash .ci/cups.sh >/dev/null

@@ -15,7 +15,8 @@ namespace ZalreTix
         static string user = "root";
         static string password = "DB_ROOT_PASSWORD"; 
 
-        public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None";
+        // MySql.Data 8 writes a MySqlDateTime (Allow Zero Datetime) as invariant text; a DateTime is written in the machine's culture, as the callers parse it.
+        public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None";
         MySqlConnection connection;
         MySqlCommand command;
         MySqlDataReader reader;
@@ -64,7 +65,7 @@ namespace ZalreTix
 
         public void db_connect(string ip)
         {
-            baglan = "server=" + ip + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None";
+            baglan = "server=" + ip + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None";
             conn = true;
             connection = new MySqlConnection(baglan);
             try

@@ -35,7 +35,7 @@ namespace CaltaNix
                 catch { ip = "localhost"; }
             }
 
-            return "server=" + ip + ";port=" + port + (db is null ? "" : ";database=" + db) + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None";
+            return "server=" + ip + ";port=" + port + (db is null ? "" : ";database=" + db) + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None";
         }
 
 

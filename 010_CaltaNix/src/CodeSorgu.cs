@@ -1726,7 +1726,7 @@ namespace CaltaNix
                     workbook.Worksheets.Add(ArrayList_DataTable(GÜVENLİKRAPORU, new string[] { "SİPARİŞ ID", "ZAMAN", "AÇIKLAMA" }, new string[] { "] ", " : ", "" }, new int[] { 1, 0, 0 }), "Güvenlik Rapor");
                     workbook.Worksheets.Add(ArrayList_DataTable(HESAPRAPORU, new string[] { "AÇIKLAMA", "TUTAR" }, new string[] { "] ", " TL" }, new int[] { 1, 0 }), "Toplam Hesap");
 
-                    Dosya_Ad = GÜNSONUZAMAN.Replace(".", "-").Replace(":", "-").Replace("/", "-");
+                    Dosya_Ad = GÜNSONUZAMAN.Replace(".", "-").Replace(":", "-");
                     return Excel(workbook, Dosya, Dosya_Ad);
                 }
                 return null;

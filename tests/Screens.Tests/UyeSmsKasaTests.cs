@@ -204,13 +204,13 @@ namespace Screens.Tests
         [Fact]
         public void Till_total_grows_by_two_sales()
         {
-            double önce = double.Parse(Toplam(), System.Globalization.CultureInfo.InvariantCulture);
+            double önce = double.Parse(Toplam());
             foreach (int tutar in new[] { 20, 15 })
             {
                 long s = Ekran.Yaz("insert into tbl_siparis (siparistur,masagrup,masano,masadurum,iptal,onay,siparistutar) values ('SALON',@p0,1,'B','N','Y',@p1)", grup, tutar);
                 Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,siparisid,siparistutar,geneltutar,odemetipi,odemezaman) values ('GELIR','SALON',@p0,@p1,@p1,@p2,now())", s, tutar, odemeid);
             }
-            double sonra = double.Parse(Toplam(), System.Globalization.CultureInfo.InvariantCulture);
+            double sonra = double.Parse(Toplam());
             Assert.Equal(35, sonra - önce, 2);
         }
 
@@ -230,7 +230,7 @@ namespace Screens.Tests
                 Assert.Contains(Ekran.Kontrol<DataGridView>(f, "dataGridView_kasa").Rows.Cast<DataGridViewRow>(), r => r.Cells["faturaaciklama"].Value.ToString() == grup);
             });
             Assert.Equal(new[] { "Tutar Giriniz.", "Kasa İşlemi Kaydedildi." }, Ekran.Mesajlar);
-            Assert.Equal(new[] { "GIDER|12.5|" + odemeid }, Ekran.Sorgu("select hareket,geneltutar,odemetipi from tbl_kasa where faturaaciklama = @p0", grup));
+            Assert.Equal(new[] { "GIDER|12,5|" + odemeid }, Ekran.Sorgu("select hareket,geneltutar,odemetipi from tbl_kasa where faturaaciklama = @p0", grup));
         }
     }
 

@@ -74,7 +74,7 @@ namespace TableProductStaff.Tests
             });
             Assert.Equal(new[] { "Hiç Ürün Eklemediniz." }, Ortam.Mesajlar);
             Assert.Equal(new[] { "Y|25|D" }, Ortam.Sorgu("select onay,siparistutar,masadurum from tbl_siparis where masagrup = @p0 and masano = '1' and iptal = 'N'", Grup));
-            Assert.Equal(new[] { "TEST Lahmacun|2|12.5|Y" }, Ortam.Sorgu("select d.entegrasyonurunad,d.adet,d.fiyat,d.yazildi from tbl_siparisdetay d join tbl_siparis s on s.siparisid = d.siparisid where s.masagrup = @p0 and d.onayeleman is not null", Grup));
+            Assert.Equal(new[] { "TEST Lahmacun|2|12,5|Y" }, Ortam.Sorgu("select d.entegrasyonurunad,d.adet,d.fiyat,d.yazildi from tbl_siparisdetay d join tbl_siparis s on s.siparisid = d.siparisid where s.masagrup = @p0 and d.onayeleman is not null", Grup));
         }
 
         [Fact]

@@ -111,7 +111,7 @@ namespace TableProductStaff.Tests
                 Ortam.Çağır(f, "listBox_skategoriler_MouseDoubleClick", silinen, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             });
             Assert.Equal(new[] { "TEST PİZZA\n(91) Kategorisini Silmek İstediğinize Emin Misinisiz ?" }, Ortam.Mesajlar);
-            Assert.Equal(new[] { "91|2.5|ince hamur|," + detay + ",|Y|1" },
+            Assert.Equal(new[] { "91|2,5|ince hamur|," + detay + ",|Y|1" },
                 Ortam.Sorgu("select kategorisira,paketucret,kategoriaciklama,kategoridetay,kategorigoster,length(kategoriresim) > 0 from tbl_urunkategori where kategoriad = 'TEST PİZZA'"));
         }
 

@@ -27,7 +27,7 @@ namespace ZalreTix
         /// Same settings as db_connect builds; Backup reads this static string so it needs no
         /// instance or open connection.
         /// </summary>
-        public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None";
+        public static string baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None";
         bool conn;
 
         string sql = "";
@@ -39,7 +39,7 @@ namespace ZalreTix
             // conn records whether Open succeeded; sql_query_select returns the previous reader,
             // or null, without querying when it is false.
             conn = true;
-            connection = new MySqlConnection("server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; Allow Zero Datetime=true; SslMode=None");
+            connection = new MySqlConnection("server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None");
             try { connection.Open(); }
             catch { conn = false; }
         }
