@@ -233,6 +233,7 @@ namespace ZalreTix1001Service
            
             foreach (var item in siparislerArray)
             {
+                bilgi = "";
                 firmaid = item["firmaid"].ToString();
                 siparisid = Guvenli(item["siparisid"].ToString());
                 garson = Guvenli(item["siparisgarson"].ToString());

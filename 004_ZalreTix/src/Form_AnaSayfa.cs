@@ -117,8 +117,8 @@ namespace ZalreTix
             if (firmaid != "")
             {
                 sorgu.ayar_kaydet(firmaid);
-                timer_yenile.Enabled = true;
                 timer_Lisans.Enabled = true;
+                timer_yenile.Enabled = true;
                 timer_SiparişKontrol.Enabled = true;
             }
 

@@ -1115,6 +1115,7 @@ namespace ZalreTix
             this.textBox_telefonsiparisindirimorani.Name = "textBox_telefonsiparisindirimorani";
             this.textBox_telefonsiparisindirimorani.Size = new System.Drawing.Size(80, 20);
             this.textBox_telefonsiparisindirimorani.TabIndex = 1;
+            this.textBox_telefonsiparisindirimorani.Text = "0";
             this.textBox_telefonsiparisindirimorani.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_telefonsiparisindirimorani_KeyPress);
             // 
             // label_hizlisiparisindirimorani
@@ -1132,6 +1133,7 @@ namespace ZalreTix
             this.textBox_hizlisiparisindirimorani.Name = "textBox_hizlisiparisindirimorani";
             this.textBox_hizlisiparisindirimorani.Size = new System.Drawing.Size(80, 20);
             this.textBox_hizlisiparisindirimorani.TabIndex = 3;
+            this.textBox_hizlisiparisindirimorani.Text = "0";
             this.textBox_hizlisiparisindirimorani.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_hizlisiparisindirimorani_KeyPress);
             // 
             // label_masasiparisindirimorani
@@ -1149,6 +1151,7 @@ namespace ZalreTix
             this.textBox_masasiparisindirimorani.Name = "textBox_masasiparisindirimorani";
             this.textBox_masasiparisindirimorani.Size = new System.Drawing.Size(80, 20);
             this.textBox_masasiparisindirimorani.TabIndex = 5;
+            this.textBox_masasiparisindirimorani.Text = "0";
             this.textBox_masasiparisindirimorani.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_masasiparisindirimorani_KeyPress);
             // 
             // tabPage_program

@@ -288,7 +288,16 @@ namespace ZalreTix
             DataTable metin = table.Clone();
             foreach (DataColumn sutun in metin.Columns) if (sutun.DataType != typeof(byte[])) sutun.DataType = typeof(string);
             foreach (DataRow satir in table.Rows) metin.ImportRow(satir);
+            // Windows raises SelectedIndexChanged again when the caller then sets ValueMember; Mono doesn't, so the handlers kept the row, not its value.
+            name.ValueMemberChanged -= Değer_Değişti;
+            name.ValueMemberChanged += Değer_Değişti;
             name.DataSource = metin;
+        }
+
+        static void Değer_Değişti(object sender, System.EventArgs e)
+        {
+            ComboBox name = (ComboBox)sender;
+            if (name.SelectedIndex >= 0) typeof(ComboBox).GetMethod("OnSelectedIndexChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(name, new object[] { System.EventArgs.Empty });
         }
 
         public void sql_adapter_listbox(string sql, ListBox name)

@@ -215,12 +215,12 @@ namespace ZalreTixTeknikDestek
 
         private void pictureBox_tamir_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\ZalreTixArac.exe");
+            Process.Start(System.IO.Path.Combine(Application.StartupPath, "ZalreTixArac.exe"));
         }
 
         private void label_tamir_Click(object sender, EventArgs e)
         {
-            Process.Start(Application.StartupPath + "\\ZalreTixArac.exe");
+            Process.Start(System.IO.Path.Combine(Application.StartupPath, "ZalreTixArac.exe"));
         }
 
         private void Form_TeknikDestek_Load(object sender, EventArgs e)

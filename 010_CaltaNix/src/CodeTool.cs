@@ -297,7 +297,9 @@ namespace CaltaNix
                         if (Bilgi is null) Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Dosya).SetValue(Alan, Değer);
                     }
                 }
-                else Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Dosya).SetValue(Alan, Değer);
+                // Only a value that differs is written: under Mono each program writes its own copy of the whole key back
+                // with every write, which would undo what another program has set since.
+                else if (!Equals(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Dosya)?.GetValue(Alan), Değer)) Microsoft.Win32.Registry.CurrentUser.CreateSubKey(Dosya).SetValue(Alan, Değer);
             }
 
             //Geri Değer Döndür

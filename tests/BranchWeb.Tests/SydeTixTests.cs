@@ -57,7 +57,8 @@ namespace Services.Tests
             Assert.Equal("2", Deger("select odemetipi from tbl_kasa"));
             Assert.Equal(uyeid, Deger("select uyeid from tbl_kasa"));
             Assert.Equal("80.5", Deger("select siparistutar from tbl_kasa"));
-            Assert.Equal("Adana Dürüm", Deger("select ysurunad from tbl_siparisdetay"));
+            Assert.Equal("80.50|LALE SK. 4 IŞIK APT", Deger("select concat(geneltutar, '|', uyesiparisadres) from tbl_kasa"));   // the courier SMS reads these
+            Assert.Equal("Adana Dürüm", Deger("select entegrasyonurunad from tbl_siparisdetay"));   // the slip prints it
             Assert.Equal("4", Deger("select carpanid from tbl_siparisdetay"));
             Assert.Equal("2", Deger("select adet from tbl_kasadetay where siparisdetayid = (select siparisdetayid from tbl_siparisdetay)"));
 
@@ -96,11 +97,11 @@ namespace Services.Tests
         [Fact]
         public void WebSiparis_Ac_Kapat_publishes_whether_the_shop_is_open()
         {
-            Sql("update tbl_ayar set websiparis = 'Y'");
+            Sql("update tbl_ayar set firmadurum = 'N'");   // the main window's shop switch
 
             Assert.True(Tick("WebSiparis_Ac_Kapat"));
 
-            Assert.Equal("Y", (string)Depo("websiparisdurum").Single(s => (string)s["firmaid"] == firma)["websiparis"]);
+            Assert.Equal("N", (string)Depo("websiparisdurum").Single(s => (string)s["firmaid"] == firma)["websiparis"]);
         }
 
         [Fact]

@@ -71,9 +71,11 @@ namespace TableProductStaff.Tests
                 Ortam.Tıkla(f, "button_siparisonayyazdir");
                 Assert.True(f.IsDisposed);
                 Assert.True(Form_MasaSiparis.yenile);
+                f = Aç("1");   // reopened after the approval
+                Assert.False(f.IsDisposed);
             });
             Assert.Equal(new[] { "Hiç Ürün Eklemediniz." }, Ortam.Mesajlar);
-            Assert.Equal(new[] { "Y|25|D" }, Ortam.Sorgu("select onay,siparistutar,masadurum from tbl_siparis where masagrup = @p0 and masano = '1' and iptal = 'N'", Grup));
+            Assert.Equal(new[] { "Y|25|D|1" }, Ortam.Sorgu("select onay,siparistutar,masadurum,siparisgrupid from tbl_siparis where masagrup = @p0 and masano = '1' and iptal = 'N'", Grup));
             Assert.Equal(new[] { "TEST Lahmacun|2|12,5|Y" }, Ortam.Sorgu("select d.entegrasyonurunad,d.adet,d.fiyat,d.yazildi from tbl_siparisdetay d join tbl_siparis s on s.siparisid = d.siparisid where s.masagrup = @p0 and d.onayeleman is not null", Grup));
         }
 

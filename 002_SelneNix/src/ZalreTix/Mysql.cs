@@ -16,7 +16,7 @@ namespace ZalreTix
         private static String database = "db_zalretix";
         private static String user = "root";
         private static String password = "DB_ROOT_PASSWORD";
-        public static String baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8; SslMode=None";
+        public static String baglan = "server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None";
 
         MySqlConnection connection;
         MySqlCommand command;
@@ -31,7 +31,7 @@ namespace ZalreTix
         public void db_connect()
         {
             conn = true;
-            connection = new MySqlConnection("server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8; SslMode=None");
+            connection = new MySqlConnection("server=" + server + ";port=" + port + ";database=" + database + ";user=" + user + ";password=" + password + ";charset=utf8;Convert Zero Datetime=true; SslMode=None");
             try
             {
                 connection.Open();

@@ -355,7 +355,7 @@ namespace RalroRo
                 {
                     gelensiparisid = WebKasa_GelenSiparis_Kaydet(websiparisid, tarihsaat, tur, numara, "ALINIYOR", program, donus);
                     siparisid = WebKasa_Siparis_Kaydet(websiparisid, gelensiparisid, tur, tarihsaat, sepettoplam, aciklama, teslimatsaati, paraustu,servis);
-                    kasaid = WebKasa_Kasa_Kaydet(websiparisid, siparisid, tur, sepettoplam, kullanilanbonus, kazanilanbonus, kazanilanindirim, uyeid, uyeadresid,WebKasa_OdemeTipi_Kontrol(odemetipi));
+                    kasaid = WebKasa_Kasa_Kaydet(websiparisid, siparisid, tur, sepettoplam, kullanilanbonus, kazanilanbonus, kazanilanindirim, uyeid, uyeadresid,WebKasa_OdemeTipi_Kontrol(odemetipi), string_cevir(veri["adres"].ToString()));
                     WebKasa_SiparisDetay_Kaydet(webdetay_al(websiparisid), siparisid, kasaid);
                 }
             }
@@ -430,7 +430,7 @@ namespace RalroRo
             return gelensiparisid_kontrol;
         }
 
-        private string WebKasa_Kasa_Kaydet(string websiparisid,string siparisid, string siparistur,string siparistutar, string kullanilanbonus, string kazanilanbonus, string indirimtutar,string uyeid, string uyeadresid, string odemetipi)
+        private string WebKasa_Kasa_Kaydet(string websiparisid,string siparisid, string siparistur,string siparistutar, string kullanilanbonus, string kazanilanbonus, string indirimtutar,string uyeid, string uyeadresid, string odemetipi, string uyesiparisadres)
         {
             string kasaid = string.Empty;
 
@@ -446,6 +446,8 @@ namespace RalroRo
             db.insert_values("uyeid", uyeid);
             db.insert_values("uyeadresid", uyeadresid);
             db.insert_values("odemetipi", odemetipi);
+            db.insert_values("geneltutar", siparistutar);
+            db.insert_values("uyesiparisadres", uyesiparisadres);
             string sql = db.sql_insert("tbl_kasa");
             if (db.sql_query(sql) == 1)
             {
@@ -473,7 +475,7 @@ namespace RalroRo
                     db.db_connect();
                     db.insert_values("siparisid", siparisid);
                     db.insert_values("urunid", urunkod);
-                    db.insert_values("ysurunad", urunad);
+                    db.insert_values("entegrasyonurunad", urunad);
                     db.insert_values("carpanid", carpanid);
                     db.insert_values("alturun", ekurun);
                     db.insert_values("adet", miktar);
@@ -639,7 +641,7 @@ namespace RalroRo
                 while (reader.Read())
                 {
                     string firmaid = reader["firmaid"].ToString();
-                    string websiparis_durum = reader["websiparis"].ToString();
+                    string websiparis_durum = reader["firmadurum"].ToString();
                     using (var wb = new WebClient())
                     {
                         var data = new NameValueCollection();

@@ -90,6 +90,7 @@ namespace WebStandin
                 else
                 {
                     if (S(satir, idalan) == "") satir[idalan] = YeniId(tur);
+                    if (tur == "firma" && S(satir, "kurulumtarihi") == "") satir["kurulumtarihi"] = DateTime.Now.ToString("yyyy-MM-dd");   // the day it registered
                     Satirlar(tur);
                     ((JArray)veri[tur]).Add(satir);
                 }

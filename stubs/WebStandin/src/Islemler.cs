@@ -19,8 +19,10 @@ namespace WebStandin
         const string FirmaBilgiAlanlar = "adi ulke sehir ilce semt adres tel gsm email web odemetipi distiributorweb datatransferaktif uyeid kgsm ksifre bakiye_sms kurulumtarihi lisansbasla lisansbitis aktif yaziciaktif calleridaktif kasatakipaktif kuryetakipaktif uzakkuryeaktif terminalaktif androidaktif webaktif subeaktif smsaktif brosuraktif reklamsms raporaktif raportel ysaktif gyaktif miniprogram webuye cepsms uyevergidoldur";
         const string SepetAlanlar = "uyeid gsm adi toplam firma uyeadresid adres sehir ilce semt sepetid tur tarihsaat teslimatnotu teslimatsaati odemetipi paraustu kazanilanindirim kazanilanbonus kullanilanbonus sepettoplam servis";
         const string BinBirSiparisAlanlar = "firmaid siparisid siparisgarson siparismasa sipariszaman siparistutar siparisparaustu siparisaciklama sessid uyetelefon uyeid uyeadsoyad uyeadresid uyeadres indirimtutar siparisfirmabonus geneltutar siparisodemesekli urunid urunad urunfiyat urunadet urundetayyazi urunnot urunpromosyon";
-        // The licence is never paid here: no payment date, so the program's own grace and lock stay in force.
-        const string LisansYok = "{\"ÖdemeTarih\":\"\",\"ÖdemeDurum\":\"N\"}";
+        // The licence is never paid here: the refusal carries the firm's last payment date, for a firm that never paid the
+        // day it was registered, so the program's own grace counts down from it and locks after it.
+        static string SonOdeme(string firmaid) => S(Depo.Tek("firma", "firmaid", firmaid ?? ""), "kurulumtarihi");
+        static string LisansYok(Istek i) => new JObject { ["ÖdemeTarih"] = SonOdeme(i.Form["FirmaID"]), ["ÖdemeDurum"] = "N" }.ToString(Formatting.None);
 
         static string Simdi() => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         static string S(JObject r, string a) => Depo.S(r, a);
@@ -59,8 +61,8 @@ namespace WebStandin
                 }},
 
             // -- Licence: always refused. Update check: no newer version unless the tester set one (kind "ayar") -- //
-            {"CyvaTra_Lisans", i => LisansYok},
-            {"CyvaTra_FirmaLisans", i => LisansYok},
+            {"CyvaTra_Lisans", i => "Lisans ödemesi bulunamadı. Son ödeme tarihi : " + SonOdeme(i.Form["FirmaID"])},
+            {"CyvaTra_FirmaLisans", LisansYok},
             {"CyvaTra_Güncelle", i => new JObject { ["Versiyon"] = S(Ayar(), "Versiyon") }.ToString(Formatting.None)},
             {"uygulamaguncelle", i => S(Ayar(), "uygulamaguncelle") == "Y" ? "Y" : "N"},
             {"zalretix_ayar", i => Depo.Liste(Depo.Satirlar("ayar").Where(x => S(x, "smsuzunluk") != ""), "smsuzunluk", "[]")},
