@@ -84,6 +84,29 @@ namespace FirmSettings.Tests
             Assert.Equal("Y", Ekran.Değer("select adisyonfiyatkontrol from tbl_ayarprogram"));
         }
 
+        // A settings row as the program's own check makes it holds the off values the screens read: this screen shows the
+        // saved discount rate and saves with no sound chosen, the rates stay, and the quick sale opens on them.
+        [Fact]
+        public void A_new_settings_row_is_shown_saved_and_opens_the_quick_sale()
+        {
+            Ekran.Yaz("delete from tbl_ayarprogram");
+            Ekran.Yaz("insert into tbl_ayarprogram (firmaid) values (1)");
+            Ekran.Yaz("update tbl_ayarprogram set indirimhizli = '5'");
+            Ekran.Çalıştır(() =>
+            {
+                var f = Ekran.Aç();
+                Assert.Equal("5", K<TextBox>(f, "textBox_hizlisiparisindirimorani").Text);
+                Ekran.Tıkla(f, "button_kaydet");
+                Assert.True(f.IsDisposed);
+                var hızlı = new ZalreTix.Form_HizliSiparis();
+                hızlı.Show();
+                Application.DoEvents();
+                Assert.Equal("5", K<TextBox>(hızlı, "textBox_iskonto").Text);
+            });
+            Assert.Empty(Ekran.Mesajlar);
+            Assert.Equal("0|5|0|N|0|orjinal", Ekran.Değer("select concat(indirimtelefon,'|',indirimhizli,'|',indirimmasa,'|',selfservis,'|',masasiparisyazdirsure,'|',gysound) from tbl_ayarprogram"));
+        }
+
         [Fact]
         public void Payment_type_click_saves_the_tick_it_makes()
         {

@@ -68,6 +68,7 @@ insert into tbl_odemetipi (odemekod, odemesec) values ('NAKIT','N'),('KART','N')
             Assert.Equal("2027-01-01", Tek("select date_format(lisansbitis, '%Y-%m-%d') from tbl_ayar"));
             Assert.Equal("KART,NAKIT", Tek("select group_concat(odemekod order by odemekod) from tbl_odemetipi where odemesec = 'Y'"));
             Assert.Equal("N", Tek("select odemedurum from tbl_ayar"));
+            Assert.Equal("2026-01-01", Tek("select date_format(odemetarih, '%Y-%m-%d') from tbl_ayar"));   // the refusal carries the day it registered
             Assert.Equal("77", Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix").GetValue("uyeid"));
 
             // Empty reply (a firm the service doesn't know): nothing is overwritten.
@@ -92,7 +93,7 @@ insert into tbl_uruncarpan (carpanid, urunid, carpanad, carpantip, carpanfiyat, 
             Assert.Equal("N", Tek("select guncelle from tbl_urun where urunid = 9013"));
             Assert.Contains(Depo("urun"), x => (string)x["urunid"] == webid && (string)x["urunad"] == "Adana");
             Assert.NotEqual("", Tek("select carpanidweb from tbl_uruncarpan where carpanid = 9013"));
-            Assert.Contains(Depo("uruncarpan"), x => (string)x["urunidweb"] == webid);
+            Assert.Contains(Depo("uruncarpan"), x => (string)x["urunidweb"] == webid && (string)x["fark"] == "30");   // 150,50 - 120,50
 
             Cagir(islem, "Urun_Al");
             Assert.Equal("Lahmacun", Tek("select urunad from tbl_urun where urunid = 9014"));

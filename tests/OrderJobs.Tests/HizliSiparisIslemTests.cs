@@ -242,16 +242,16 @@ namespace OrderJobs.Tests
 
                 Form_HizliSiparis f = Satış(0, 1);
                 Ekran.Kontrol<RadioButton>(f, "radioButton_iskonto_tl").Checked = true;
-                Ekran.Kontrol<TextBox>(f, "textBox_iskonto").Text = "5";
-                Assert.Equal("45", Ekran.Kontrol<TextBox>(f, "textBox_geneltutar").Text);
+                Ekran.Kontrol<TextBox>(f, "textBox_iskonto").Text = "4,5";   // Turkish decimal comma
+                Assert.Equal("45,5", Ekran.Kontrol<TextBox>(f, "textBox_geneltutar").Text);
                 ComboBox paraüstü = Ekran.Kontrol<ComboBox>(f, "comboBox_paraustu");
                 Assert.True(paraüstü.Enabled);
                 paraüstü.SelectedItem = "100";
-                Assert.Equal("55 TL", Ekran.Kontrol<Label>(f, "label_paraustuhesap").Text);
+                Assert.Equal("54,5 TL", Ekran.Kontrol<Label>(f, "label_paraustuhesap").Text);
                 Ekran.Tıkla(f, "button_siparisonay");
             });
             string siparisid = SiparişID();
-            Assert.Equal("50.00|5.00|P|45.00", Ekran.Tek("select concat(siparistutar,'|',iskonto,'|',iskontotipi,'|',geneltutar) from tbl_kasa where siparisid = @p0", siparisid));
+            Assert.Equal("50.00|4.50|P|45.50", Ekran.Tek("select concat(siparistutar,'|',iskonto,'|',iskontotipi,'|',geneltutar) from tbl_kasa where siparisid = @p0", siparisid));
             Assert.Equal("100", Ekran.Tek("select paraustu from tbl_siparis where siparisid = @p0", siparisid));
         }
     }
