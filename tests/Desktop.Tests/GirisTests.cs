@@ -26,7 +26,7 @@ namespace Desktop.Tests
             Ekran.Yaz("update tbl_ayar set firmaaktif = 'Y'");
             kasiyer = Ekran.Yaz("insert into tbl_eleman (adsoyad,cinsiyet,kasiyer,yonetici,sifre,aktif,sil) values ('Kasiyer Test','1','Y','N',@p0,'Y','N')", sifre);
             yonetici = Ekran.Yaz("insert into tbl_eleman (adsoyad,cinsiyet,kasiyer,yonetici,sifre,aktif,sil) values ('Yönetici Test','1','N','Y',@p0,'Y','N')", sifre + "y");
-            Ekran.Standine("firma", "{\"firmaid\":\"77" + gsm.Substring(6) + "\",\"uyeid\":\"88" + gsm.Substring(6) + "\",\"kgsm\":\"" + gsm + "\",\"ksifre\":\"" + sifre + "\",\"adi\":\"Giriş Test\",\"firmaaktif\":\"Y\"}");
+            Ekran.Tester("firma", "{\"firmaid\":\"77" + gsm.Substring(6) + "\",\"uyeid\":\"88" + gsm.Substring(6) + "\",\"kgsm\":\"" + gsm + "\",\"ksifre\":\"" + sifre + "\",\"adi\":\"Giriş Test\",\"firmaaktif\":\"Y\"}");
             tool.Registry("login", "0");
             tool.Registry("otogiris", "Unchecked");
         }

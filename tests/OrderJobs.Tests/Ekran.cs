@@ -3,194 +3,95 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
-using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 // The tests share one database, one stand-in (127.0.0.1:8090) and the printer: they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-namespace OrderJobs.Tests
+// This project's part of the screen helpers (tests/Screens.Tests/Ekran.cs): an empty database and the rows a
+// restaurant needs: a menu of two categories and four products, two couriers and the cups-pdf printer, each test
+// with its own names.
+public static partial class Ekran
 {
-    // Runs a screen on its own STA thread, answers every message box with OK and keeps its text, reaches the screens'
-    // controls and handlers by name (the pattern of tests/Screens.Tests), and makes the rows a restaurant needs: a menu
-    // of two categories and four products, two couriers and the cups-pdf printer, each test with its own names.
-    public static class Ekran
+    static Ekran()
     {
-        public const string Bağlantı = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;database=db_zalretix;charset=utf8;SslMode=None";
-        public static List<string> Mesajlar = new List<string>();
+        // The schema: an empty database made by the program's own check, so no other test project's rows remain.
+        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
+        tool.Registry("programtip", "S");
+        new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
+        tool.Registry("dbkontrol", "true");
+        new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
+    }
 
-        static Ekran()
+    public static void Ayarla()
+    {
+        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
+        tool.Registry("programtip", "S");
+        tool.Registry("programad", "ZalreTix");
+        tool.Registry("sunucuip", "127.0.0.1");
+        tool.Registry("test", "true");
+        Mesajlar.Clear();
+        // What the program's start leaves: one settings row each; the slip printer off unless a test turns it on.
+        if (Sorgu("select count(*) from tbl_ayar")[0] == "0") Yaz("insert into tbl_ayar (firmaid) values (1)");
+        if (Sorgu("select count(*) from tbl_ayarprogram")[0] == "0") Yaz("insert into tbl_ayarprogram (firmaid) values (1)");
+        Yaz("update tbl_ayar set yaziciaktif = 'N', firmaaktif = 'Y', firmaad = ifnull(firmaad,'Test Lokanta'), firmatel = if(length(firmatel) = 10, firmatel, '2321234567')");
+        Yaz("update tbl_ayarprogram set otomatikonay = 'N', odemetipkontrol = 'N', selfservis = 'N', eskistil_urunekle = 'Y', indirimhizli = '0', boyutkategori = ifnull(nullif(boyutkategori,''),'4'), boyuturun = ifnull(nullif(boyuturun,''),'4'), kategorialan = '200', detayalan = '200', firmakisitlamasiparis = ',MASA,TEL,SALON,YS,TY,1001,GY,WEB,', firmakisitlamadurum = ',ONAY,IPTAL,TESLIM,BEKLIYOR,RED,'");
+    }
+
+    public static void Değer(object form, string ad, object değer)
+    {
+        form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).SetValue(form, değer);
+    }
+
+    public static string Tek(string sql, params object[] değerler) { return Sorgu(sql, değerler).FirstOrDefault(); }
+
+    // -- A menu of two categories and four products: ids of the products (category 1: two, category 2: two) -- //
+    public static long[] Menü(string ad, out long[] kategoriler)
+    {
+        long k1 = Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira) values (@p0,'Y',0)", ad + " Yemek");
+        long k2 = Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira) values (@p0,'Y',0)", ad + " İçecek");
+        kategoriler = new[] { k1, k2 };
+        return new[]
         {
-            // The schema: an empty database made by the program's own check, so no other test project's rows remain.
-            CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-            tool.Registry("programtip", "S");
-            new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
-            tool.Registry("dbkontrol", "true");
-            new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
-        }
+            Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,30,@p1,'Y',@p2)", ad + " Köfte", k1, ad + "1"),
+            Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,20,@p1,'Y',@p2)", ad + " Pilav", k1, ad + "2"),
+            Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,10,@p1,'Y',@p2)", ad + " Ayran", k2, ad + "3"),
+            Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,15,@p1,'Y',@p2)", ad + " Kola", k2, ad + "4"),
+        };
+    }
 
-        public static void Çalıştır(Action iş)
+    public static void MenüSil(string ad)
+    {
+        Yaz("delete from tbl_urun where urunad like @p0", ad + " %");
+        Yaz("delete from tbl_urunkategori where kategoriad like @p0", ad + " %");
+    }
+
+    // -- The slips printed since a moment, as text -- //
+    public static DateTime Şimdi() { Thread.Sleep(1100); return DateTime.Now; }
+
+    public static List<string> Fişler(DateTime sonra, int adet = 1)
+    {
+        List<string> fişler = new List<string>();
+        bool boş = false;
+        for (int i = 0; i < 120 && fişler.Count < adet && !boş; i++)
         {
-            Exception hata = null;
-            Thread t = new Thread(() =>
-            {
-                System.Windows.Forms.Timer zamanlayıcı = new System.Windows.Forms.Timer { Interval = 100 };
-                zamanlayıcı.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name.Contains("MessageBox"))
-                        {
-                            FieldInfo alan = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            Mesajlar.Add(alan != null ? (string)alan.GetValue(f) : f.Text);
-                            f.DialogResult = DialogResult.OK;
-                        }
-                };
-                zamanlayıcı.Start();
-                try { iş(); }
-                catch (Exception e) { hata = e; }
-                finally
-                {
-                    zamanlayıcı.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-                }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (hata != null) throw new Exception(hata.ToString() + "\nMesajlar: " + string.Join(" / ", Mesajlar));
-        }
-
-        public static void Ayarla()
-        {
-            CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-            tool.Registry("programtip", "S");
-            tool.Registry("programad", "ZalreTix");
-            tool.Registry("sunucuip", "127.0.0.1");
-            tool.Registry("test", "true");
-            Mesajlar.Clear();
-            // What the program's start leaves: one settings row each; the slip printer off unless a test turns it on.
-            if (Sorgu("select count(*) from tbl_ayar")[0] == "0") Yaz("insert into tbl_ayar (firmaid) values (1)");
-            if (Sorgu("select count(*) from tbl_ayarprogram")[0] == "0") Yaz("insert into tbl_ayarprogram (firmaid) values (1)");
-            Yaz("update tbl_ayar set yaziciaktif = 'N', firmaaktif = 'Y', firmaad = ifnull(firmaad,'Test Lokanta'), firmatel = if(length(firmatel) = 10, firmatel, '2321234567')");
-            Yaz("update tbl_ayarprogram set otomatikonay = 'N', odemetipkontrol = 'N', selfservis = 'N', eskistil_urunekle = 'Y', indirimhizli = '0', boyutkategori = ifnull(nullif(boyutkategori,''),'4'), boyuturun = ifnull(nullif(boyuturun,''),'4'), kategorialan = '200', detayalan = '200', firmakisitlamasiparis = ',MASA,TEL,SALON,YS,TY,1001,GY,WEB,', firmakisitlamadurum = ',ONAY,IPTAL,TESLIM,BEKLIYOR,RED,'");
-        }
-
-        public static T Kontrol<T>(object form, string ad) where T : class
-        {
-            return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
-        }
-
-        public static void Değer(object form, string ad, object değer)
-        {
-            form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).SetValue(form, değer);
-        }
-
-        public static void Tıkla(Form form, string düğme)
-        {
-            Kontrol<Button>(form, düğme).PerformClick();
-            Application.DoEvents();
-        }
-
-        public static object Çağır(object form, string yöntem, params object[] değerler)
-        {
-            return form.GetType().GetMethod(yöntem, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, değerler);
-        }
-
-        public static void Aç(Form form)
-        {
-            form.Show();
-            Application.DoEvents();
-        }
-
-        public static List<string> Sorgu(string sql, params object[] değerler)
-        {
-            List<string> satırlar = new List<string>();
-            using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-            using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-            {
-                for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-                bağlantı.Open();
-                using (MySqlDataReader okuyucu = komut.ExecuteReader())
-                    while (okuyucu.Read())
-                        satırlar.Add(string.Join("|", Enumerable.Range(0, okuyucu.FieldCount).Select(j => okuyucu[j].ToString())));
-            }
-            return satırlar;
-        }
-
-        public static string Tek(string sql, params object[] değerler) { return Sorgu(sql, değerler).FirstOrDefault(); }
-
-        public static long Yaz(string sql, params object[] değerler)
-        {
-            using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-            using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-            {
-                for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-                bağlantı.Open();
-                komut.ExecuteNonQuery();
-                return komut.LastInsertedId;
-            }
-        }
-
-        // -- A menu of two categories and four products: ids of the products (category 1: two, category 2: two) -- //
-        public static long[] Menü(string ad, out long[] kategoriler)
-        {
-            long k1 = Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira) values (@p0,'Y',0)", ad + " Yemek");
-            long k2 = Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira) values (@p0,'Y',0)", ad + " İçecek");
-            kategoriler = new[] { k1, k2 };
-            return new[]
-            {
-                Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,30,@p1,'Y',@p2)", ad + " Köfte", k1, ad + "1"),
-                Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,20,@p1,'Y',@p2)", ad + " Pilav", k1, ad + "2"),
-                Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,10,@p1,'Y',@p2)", ad + " Ayran", k2, ad + "3"),
-                Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunbarkod) values (@p0,15,@p1,'Y',@p2)", ad + " Kola", k2, ad + "4"),
-            };
-        }
-
-        public static void MenüSil(string ad)
-        {
-            Yaz("delete from tbl_urun where urunad like @p0", ad + " %");
-            Yaz("delete from tbl_urunkategori where kategoriad like @p0", ad + " %");
-        }
-
-        // -- The printer: cups-pdf's queue "PDF"; a slip is a PDF in the printing user's ~/PDF, read with pdftotext -- //
-        // (cups-pdf writes into the home of /etc/passwd, not $HOME.)
-        public static string PdfKlasör = Path.Combine(File.ReadAllLines("/etc/passwd").Select(s => s.Split(':')).Where(a => a[0] == Environment.UserName).Select(a => a[5]).FirstOrDefault() ?? "/root", "PDF");
-
-        public static DateTime Şimdi() { Thread.Sleep(1100); return DateTime.Now; }
-
-        public static List<string> Fişler(DateTime sonra, int adet = 1)
-        {
-            List<string> fişler = new List<string>();
-            bool boş = false;
-            for (int i = 0; i < 120 && fişler.Count < adet && !boş; i++)
-            {
-                Thread.Sleep(500);
-                // The program hands its slips to CUPS before it returns: once the queue is empty, cups-pdf has written them all.
-                boş = i >= 2 && Process.Start(new ProcessStartInfo("lpstat", "-o PDF") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Trim() == "";
-                if (!Directory.Exists(PdfKlasör)) continue;
-                fişler = new DirectoryInfo(PdfKlasör).GetFiles("*.pdf").Where(f => f.LastWriteTime >= sonra && f.Length > 0)
-                    .OrderBy(f => f.LastWriteTime).Select(f => f.FullName).ToList();
-            }
             Thread.Sleep(500);
-            return fişler.Select(f =>
-            {
-                Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
-                string yazı = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
-                return yazı;
-            }).ToList();
+            // The program hands its slips to CUPS before it returns: once the queue is empty, cups-pdf has written them all.
+            boş = i >= 2 && Process.Start(new ProcessStartInfo("lpstat", "-o PDF") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd().Trim() == "";
+            if (!Directory.Exists(PdfKlasör)) continue;
+            fişler = new DirectoryInfo(PdfKlasör).GetFiles("*.pdf").Where(f => f.LastWriteTime >= sonra && f.Length > 0)
+                .OrderBy(f => f.LastWriteTime).Select(f => f.FullName).ToList();
         }
-
-        // -- The stand-in's tester side -- //
-        public static string Tester(string yol, string json)
+        Thread.Sleep(500);
+        return fişler.Select(f =>
         {
-            using (WebClient wc = new WebClient { Encoding = Encoding.UTF8 })
-                return wc.UploadString("http://127.0.0.1:8090/_tester/" + yol, json);
-        }
+            Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 });
+            string yazı = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return yazı;
+        }).ToList();
     }
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CaltaNix;
-using Screens.Tests;
 using Xunit;
 using ZalreTix;
 

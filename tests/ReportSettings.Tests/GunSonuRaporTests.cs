@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CaltaNix;
-using Screens.Tests;
 using Xunit;
 using ZalreTix;
 

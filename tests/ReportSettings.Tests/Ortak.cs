@@ -1,7 +1,6 @@
 using System;
 using System.Net;
 using CaltaNix;
-using Screens.Tests;
 using Xunit;
 
 namespace ReportSettings.Tests

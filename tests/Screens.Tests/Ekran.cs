@@ -1,113 +1,137 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 
-namespace Screens.Tests
+// The helpers of every test project that opens 004's screens (this file is linked into each; each project's own set-up,
+// Ayarla and its rows, stands beside it in the same class): runs a screen on its own STA thread, answers every message
+// box with Yanıt (OK) and keeps its text, reaches the screens' controls and handlers by name, reads and writes the
+// database and places rows in the stand-in.
+public static partial class Ekran
 {
-    // Runs a screen on its own STA thread, answers every message box with OK and keeps its text,
-    // and reaches the screen's designer controls and handlers by name.
-    public static class Ekran
+    public const string Bağlantı = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;database=db_zalretix;charset=utf8;SslMode=None";
+    public static List<string> Mesajlar = new List<string>();
+    public static DialogResult Yanıt = DialogResult.OK;
+    // How the screens left open are closed at the end (a project whose screens end the process on closing sets its own).
+    static Action<Form> Kapat = f => f.Close();
+    // Whether Çağır lets the screen handle what the call started (DoEvents), as a click does, and whether an exception
+    // in a screen's own event handler fails the test (else the screen goes on, as the program does).
+    static bool ÇağrıdanSonraOlaylar, OlayHatası;
+
+    public static void Çalıştır(Action iş)
     {
-        public const string Bağlantı = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;database=db_zalretix;charset=utf8;SslMode=None";
-        public static List<string> Mesajlar = new List<string>();
-
-        public static void Çalıştır(Action iş)
+        Exception hata = null;
+        Thread t = new Thread(() =>
         {
-            Exception hata = null;
-            Thread t = new Thread(() =>
+            if (OlayHatası) Application.ThreadException += (s, e) => { if (hata == null) hata = e.Exception; };
+            System.Windows.Forms.Timer zamanlayıcı = new System.Windows.Forms.Timer { Interval = 100 };
+            zamanlayıcı.Tick += (s, e) =>
             {
-                System.Windows.Forms.Timer zamanlayıcı = new System.Windows.Forms.Timer { Interval = 100 };
-                zamanlayıcı.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name.Contains("MessageBox"))
-                        {
-                            FieldInfo alan = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                            Mesajlar.Add(alan != null ? (string)alan.GetValue(f) : f.Text);
-                            f.DialogResult = DialogResult.OK;
-                        }
-                };
-                zamanlayıcı.Start();
-                try { iş(); }
-                catch (Exception e) { hata = e; }
-                finally
-                {
-                    zamanlayıcı.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-                }
-            });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (hata != null) throw new Exception(hata.ToString());
-        }
-
-        public static void Ayarla()
-        {
-            CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-            tool.Registry("programtip", "S");
-            tool.Registry("programad", "ZalreTix");
-            tool.Registry("sunucuip", "127.0.0.1");
-            tool.Registry("test", "true");
-            Mesajlar.Clear();
-        }
-
-        public static T Kontrol<T>(Form form, string ad) where T : class
-        {
-            return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        public static void Tıkla(Form form, string düğme)
-        {
-            Kontrol<Button>(form, düğme).PerformClick();
-            Application.DoEvents();
-        }
-
-        public static void Çağır(Form form, string yöntem, params object[] değerler)
-        {
-            form.GetType().GetMethod(yöntem, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, değerler);
-        }
-
-        // Opens the screen as the program does (Sorgu.form_kontrol shows it) and lets it load.
-        public static void Aç(Form form)
-        {
-            form.Show();
-            Application.DoEvents();
-        }
-
-        public static List<string> Sorgu(string sql, params object[] değerler)
-        {
-            List<string> satırlar = new List<string>();
-            using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-            using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    if (f.GetType().Name.Contains("MessageBox"))
+                    {
+                        FieldInfo alan = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        Mesajlar.Add(alan != null ? (string)alan.GetValue(f) : f.Text);
+                        f.DialogResult = Yanıt;
+                    }
+            };
+            zamanlayıcı.Start();
+            try { iş(); }
+            catch (Exception e) { hata = e; }
+            finally
             {
-                for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-                bağlantı.Open();
-                using (MySqlDataReader okuyucu = komut.ExecuteReader())
-                    while (okuyucu.Read())
-                        satırlar.Add(string.Join("|", Enumerable.Range(0, okuyucu.FieldCount).Select(j => okuyucu[j].ToString())));
+                zamanlayıcı.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) Kapat(f);
             }
-            return satırlar;
-        }
+        });
+        t.SetApartmentState(ApartmentState.STA);
+        t.Start();
+        t.Join();
+        if (hata != null) throw new Exception(hata.ToString() + "\nMesajlar: " + string.Join(" / ", Mesajlar));
+    }
 
-        public static long Yaz(string sql, params object[] değerler)
+    public static T Kontrol<T>(object form, string ad) where T : class
+    {
+        return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
+    }
+
+    // The screen first handles what is pending (a closed message box gives its owner back only then), as it has by the
+    // time a user clicks.
+    public static void Tıkla(Form form, string düğme)
+    {
+        for (int i = 0; i < 5; i++) { Thread.Sleep(10); Application.DoEvents(); }
+        Kontrol<Button>(form, düğme).PerformClick();
+        Application.DoEvents();
+    }
+
+    public static object Çağır(object form, string yöntem, params object[] değerler)
+    {
+        object sonuç = form.GetType().GetMethod(yöntem, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, değerler);
+        if (ÇağrıdanSonraOlaylar) Application.DoEvents();
+        return sonuç;
+    }
+
+    // The program's own Sorgu (internal in ZalreTix) called by name: Program("form_kontrol", form) opens a screen as the program does.
+    public static object Program(string yöntem, params object[] değerler)
+    {
+        Type tür = typeof(ZalreTix.Form_MasaSiparis).Assembly.GetType("ZalreTix.Sorgu");
+        return tür.GetMethod(yöntem, değerler.Select(d => d.GetType()).ToArray()).Invoke(Activator.CreateInstance(tür), değerler);
+    }
+
+    // Opens the screen as the program does (Sorgu.form_kontrol shows it) and lets it load.
+    public static void Aç(Form form)
+    {
+        form.Show();
+        Application.DoEvents();
+    }
+
+    public static List<string> Sorgu(string sql, params object[] değerler) { return Sorgu(Bağlantı, sql, değerler); }
+
+    static List<string> Sorgu(string bağlantıdizgisi, string sql, params object[] değerler)
+    {
+        List<string> satırlar = new List<string>();
+        using (MySqlConnection bağlantı = new MySqlConnection(bağlantıdizgisi))
+        using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
         {
-            using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-            using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-            {
-                for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-                bağlantı.Open();
-                komut.ExecuteNonQuery();
-                return komut.LastInsertedId;
-            }
+            for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
+            bağlantı.Open();
+            using (MySqlDataReader okuyucu = komut.ExecuteReader())
+                while (okuyucu.Read())
+                    satırlar.Add(string.Join("|", Enumerable.Range(0, okuyucu.FieldCount).Select(j => okuyucu[j].ToString())));
+        }
+        return satırlar;
+    }
+
+    public static long Yaz(string sql, params object[] değerler)
+    {
+        using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
+        using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
+        {
+            for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
+            bağlantı.Open();
+            komut.ExecuteNonQuery();
+            return komut.LastInsertedId;
         }
     }
 
-    [CollectionDefinition("ekran", DisableParallelization = true)]
-    public class EkranCollection { }
+    // -- The stand-in's tester side (127.0.0.1:8090) -- //
+    public static string Tester(string yol, string json)
+    {
+        using (WebClient wc = new WebClient { Encoding = Encoding.UTF8 })
+            return wc.UploadString("http://127.0.0.1:8090/_tester/" + yol, json);
+    }
+
+    // -- The printer: cups-pdf's queue "PDF"; a slip is a PDF in the printing user's ~/PDF (the home of /etc/passwd, not
+    // $HOME), read with pdftotext -- //
+    public static string PdfKlasör = Path.Combine(File.ReadAllLines("/etc/passwd").Select(s => s.Split(':')).Where(a => a[0] == Environment.UserName).Select(a => a[5]).FirstOrDefault() ?? "/root", "PDF");
 }
+
+[CollectionDefinition("ekran", DisableParallelization = true)]
+public class EkranCollection { }

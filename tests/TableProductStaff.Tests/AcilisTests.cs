@@ -8,7 +8,7 @@ namespace TableProductStaff.Tests
     [Collection("ekran")]
     public class AcilisTests
     {
-        public AcilisTests() { Ortam.Ayarla(); }
+        public AcilisTests() { Ekran.Ayarla(); }
 
         [Theory]
         [InlineData(typeof(Form_MasaSiparis))]
@@ -26,13 +26,13 @@ namespace TableProductStaff.Tests
         [InlineData(typeof(Form_MasaListe))]
         public void Opens(Type tür)
         {
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form f = (Form)Activator.CreateInstance(tür);
-                Ortam.Aç(f);
+                Ekran.Aç(f);
                 Assert.Equal(tür.Name, f.Name);
             });
-            Assert.Empty(Ortam.Mesajlar);
+            Assert.Empty(Ekran.Mesajlar);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace TableProductStaff.Tests
     {
         public FirmaTests()
         {
-            Ortam.Ayarla();
+            Ekran.Ayarla();
             Temizle();
         }
 
@@ -21,8 +21,8 @@ namespace TableProductStaff.Tests
 
         void Temizle()
         {
-            Ortam.Yaz("delete from tbl_urun where tedarikcikod = '7707'");
-            Ortam.Yaz("delete from tbl_firma where firmaad = 'TEST TOPTANCI'");
+            Ekran.Yaz("delete from tbl_urun where tedarikcikod = '7707'");
+            Ekran.Yaz("delete from tbl_firma where firmaad = 'TEST TOPTANCI'");
         }
 
         [Fact]
@@ -33,19 +33,19 @@ namespace TableProductStaff.Tests
                 wc.Headers[HttpRequestHeader.ContentType] = "application/json";
                 wc.UploadString("http://127.0.0.1:8090/_tester/urun", "{\"firmaid\":\"7707\",\"urunid\":\"5501\",\"urunkod\":\"12\",\"urunad\":\"TEST Un 50kg\",\"fiyat\":\"900\",\"kategoriid\":\"3\",\"urunkisaaciklama\":\"çuval\",\"aktif\":\"Y\"}");
             }
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_FirmaTanimlama f = new Form_FirmaTanimlama();
-                Ortam.Aç(f);
-                Ortam.Kontrol<TextBox>(f, "textBox_tedarikcikod").Text = "7707";
-                Ortam.Tıkla(f, "button_kaydet");      // no name
-                Ortam.Kontrol<TextBox>(f, "textBox_firmaad").Text = "TEST TOPTANCI";
-                Ortam.Kontrol<TextBox>(f, "textBox_firmatelefon").Text = "02120000000";
-                Ortam.Tıkla(f, "button_kaydet");
+                Ekran.Aç(f);
+                Ekran.Kontrol<TextBox>(f, "textBox_tedarikcikod").Text = "7707";
+                Ekran.Tıkla(f, "button_kaydet");      // no name
+                Ekran.Kontrol<TextBox>(f, "textBox_firmaad").Text = "TEST TOPTANCI";
+                Ekran.Kontrol<TextBox>(f, "textBox_firmatelefon").Text = "02120000000";
+                Ekran.Tıkla(f, "button_kaydet");
             });
-            Assert.Equal(new[] { "Lütfen Firma Adını Giriniz.", "Firma Kaydı Başarıyla Yapıldı." }, Ortam.Mesajlar);
-            Assert.Equal(new[] { "7707|02120000000|Y" }, Ortam.Sorgu("select tedarikcikod,firmatelefon,aktif from tbl_firma where firmaad = 'TEST TOPTANCI'"));
-            Assert.Equal(new[] { "5501|TEST Un 50kg|çuval" }, Ortam.Sorgu("select tedurunidweb,urunad,urunaciklama from tbl_urun where tedarikcikod = '7707'"));
+            Assert.Equal(new[] { "Lütfen Firma Adını Giriniz.", "Firma Kaydı Başarıyla Yapıldı." }, Ekran.Mesajlar);
+            Assert.Equal(new[] { "7707|02120000000|Y" }, Ekran.Sorgu("select tedarikcikod,firmatelefon,aktif from tbl_firma where firmaad = 'TEST TOPTANCI'"));
+            Assert.Equal(new[] { "5501|TEST Un 50kg|çuval" }, Ekran.Sorgu("select tedurunidweb,urunad,urunaciklama from tbl_urun where tedarikcikod = '7707'"));
         }
     }
 }

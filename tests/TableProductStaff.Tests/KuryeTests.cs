@@ -14,16 +14,16 @@ namespace TableProductStaff.Tests
 
         public KuryeTests()
         {
-            Ortam.Ayarla();
+            Ekran.Ayarla();
             Temizle();
-            kurye = Ortam.Yaz("insert into tbl_eleman (adsoyad,cinsiyet,kurye,sifre,aktif,sil) values ('TEST KURYE VELİ','1','Y','7788','Y','N')");
+            kurye = Ekran.Yaz("insert into tbl_eleman (adsoyad,cinsiyet,kurye,sifre,aktif,sil) values ('TEST KURYE VELİ','1','Y','7788','Y','N')");
             a = Sipariş(); b = Sipariş();
         }
 
         long Sipariş()
         {
-            long id = Ortam.Yaz("insert into tbl_siparis (siparistur,masagrup,onay,iptal,sipariszaman) values ('TEL','Z5','Y','N',now())");
-            Ortam.Yaz("insert into tbl_kasa (siparisid,siparistur,hareket,gunsonu) values (@p0,'TEL','GELIR','N')", id);
+            long id = Ekran.Yaz("insert into tbl_siparis (siparistur,masagrup,onay,iptal,sipariszaman) values ('TEL','Z5','Y','N',now())");
+            Ekran.Yaz("insert into tbl_kasa (siparisid,siparistur,hareket,gunsonu) values (@p0,'TEL','GELIR','N')", id);
             return id;
         }
 
@@ -31,33 +31,33 @@ namespace TableProductStaff.Tests
 
         void Temizle()
         {
-            Ortam.Yaz("delete k from tbl_kasa k join tbl_siparis s on s.siparisid = k.siparisid where s.masagrup = 'Z5'");
-            Ortam.Yaz("delete from tbl_siparis where masagrup = 'Z5'");
-            Ortam.Yaz("delete from tbl_eleman where adsoyad = 'TEST KURYE VELİ'");
+            Ekran.Yaz("delete k from tbl_kasa k join tbl_siparis s on s.siparisid = k.siparisid where s.masagrup = 'Z5'");
+            Ekran.Yaz("delete from tbl_siparis where masagrup = 'Z5'");
+            Ekran.Yaz("delete from tbl_eleman where adsoyad = 'TEST KURYE VELİ'");
         }
 
         [Fact]
         public void Orders_are_given_to_a_courier_by_click_and_by_card()
         {
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_Kurye f = new Form_Kurye();
-                Ortam.Aç(f);
-                FlowLayoutPanel siparişler = Ortam.Kontrol<FlowLayoutPanel>(f, "flowLayoutPanel_Siparis");
-                Ortam.Çağır(f, "Form_Kurye_KeyDown", f, new KeyEventArgs(Keys.Return));   // card with no order picked
+                Ekran.Aç(f);
+                FlowLayoutPanel siparişler = Ekran.Kontrol<FlowLayoutPanel>(f, "flowLayoutPanel_Siparis");
+                Ekran.Çağır(f, "Form_Kurye_KeyDown", f, new KeyEventArgs(Keys.Return));   // card with no order picked
                 ((Button)siparişler.Controls[a.ToString()]).PerformClick();
-                ListView kuryeler = Ortam.Kontrol<ListView>(f, "listView_Kurye");
+                ListView kuryeler = Ekran.Kontrol<ListView>(f, "listView_Kurye");
                 kuryeler.Items["Kurye-" + kurye].Selected = true;
                 Application.DoEvents();
                 Assert.Null(siparişler.Controls[a.ToString()]);
 
                 ((Button)siparişler.Controls[b.ToString()]).PerformClick();
-                foreach (char c in "7788") Ortam.Çağır(f, "Form_Kurye_KeyPress", f, new KeyPressEventArgs(c));
-                Ortam.Çağır(f, "Form_Kurye_KeyDown", f, new KeyEventArgs(Keys.Return));
+                foreach (char c in "7788") Ekran.Çağır(f, "Form_Kurye_KeyPress", f, new KeyPressEventArgs(c));
+                Ekran.Çağır(f, "Form_Kurye_KeyDown", f, new KeyEventArgs(Keys.Return));
                 Assert.Null(siparişler.Controls[b.ToString()]);
             });
-            Assert.Equal("Lütfen İlk Önce Sipariş Seçiniz !", Ortam.Mesajlar[0]);
-            Assert.Equal(new[] { kurye.ToString(), kurye.ToString() }, Ortam.Sorgu("select kuryeeleman from tbl_siparis where siparisid in (@p0,@p1)", a, b));
+            Assert.Equal("Lütfen İlk Önce Sipariş Seçiniz !", Ekran.Mesajlar[0]);
+            Assert.Equal(new[] { kurye.ToString(), kurye.ToString() }, Ekran.Sorgu("select kuryeeleman from tbl_siparis where siparisid in (@p0,@p1)", a, b));
         }
     }
 }

@@ -12,12 +12,12 @@ namespace TableProductStaff.Tests
     [Collection("ekran")]
     public class MasaTanimlaTests : IDisposable
     {
-        public MasaTanimlaTests() { Ortam.Ayarla(); Ortam.Yaz("delete from tbl_masagrup where mgid in ('Z8','Z9')"); }
-        public void Dispose() { Ortam.Yaz("delete from tbl_masagrup where mgid in ('Z8','Z9')"); }
+        public MasaTanimlaTests() { Ekran.Ayarla(); Ekran.Yaz("delete from tbl_masagrup where mgid in ('Z8','Z9')"); }
+        public void Dispose() { Ekran.Yaz("delete from tbl_masagrup where mgid in ('Z8','Z9')"); }
 
         static void Seç(Form f, string ad)
         {
-            ListView liste = Ortam.Kontrol<ListView>(f, "listView_masagrup");
+            ListView liste = Ekran.Kontrol<ListView>(f, "listView_masagrup");
             liste.Items[ad].Selected = true;
             Application.DoEvents();
         }
@@ -25,43 +25,43 @@ namespace TableProductStaff.Tests
         [Fact]
         public void Group_is_added_only_with_a_name_then_edited()
         {
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_MasaTanimla f = new Form_MasaTanimla();
-                Ortam.Aç(f);
+                Ekran.Aç(f);
                 Seç(f, "ekle");
-                Ortam.Kontrol<TextBox>(f, "textBox_mgid").Text = "Z8";
-                Ortam.Kontrol<TextBox>(f, "textBox_mgbasno").Text = "1";
-                Ortam.Kontrol<TextBox>(f, "textBox_mgbitno").Text = "6";
-                Ortam.Kontrol<TextBox>(f, "textBox_sira").Text = "98";
-                Ortam.Tıkla(f, "button_kaydet");        // no name
-                Ortam.Kontrol<TextBox>(f, "textBox_mgtanim").Text = "TERAS";
-                Ortam.Tıkla(f, "button_kaydet");
-                Assert.Contains("Z8", Ortam.Kontrol<ListView>(f, "listView_masagrup").Items.Cast<ListViewItem>().Select(i => i.Name));
+                Ekran.Kontrol<TextBox>(f, "textBox_mgid").Text = "Z8";
+                Ekran.Kontrol<TextBox>(f, "textBox_mgbasno").Text = "1";
+                Ekran.Kontrol<TextBox>(f, "textBox_mgbitno").Text = "6";
+                Ekran.Kontrol<TextBox>(f, "textBox_sira").Text = "98";
+                Ekran.Tıkla(f, "button_kaydet");        // no name
+                Ekran.Kontrol<TextBox>(f, "textBox_mgtanim").Text = "TERAS";
+                Ekran.Tıkla(f, "button_kaydet");
+                Assert.Contains("Z8", Ekran.Kontrol<ListView>(f, "listView_masagrup").Items.Cast<ListViewItem>().Select(i => i.Name));
                 Seç(f, "Z8");
-                Assert.Equal("DÜZENLE", Ortam.Kontrol<Button>(f, "button_kaydet").Text);
-                Ortam.Kontrol<TextBox>(f, "textBox_mgbitno").Text = "8";
-                Ortam.Tıkla(f, "button_kaydet");
+                Assert.Equal("DÜZENLE", Ekran.Kontrol<Button>(f, "button_kaydet").Text);
+                Ekran.Kontrol<TextBox>(f, "textBox_mgbitno").Text = "8";
+                Ekran.Tıkla(f, "button_kaydet");
             });
-            Assert.Equal("Masa Tanım Kısmını Doldurunuz.", Ortam.Mesajlar.First());
-            Assert.Equal(new[] { "TERAS|1|8|Y|Y" }, Ortam.Sorgu("select mgtanim,mgbasno,mgbitno,aktif,guncelle from tbl_masagrup where mgid = 'Z8'"));
+            Assert.Equal("Masa Tanım Kısmını Doldurunuz.", Ekran.Mesajlar.First());
+            Assert.Equal(new[] { "TERAS|1|8|Y|Y" }, Ekran.Sorgu("select mgtanim,mgbasno,mgbitno,aktif,guncelle from tbl_masagrup where mgid = 'Z8'"));
         }
 
         [Fact]
         public void QR_PDF_of_a_group_has_one_readable_page_per_table()
         {
-            Ortam.Yaz("insert into tbl_masagrup (mgid,mgtanim,mgbasno,mgbitno,mgsira,webmgid) values ('Z9','ÇATI',1,3,'97','55')");
+            Ekran.Yaz("insert into tbl_masagrup (mgid,mgtanim,mgbasno,mgbitno,mgsira,webmgid) values ('Z9','ÇATI',1,3,'97','55')");
             string pdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), "MasaBarkod_Z9.pdf");
             File.Delete(pdf);
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_MasaTanimla f = new Form_MasaTanimla();
-                Ortam.Aç(f);
-                Ortam.Tıkla(f, "button_BarkodPDF");    // no group chosen
+                Ekran.Aç(f);
+                Ekran.Tıkla(f, "button_BarkodPDF");    // no group chosen
                 Seç(f, "Z9");
-                Ortam.Tıkla(f, "button_BarkodPDF");
+                Ekran.Tıkla(f, "button_BarkodPDF");
             });
-            Assert.Equal(new[] { "Lütfen Masa Grubu Seçiniz !", "PDF Dosyasının Kaydı Masa Üstüne Yapıldı." }, Ortam.Mesajlar);
+            Assert.Equal(new[] { "Lütfen Masa Grubu Seçiniz !", "PDF Dosyasının Kaydı Masa Üstüne Yapıldı." }, Ekran.Mesajlar);
             Process p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
             string metin = p.StandardOutput.ReadToEnd();
             p.WaitForExit();

@@ -19,7 +19,7 @@ namespace TableProductStaff.Tests
 
         public UrunTanimlaTests()
         {
-            Ortam.Ayarla();
+            Ekran.Ayarla();
             Temizle();
             using (Bitmap b = new Bitmap(60, 40)) { using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.Orange); b.Save(resim); }
         }
@@ -28,28 +28,28 @@ namespace TableProductStaff.Tests
 
         static void Temizle()
         {
-            Ortam.Yaz("delete from tbl_uruncarpan where urunid in (select urunid from tbl_urun where urunad like 'TEST %')");
-            Ortam.Yaz("delete from tbl_urunkategoricarpan where kategoriid in (select kategoriid from tbl_urunkategori where kategoriad like 'TEST %')");
-            Ortam.Yaz("delete from tbl_urunalt where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
-            Ortam.Yaz("delete from tbl_urunbagla where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
-            Ortam.Yaz("delete from tbl_urun where urunad like 'TEST %'");
-            Ortam.Yaz("delete from tbl_urunkategori where kategoriad like 'TEST %'");
-            Ortam.Yaz("delete from tbl_urundetay where urundetay like 'TEST %'");
-            Ortam.Yaz("delete from tbl_entegrasyonkategori where categoryid like 'T-%'");
-            Ortam.Yaz("delete from tbl_entegrasyonurun where productid like 'T-%'");
+            Ekran.Yaz("delete from tbl_uruncarpan where urunid in (select urunid from tbl_urun where urunad like 'TEST %')");
+            Ekran.Yaz("delete from tbl_urunkategoricarpan where kategoriid in (select kategoriid from tbl_urunkategori where kategoriad like 'TEST %')");
+            Ekran.Yaz("delete from tbl_urunalt where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
+            Ekran.Yaz("delete from tbl_urunbagla where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
+            Ekran.Yaz("delete from tbl_urun where urunad like 'TEST %'");
+            Ekran.Yaz("delete from tbl_urunkategori where kategoriad like 'TEST %'");
+            Ekran.Yaz("delete from tbl_urundetay where urundetay like 'TEST %'");
+            Ekran.Yaz("delete from tbl_entegrasyonkategori where categoryid like 'T-%'");
+            Ekran.Yaz("delete from tbl_entegrasyonurun where productid like 'T-%'");
         }
 
         static Form_UrunTanimla Aç()
         {
             Form_UrunTanimla f = new Form_UrunTanimla();
-            Ortam.Program("form_kontrol", f);      // as the main window's menu item opens it
+            Ekran.Program("form_kontrol", f);      // as the main window's menu item opens it
             Application.DoEvents();
             return f;
         }
 
         static void Seç(Form f, string liste, object ad)
         {
-            ListView l = Ortam.Kontrol<ListView>(f, liste);
+            ListView l = Ekran.Kontrol<ListView>(f, liste);
             l.SelectedItems.Clear();
             Application.DoEvents();
             l.Items[ad.ToString()].Selected = true;
@@ -58,7 +58,7 @@ namespace TableProductStaff.Tests
 
         static void Sekme(Form f, string sekme, string denetim = "tabControl_urun")
         {
-            TabControl t = Ortam.Kontrol<TabControl>(f, denetim);
+            TabControl t = Ekran.Kontrol<TabControl>(f, denetim);
             t.SelectedTab = t.TabPages[sekme];
             Application.DoEvents();
         }
@@ -66,53 +66,53 @@ namespace TableProductStaff.Tests
         // The file dialog's path: the user picks the file, the dialog raises FileOk.
         static void ResimSeç(Form f, string dialog)
         {
-            OpenFileDialog d = Ortam.Kontrol<OpenFileDialog>(f, dialog);
+            OpenFileDialog d = Ekran.Kontrol<OpenFileDialog>(f, dialog);
             d.FileName = resim;
-            Ortam.Çağır(f, dialog + "_FileOk", d, new CancelEventArgs());
+            Ekran.Çağır(f, dialog + "_FileOk", d, new CancelEventArgs());
         }
 
         static long Kategori(string ad)
         {
-            return Ortam.Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira,paketucret) values (@p0,'Y',90,0)", ad);
+            return Ekran.Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira,paketucret) values (@p0,'Y',90,0)", ad);
         }
 
         static long Ürün(string ad, long kategori)
         {
-            return Ortam.Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunsiparis,urunweb,urunsira,kampanyaadet) values (@p0,10,@p1,'Y','Y','Y',1,0)", ad, kategori);
+            return Ekran.Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunsiparis,urunweb,urunsira,kampanyaadet) values (@p0,10,@p1,'Y','Y','Y',1,0)", ad, kategori);
         }
 
         [Fact]
         public void Category_is_saved_with_picture_fee_and_notes_then_hidden_and_restored()
         {
-            long detay = Ortam.Yaz("insert into tbl_urundetay (urundetay) values ('TEST ACILI')");
-            Ortam.Çalıştır(() =>
+            long detay = Ekran.Yaz("insert into tbl_urundetay (urundetay) values ('TEST ACILI')");
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = Aç();
                 Seç(f, "listView_kategori", "ekle");
-                Ortam.Kontrol<TextBox>(f, "textBox_kategoriad").Text = "test pizza";
-                Ortam.Kontrol<TextBox>(f, "textBox_kategorisira").Text = "91";
-                Ortam.Kontrol<TextBox>(f, "textBox_paketucret").Text = "2,5";
-                Ortam.Kontrol<TextBox>(f, "textBox_kategoriaciklama").Text = "ince hamur";
-                CheckedListBox notlar = Ortam.Kontrol<CheckedListBox>(f, "checkedListBox_kategoridetay");
+                Ekran.Kontrol<TextBox>(f, "textBox_kategoriad").Text = "test pizza";
+                Ekran.Kontrol<TextBox>(f, "textBox_kategorisira").Text = "91";
+                Ekran.Kontrol<TextBox>(f, "textBox_paketucret").Text = "2,5";
+                Ekran.Kontrol<TextBox>(f, "textBox_kategoriaciklama").Text = "ince hamur";
+                CheckedListBox notlar = Ekran.Kontrol<CheckedListBox>(f, "checkedListBox_kategoridetay");
                 notlar.SetItemChecked(notlar.FindStringExact("TEST ACILI"), true);
                 ResimSeç(f, "openFileDialog_kategoriresim");
-                Ortam.Tıkla(f, "button_kaydet");
-                string id = Ortam.Sorgu("select kategoriid from tbl_urunkategori where kategoriad = 'TEST PİZZA'").Single();
-                Assert.Contains(id, Ortam.Kontrol<ListView>(f, "listView_kategori").Items.Cast<ListViewItem>().Select(i => i.Name));
+                Ekran.Tıkla(f, "button_kaydet");
+                string id = Ekran.Sorgu("select kategoriid from tbl_urunkategori where kategoriad = 'TEST PİZZA'").Single();
+                Assert.Contains(id, Ekran.Kontrol<ListView>(f, "listView_kategori").Items.Cast<ListViewItem>().Select(i => i.Name));
 
                 Seç(f, "listView_kategori", id);
-                Assert.Equal("DÜZENLE", Ortam.Kontrol<Button>(f, "button_kaydet").Text);
+                Assert.Equal("DÜZENLE", Ekran.Kontrol<Button>(f, "button_kaydet").Text);
                 Seç(f, "listView_kategori", "sil");
-                Assert.Equal("N", Ortam.Sorgu("select kategorigoster from tbl_urunkategori where kategoriid = @p0", id).Single());
+                Assert.Equal("N", Ekran.Sorgu("select kategorigoster from tbl_urunkategori where kategoriid = @p0", id).Single());
 
                 Sekme(f, "tabPage_tanimlar");
-                ListBox silinen = Ortam.Kontrol<ListBox>(f, "listBox_skategoriler");
+                ListBox silinen = Ekran.Kontrol<ListBox>(f, "listBox_skategoriler");
                 silinen.SelectedValue = Convert.ToInt32(id);
-                Ortam.Çağır(f, "listBox_skategoriler_MouseDoubleClick", silinen, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                Ekran.Çağır(f, "listBox_skategoriler_MouseDoubleClick", silinen, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             });
-            Assert.Equal(new[] { "TEST PİZZA\n(91) Kategorisini Silmek İstediğinize Emin Misinisiz ?" }, Ortam.Mesajlar);
+            Assert.Equal(new[] { "TEST PİZZA\n(91) Kategorisini Silmek İstediğinize Emin Misinisiz ?" }, Ekran.Mesajlar);
             Assert.Equal(new[] { "91|2,5|ince hamur|," + detay + ",|Y|1" },
-                Ortam.Sorgu("select kategorisira,paketucret,kategoriaciklama,kategoridetay,kategorigoster,length(kategoriresim) > 0 from tbl_urunkategori where kategoriad = 'TEST PİZZA'"));
+                Ekran.Sorgu("select kategorisira,paketucret,kategoriaciklama,kategoridetay,kategorigoster,length(kategoriresim) > 0 from tbl_urunkategori where kategoriad = 'TEST PİZZA'"));
         }
 
         // The product tab with one category chosen, as the user opens it.
@@ -128,27 +128,27 @@ namespace TableProductStaff.Tests
         public void Product_is_saved_with_barcode_price_and_picture_then_edited()
         {
             long kategori = Kategori("TEST İÇECEK");
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = ÜrünSekmesi(kategori);
                 Seç(f, "listView_urun", "ekle");
-                Ortam.Kontrol<TextBox>(f, "textBox_urunad").Text = "test ayran";
-                Ortam.Kontrol<TextBox>(f, "textBox_urunsira").Text = "3";
-                Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "7,50";
-                Ortam.Kontrol<TextBox>(f, "textBox_urunbarkod").Text = "8690000000017";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunad").Text = "test ayran";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunsira").Text = "3";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "7,50";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunbarkod").Text = "8690000000017";
                 ResimSeç(f, "openFileDialog_urunresim");
-                Ortam.Tıkla(f, "button_urunkaydet");
-                string id = Ortam.Sorgu("select urunid from tbl_urun where urunad = 'TEST AYRAN'").Single();
-                Assert.Contains(id, Ortam.Kontrol<ListView>(f, "listView_urun").Items.Cast<ListViewItem>().Select(i => i.Name));
+                Ekran.Tıkla(f, "button_urunkaydet");
+                string id = Ekran.Sorgu("select urunid from tbl_urun where urunad = 'TEST AYRAN'").Single();
+                Assert.Contains(id, Ekran.Kontrol<ListView>(f, "listView_urun").Items.Cast<ListViewItem>().Select(i => i.Name));
 
                 Seç(f, "listView_urun", id);
-                Assert.Equal("7.5", Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text);
-                Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "8";
-                Ortam.Tıkla(f, "button_urunkaydet");
+                Assert.Equal("7.5", Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text);
+                Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "8";
+                Ekran.Tıkla(f, "button_urunkaydet");
             });
-            Assert.Empty(Ortam.Mesajlar);
+            Assert.Empty(Ekran.Mesajlar);
             Assert.Equal(new[] { kategori + "|3|8.00|8690000000017|Y|Y|1" },
-                Ortam.Sorgu("select urunkategoriid,urunsira,format(urunfiyat,2),urunbarkod,urungoster,guncelle,length(urunresim) > 0 from tbl_urun where urunad = 'TEST AYRAN'"));
+                Ekran.Sorgu("select urunkategoriid,urunsira,format(urunfiyat,2),urunbarkod,urungoster,guncelle,length(urunresim) > 0 from tbl_urun where urunad = 'TEST AYRAN'"));
         }
 
         [Fact]
@@ -156,30 +156,30 @@ namespace TableProductStaff.Tests
         {
             long kategori = Kategori("TEST MENÜ");
             long menü = Ürün("TEST MENÜ 1", kategori), alt = Ürün("TEST KOLA", kategori), bağlı = Ürün("TEST KUTU", kategori);
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = ÜrünSekmesi(kategori);
                 Seç(f, "listView_urun", menü);
                 Sekme(f, "tabPage_alturun", "tabControl_uruntanimlar");
-                Ortam.Tıkla(f, "button_alturunekle");        // sub-product mode on: a click adds the product
+                Ekran.Tıkla(f, "button_alturunekle");        // sub-product mode on: a click adds the product
                 Seç(f, "listView_urun", alt);
-                Ortam.Tıkla(f, "button_alturunekle");
-                DataGridView altlar = Ortam.Kontrol<DataGridView>(f, "dataGridView_alturun");
+                Ekran.Tıkla(f, "button_alturunekle");
+                DataGridView altlar = Ekran.Kontrol<DataGridView>(f, "dataGridView_alturun");
                 Assert.Equal("TEST KOLA", altlar.Rows[0].Cells[1].Value.ToString());
                 altlar.Rows[0].Cells[2].Value = 3.5;
 
                 Sekme(f, "tabPage_baglaurun", "tabControl_uruntanimlar");
-                Ortam.Tıkla(f, "button_baglaurunekle");      // linked-product mode on
+                Ekran.Tıkla(f, "button_baglaurunekle");      // linked-product mode on
                 Seç(f, "listView_urun", bağlı);
-                Ortam.Tıkla(f, "button_baglaurunekle");
-                DataGridView bağlılar = Ortam.Kontrol<DataGridView>(f, "dataGridView_baglaurun");
+                Ekran.Tıkla(f, "button_baglaurunekle");
+                DataGridView bağlılar = Ekran.Kontrol<DataGridView>(f, "dataGridView_baglaurun");
                 Assert.Equal("TEST KUTU", bağlılar.Rows[0].Cells[1].Value.ToString());
                 bağlılar.Rows[0].Cells[2].Value = "2";
-                Ortam.Tıkla(f, "button_urunkaydet");
+                Ekran.Tıkla(f, "button_urunkaydet");
             });
-            Assert.Equal(new[] { "Bağlı Ürün Seçiniz.", "Bağlı Ürün Ekleme İşlemi Durduruldu." }, Ortam.Mesajlar);
-            Assert.Equal(new[] { alt + "|3.50|N" }, Ortam.Sorgu("select alturunid,format(alturunfiyat,2),alturunsil from tbl_urunalt where urunid = @p0", menü));
-            Assert.Equal(new[] { bağlı + "|2" }, Ortam.Sorgu("select baglaurunid,baglaurunadet from tbl_urunbagla where urunid = @p0", menü));
+            Assert.Equal(new[] { "Bağlı Ürün Seçiniz.", "Bağlı Ürün Ekleme İşlemi Durduruldu." }, Ekran.Mesajlar);
+            Assert.Equal(new[] { alt + "|3.50|N" }, Ekran.Sorgu("select alturunid,format(alturunfiyat,2),alturunsil from tbl_urunalt where urunid = @p0", menü));
+            Assert.Equal(new[] { bağlı + "|2" }, Ekran.Sorgu("select baglaurunid,baglaurunadet from tbl_urunbagla where urunid = @p0", menü));
         }
 
         [Fact]
@@ -187,38 +187,38 @@ namespace TableProductStaff.Tests
         {
             long kategori = Kategori("TEST DÖNER");
             long ürün = Ürün("TEST DÜRÜM", kategori);
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = Aç();
                 Sekme(f, "tabPage_tanimlar");
-                TextBox not = Ortam.Kontrol<TextBox>(f, "textBox_urundetay");
+                TextBox not = Ekran.Kontrol<TextBox>(f, "textBox_urundetay");
                 not.Text = "test soğansız";
-                Ortam.Çağır(f, "textBox_urundetay_KeyDown", not, new KeyEventArgs(Keys.Return));
-                Assert.Contains("TEST SOĞANSIZ", Ortam.Kontrol<ListBox>(f, "listBox_urundetay").Items.Cast<System.Data.DataRowView>().Select(r => r["urundetay"].ToString()));
+                Ekran.Çağır(f, "textBox_urundetay_KeyDown", not, new KeyEventArgs(Keys.Return));
+                Assert.Contains("TEST SOĞANSIZ", Ekran.Kontrol<ListBox>(f, "listBox_urundetay").Items.Cast<System.Data.DataRowView>().Select(r => r["urundetay"].ToString()));
 
                 Sekme(f, "tabPage_kategori");
                 Seç(f, "listView_kategori", kategori);
-                CheckedListBox notlar = Ortam.Kontrol<CheckedListBox>(f, "checkedListBox_kategoridetay");
+                CheckedListBox notlar = Ekran.Kontrol<CheckedListBox>(f, "checkedListBox_kategoridetay");
                 notlar.SetItemChecked(notlar.FindStringExact("TEST SOĞANSIZ"), true);
-                Ortam.Kontrol<ComboBox>(f, "comboBox_kategoricarpantur").SelectedItem = "Boyut";
-                TextBox çarpan = Ortam.Kontrol<TextBox>(f, "textBox_kategoricarpanad");
+                Ekran.Kontrol<ComboBox>(f, "comboBox_kategoricarpantur").SelectedItem = "Boyut";
+                TextBox çarpan = Ekran.Kontrol<TextBox>(f, "textBox_kategoricarpanad");
                 çarpan.Text = "büyük";
-                Ortam.Çağır(f, "textBox_kategoricarpanad_KeyDown", çarpan, new KeyEventArgs(Keys.Return));
-                Ortam.Tıkla(f, "button_kaydet");
+                Ekran.Çağır(f, "textBox_kategoricarpanad_KeyDown", çarpan, new KeyEventArgs(Keys.Return));
+                Ekran.Tıkla(f, "button_kaydet");
 
                 Sekme(f, "tabPage_urun");
                 Seç(f, "listView_urunkategori", kategori);
                 Seç(f, "listView_urun", ürün);
-                Assert.Equal(new[] { "TEST SOĞANSIZ" }, Ortam.Kontrol<CheckedListBox>(f, "checkedListBox_urundetay").CheckedItems.Cast<System.Data.DataRowView>().Select(r => r["urundetay"].ToString()));
-                DataGridView fiyatlar = Ortam.Kontrol<DataGridView>(f, "dataGridView_uruncarpan");
+                Assert.Equal(new[] { "TEST SOĞANSIZ" }, Ekran.Kontrol<CheckedListBox>(f, "checkedListBox_urundetay").CheckedItems.Cast<System.Data.DataRowView>().Select(r => r["urundetay"].ToString()));
+                DataGridView fiyatlar = Ekran.Kontrol<DataGridView>(f, "dataGridView_uruncarpan");
                 Assert.Equal("BÜYÜK", fiyatlar.Rows[0].Cells["kategoricarpanad"].Value.ToString());
                 fiyatlar.Rows[0].Cells["carpanfiyat"].Value = 4.5;
-                Ortam.Tıkla(f, "button_urunkaydet");
+                Ekran.Tıkla(f, "button_urunkaydet");
             });
-            string detay = Ortam.Sorgu("select urundetayid from tbl_urundetay where urundetay = 'TEST SOĞANSIZ'").Single();
-            Assert.Equal(new[] { "," + detay + ",|" }, Ortam.Sorgu("select k.kategoridetay,u.urundetay from tbl_urunkategori k join tbl_urun u on u.urunkategoriid = k.kategoriid where u.urunid = @p0", ürün));
-            Assert.Equal(new[] { "Boyut|BÜYÜK|N" }, Ortam.Sorgu("select kategoricarpantip,kategoricarpanad,kategoricarpanyeni from tbl_urunkategoricarpan where kategoriid = @p0", kategori));
-            Assert.Equal(new[] { "Boyut|BÜYÜK|4.50|N" }, Ortam.Sorgu("select carpantip,carpanad,format(carpanfiyat,2),carpansil from tbl_uruncarpan where urunid = @p0", ürün));
+            string detay = Ekran.Sorgu("select urundetayid from tbl_urundetay where urundetay = 'TEST SOĞANSIZ'").Single();
+            Assert.Equal(new[] { "," + detay + ",|" }, Ekran.Sorgu("select k.kategoridetay,u.urundetay from tbl_urunkategori k join tbl_urun u on u.urunkategoriid = k.kategoriid where u.urunid = @p0", ürün));
+            Assert.Equal(new[] { "Boyut|BÜYÜK|N" }, Ekran.Sorgu("select kategoricarpantip,kategoricarpanad,kategoricarpanyeni from tbl_urunkategoricarpan where kategoriid = @p0", kategori));
+            Assert.Equal(new[] { "Boyut|BÜYÜK|4.50|N" }, Ekran.Sorgu("select carpantip,carpanad,format(carpanfiyat,2),carpansil from tbl_uruncarpan where urunid = @p0", ürün));
         }
 
         [Fact]
@@ -227,63 +227,63 @@ namespace TableProductStaff.Tests
             // The rows the platform integrations leave (YemekSepeti, GetirYemek, 1001).
             foreach (string tür in new[] { "YemekSepeti", "GetirYemek", "1001Sipariş" })
             {
-                Ortam.Yaz("insert into tbl_entegrasyonkategori (categoryid,categoryname,entegrasyonid,entegrasyontur) values (@p0,'Dürümler',1,@p1)", "T-K-" + tür, tür);
-                Ortam.Yaz("insert into tbl_entegrasyonurun (categoryid,entegrasyonid,entegrasyontur,productid,productname,productprice) values (@p0,1,@p1,@p2,'Tavuk Dürüm',60)", "T-K-" + tür, tür, "T-U-" + tür);
+                Ekran.Yaz("insert into tbl_entegrasyonkategori (categoryid,categoryname,entegrasyonid,entegrasyontur) values (@p0,'Dürümler',1,@p1)", "T-K-" + tür, tür);
+                Ekran.Yaz("insert into tbl_entegrasyonurun (categoryid,entegrasyonid,entegrasyontur,productid,productname,productprice) values (@p0,1,@p1,@p2,'Tavuk Dürüm',60)", "T-K-" + tür, tür, "T-U-" + tür);
             }
             long kategori = Kategori("TEST DÜRÜMLER");
             long ürün = Ürün("TEST TAVUK DÜRÜM", kategori);
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = Aç();
                 Seç(f, "listView_kategori", kategori);
-                Ortam.Kontrol<ComboBox>(f, "comboBox_KategoriID_YS").SelectedValue = "T-K-YemekSepeti";
-                Ortam.Kontrol<ComboBox>(f, "comboBox_KategoriID_GY").SelectedValue = "T-K-GetirYemek";
-                Ortam.Kontrol<ComboBox>(f, "comboBox_KategoriID_BinBir").SelectedValue = "T-K-1001Sipariş";
-                Ortam.Tıkla(f, "button_kaydet");
+                Ekran.Kontrol<ComboBox>(f, "comboBox_KategoriID_YS").SelectedValue = "T-K-YemekSepeti";
+                Ekran.Kontrol<ComboBox>(f, "comboBox_KategoriID_GY").SelectedValue = "T-K-GetirYemek";
+                Ekran.Kontrol<ComboBox>(f, "comboBox_KategoriID_BinBir").SelectedValue = "T-K-1001Sipariş";
+                Ekran.Tıkla(f, "button_kaydet");
 
                 Sekme(f, "tabPage_urun");
                 Seç(f, "listView_urunkategori", kategori);
                 Seç(f, "listView_urun", ürün);
-                Ortam.Kontrol<ComboBox>(f, "comboBox_UrunID_YS").SelectedValue = "T-U-YemekSepeti";
-                Ortam.Kontrol<ComboBox>(f, "comboBox_UrunID_GY").SelectedValue = "T-U-GetirYemek";
-                Ortam.Kontrol<ComboBox>(f, "comboBox_UrunID_BinBir").SelectedValue = "T-U-1001Sipariş";
-                Ortam.Tıkla(f, "button_urunkaydet");
+                Ekran.Kontrol<ComboBox>(f, "comboBox_UrunID_YS").SelectedValue = "T-U-YemekSepeti";
+                Ekran.Kontrol<ComboBox>(f, "comboBox_UrunID_GY").SelectedValue = "T-U-GetirYemek";
+                Ekran.Kontrol<ComboBox>(f, "comboBox_UrunID_BinBir").SelectedValue = "T-U-1001Sipariş";
+                Ekran.Tıkla(f, "button_urunkaydet");
             });
-            Assert.Equal(new[] { "T-K-YemekSepeti|T-K-GetirYemek|T-K-1001Sipariş|Y" }, Ortam.Sorgu("select kategoriidys,kategoriidgy,kategoriidbinbir,guncellebinbir from tbl_urunkategori where kategoriid = @p0", kategori));
-            Assert.Equal(new[] { "T-U-YemekSepeti|T-U-GetirYemek|T-U-1001Sipariş|Y" }, Ortam.Sorgu("select urunidys,urunidgy,urunidbinbir,guncellebinbir from tbl_urun where urunid = @p0", ürün));
+            Assert.Equal(new[] { "T-K-YemekSepeti|T-K-GetirYemek|T-K-1001Sipariş|Y" }, Ekran.Sorgu("select kategoriidys,kategoriidgy,kategoriidbinbir,guncellebinbir from tbl_urunkategori where kategoriid = @p0", kategori));
+            Assert.Equal(new[] { "T-U-YemekSepeti|T-U-GetirYemek|T-U-1001Sipariş|Y" }, Ekran.Sorgu("select urunidys,urunidgy,urunidbinbir,guncellebinbir from tbl_urun where urunid = @p0", ürün));
         }
 
         [Fact]
         public void Names_and_a_price_are_required_and_a_scale_barcode_is_cut_to_six()
         {
             long kategori = Kategori("TEST TATLI");
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = Aç();
                 Seç(f, "listView_kategori", "ekle");
                 ResimSeç(f, "openFileDialog_kategoriresim");
-                Ortam.Tıkla(f, "button_kaydet");                // no category name
+                Ekran.Tıkla(f, "button_kaydet");                // no category name
 
                 Sekme(f, "tabPage_urun");
                 Seç(f, "listView_urunkategori", kategori);
                 Seç(f, "listView_urun", "ekle");
-                Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "5";
-                Ortam.Tıkla(f, "button_urunkaydet");            // no product name
-                Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "";
-                Ortam.Kontrol<TextBox>(f, "textBox_urunad").Text = "TEST SÜTLAÇ";
-                Ortam.Tıkla(f, "button_urunkaydet");            // no price
+                Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "5";
+                Ekran.Tıkla(f, "button_urunkaydet");            // no product name
+                Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunad").Text = "TEST SÜTLAÇ";
+                Ekran.Tıkla(f, "button_urunkaydet");            // no price
 
-                TextBox barkod = Ortam.Kontrol<TextBox>(f, "textBox_urunbarkod");
+                TextBox barkod = Ekran.Kontrol<TextBox>(f, "textBox_urunbarkod");
                 barkod.Text = "0123456789";                      // a scale's label barcode
-                Ortam.Çağır(f, "textBox_urunbarkod_KeyDown", barkod, new KeyEventArgs(Keys.Return));
+                Ekran.Çağır(f, "textBox_urunbarkod_KeyDown", barkod, new KeyEventArgs(Keys.Return));
                 Assert.Equal("012345", barkod.Text);
                 barkod.Text = "8690000000017";
-                Ortam.Çağır(f, "textBox_urunbarkod_KeyDown", barkod, new KeyEventArgs(Keys.Return));
+                Ekran.Çağır(f, "textBox_urunbarkod_KeyDown", barkod, new KeyEventArgs(Keys.Return));
                 Assert.Equal("8690000000017", barkod.Text);
             });
-            Assert.Equal(new[] { "Lütfen Kategori Adını Giriniz.", "Lütfen Ürün Adını Giriniz.", "Lütfen Ürün Fiyatı Giriniz." }, Ortam.Mesajlar);
-            Assert.Empty(Ortam.Sorgu("select kategoriid from tbl_urunkategori where kategoriad = ''"));
-            Assert.Empty(Ortam.Sorgu("select urunid from tbl_urun where urunkategoriid = @p0", kategori));
+            Assert.Equal(new[] { "Lütfen Kategori Adını Giriniz.", "Lütfen Ürün Adını Giriniz.", "Lütfen Ürün Fiyatı Giriniz." }, Ekran.Mesajlar);
+            Assert.Empty(Ekran.Sorgu("select kategoriid from tbl_urunkategori where kategoriad = ''"));
+            Assert.Empty(Ekran.Sorgu("select urunid from tbl_urun where urunkategoriid = @p0", kategori));
         }
 
         [Fact]
@@ -291,25 +291,25 @@ namespace TableProductStaff.Tests
         {
             long kategori = Kategori("TEST KAHVALTI");
             long alt = Ürün("TEST ÇAY", kategori), bağlı = Ürün("TEST SİMİT", kategori);
-            Ortam.Çalıştır(() =>
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = ÜrünSekmesi(kategori);
                 Seç(f, "listView_urun", "ekle");
                 Sekme(f, "tabPage_alturun", "tabControl_uruntanimlar");
-                Ortam.Tıkla(f, "button_alturunekle");
+                Ekran.Tıkla(f, "button_alturunekle");
                 Seç(f, "listView_urun", alt);
-                Ortam.Tıkla(f, "button_alturunekle");
+                Ekran.Tıkla(f, "button_alturunekle");
                 Sekme(f, "tabPage_baglaurun", "tabControl_uruntanimlar");
-                Ortam.Tıkla(f, "button_baglaurunekle");
+                Ekran.Tıkla(f, "button_baglaurunekle");
                 Seç(f, "listView_urun", bağlı);
-                Ortam.Tıkla(f, "button_baglaurunekle");
-                Ortam.Kontrol<TextBox>(f, "textBox_urunad").Text = "TEST SERPME";
-                Ortam.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "250";
-                Ortam.Tıkla(f, "button_urunkaydet");
+                Ekran.Tıkla(f, "button_baglaurunekle");
+                Ekran.Kontrol<TextBox>(f, "textBox_urunad").Text = "TEST SERPME";
+                Ekran.Kontrol<TextBox>(f, "textBox_urunfiyat").Text = "250";
+                Ekran.Tıkla(f, "button_urunkaydet");
             });
-            string id = Ortam.Sorgu("select urunid from tbl_urun where urunad = 'TEST SERPME'").Single();
-            Assert.Equal(new[] { alt.ToString() }, Ortam.Sorgu("select alturunid from tbl_urunalt where urunid = @p0", id));
-            Assert.Equal(new[] { bağlı.ToString() }, Ortam.Sorgu("select baglaurunid from tbl_urunbagla where urunid = @p0", id));
+            string id = Ekran.Sorgu("select urunid from tbl_urun where urunad = 'TEST SERPME'").Single();
+            Assert.Equal(new[] { alt.ToString() }, Ekran.Sorgu("select alturunid from tbl_urunalt where urunid = @p0", id));
+            Assert.Equal(new[] { bağlı.ToString() }, Ekran.Sorgu("select baglaurunid from tbl_urunbagla where urunid = @p0", id));
         }
 
         [Fact]
@@ -317,39 +317,39 @@ namespace TableProductStaff.Tests
         {
             long kategori = Kategori("TEST SALATA");
             long çoban = Ürün("TEST ÇOBAN", kategori), sezar = Ürün("TEST SEZAR", kategori);
-            long çarpan = Ortam.Yaz("insert into tbl_urunkategoricarpan (kategoriid,kategoricarpantip,kategoricarpanad,kategoricarpansil) values (@p0,'Porsiyon','TEST YARIM','N')", kategori);
-            Ortam.Yaz("insert into tbl_uruncarpan (urunid,kategoriid,kategoricarpanid,carpantip,carpanad,carpanfiyat,carpansil) values (@p0,@p1,@p2,'Porsiyon','TEST YARIM',5,'N')", sezar, kategori, çarpan);
-            Ortam.Çalıştır(() =>
+            long çarpan = Ekran.Yaz("insert into tbl_urunkategoricarpan (kategoriid,kategoricarpantip,kategoricarpanad,kategoricarpansil) values (@p0,'Porsiyon','TEST YARIM','N')", kategori);
+            Ekran.Yaz("insert into tbl_uruncarpan (urunid,kategoriid,kategoricarpanid,carpantip,carpanad,carpanfiyat,carpansil) values (@p0,@p1,@p2,'Porsiyon','TEST YARIM',5,'N')", sezar, kategori, çarpan);
+            Ekran.Çalıştır(() =>
             {
                 Form_UrunTanimla f = Aç();
                 Sekme(f, "tabPage_urungostergizle");
-                DataGridView kategoriler = Ortam.Kontrol<DataGridView>(f, "dataGridView_kategori_gostergizle");
+                DataGridView kategoriler = Ekran.Kontrol<DataGridView>(f, "dataGridView_kategori_gostergizle");
                 kategoriler.CurrentCell = kategoriler.Rows.Cast<DataGridViewRow>().First(r => r.Cells["kategoriid"].Value.ToString() == kategori.ToString()).Cells["kategoriad"];
-                Ortam.Çağır(f, "dataGridView_kategori_gostergizle_CellMouseClick", kategoriler, new DataGridViewCellMouseEventArgs(0, kategoriler.CurrentCell.RowIndex, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
-                DataGridView ürünler = Ortam.Kontrol<DataGridView>(f, "dataGridView_urun_gostergizle");
+                Ekran.Çağır(f, "dataGridView_kategori_gostergizle_CellMouseClick", kategoriler, new DataGridViewCellMouseEventArgs(0, kategoriler.CurrentCell.RowIndex, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+                DataGridView ürünler = Ekran.Kontrol<DataGridView>(f, "dataGridView_urun_gostergizle");
                 int satır = ürünler.Rows.Cast<DataGridViewRow>().First(r => r.Cells["urunid"].Value.ToString() == çoban.ToString()).Index;
-                Ortam.Çağır(f, "dataGridView_urun_gostergizle_CellContentClick", ürünler, new DataGridViewCellEventArgs(ürünler.Columns["urunsiparis_CheckBoxColumn"].Index, satır));
-                Assert.Equal(new[] { "N|N|Y" }, Ortam.Sorgu("select urunsiparis,urunweb,guncelle from tbl_urun where urunid = @p0", çoban));
-                Ortam.Çağır(f, "dataGridView_urun_gostergizle_CellContentClick", ürünler, new DataGridViewCellEventArgs(ürünler.Columns["urunweb_CheckBoxColumn"].Index, satır));
-                Assert.Equal(new[] { "N|Y" }, Ortam.Sorgu("select urunsiparis,urunweb from tbl_urun where urunid = @p0", çoban));
+                Ekran.Çağır(f, "dataGridView_urun_gostergizle_CellContentClick", ürünler, new DataGridViewCellEventArgs(ürünler.Columns["urunsiparis_CheckBoxColumn"].Index, satır));
+                Assert.Equal(new[] { "N|N|Y" }, Ekran.Sorgu("select urunsiparis,urunweb,guncelle from tbl_urun where urunid = @p0", çoban));
+                Ekran.Çağır(f, "dataGridView_urun_gostergizle_CellContentClick", ürünler, new DataGridViewCellEventArgs(ürünler.Columns["urunweb_CheckBoxColumn"].Index, satır));
+                Assert.Equal(new[] { "N|Y" }, Ekran.Sorgu("select urunsiparis,urunweb from tbl_urun where urunid = @p0", çoban));
 
                 Sekme(f, "tabPage_kategori");
                 Seç(f, "listView_kategori", kategori);
                 Sekme(f, "tabPage_kategoricarpan", "tabControl_kategoritanimlar");
-                DataGridView çarpanlar = Ortam.Kontrol<DataGridView>(f, "dataGridView_kategoricarpan");
+                DataGridView çarpanlar = Ekran.Kontrol<DataGridView>(f, "dataGridView_kategoricarpan");
                 çarpanlar.CurrentCell = çarpanlar.Rows[0].Cells["kategoricarpanad"];
-                Ortam.Tıkla(f, "button_carpankaldir");
+                Ekran.Tıkla(f, "button_carpankaldir");
 
                 Sekme(f, "tabPage_urun");
                 Seç(f, "listView_urunkategori", kategori);
                 Seç(f, "listView_urun", sezar);
-                Assert.Equal(0, Ortam.Kontrol<DataGridView>(f, "dataGridView_uruncarpan").RowCount);
+                Assert.Equal(0, Ekran.Kontrol<DataGridView>(f, "dataGridView_uruncarpan").RowCount);
                 Seç(f, "listView_urun", "sil");
-                Assert.DoesNotContain(sezar.ToString(), Ortam.Kontrol<ListView>(f, "listView_urun").Items.Cast<ListViewItem>().Select(i => i.Name));
+                Assert.DoesNotContain(sezar.ToString(), Ekran.Kontrol<ListView>(f, "listView_urun").Items.Cast<ListViewItem>().Select(i => i.Name));
             });
-            Assert.Equal(new[] { "TEST YARIM Çarpanı Silmek İstiyor Musunuz ?", "TEST SEZAR\n(1) Ürününü Silmek İstediğinize Emin Misinisiz ?" }, Ortam.Mesajlar);
-            Assert.Equal(new[] { "Y|Y" }, Ortam.Sorgu("select k.kategoricarpansil,u.carpansil from tbl_urunkategoricarpan k join tbl_uruncarpan u on u.kategoricarpanid = k.kategoricarpanid where k.kategoricarpanid = @p0", çarpan));
-            Assert.Equal(new[] { "N|Y" }, Ortam.Sorgu("select urungoster,guncelle from tbl_urun where urunid = @p0", sezar));
+            Assert.Equal(new[] { "TEST YARIM Çarpanı Silmek İstiyor Musunuz ?", "TEST SEZAR\n(1) Ürününü Silmek İstediğinize Emin Misinisiz ?" }, Ekran.Mesajlar);
+            Assert.Equal(new[] { "Y|Y" }, Ekran.Sorgu("select k.kategoricarpansil,u.carpansil from tbl_urunkategoricarpan k join tbl_uruncarpan u on u.kategoricarpanid = k.kategoricarpanid where k.kategoricarpanid = @p0", çarpan));
+            Assert.Equal(new[] { "N|Y" }, Ekran.Sorgu("select urungoster,guncelle from tbl_urun where urunid = @p0", sezar));
         }
     }
 }
