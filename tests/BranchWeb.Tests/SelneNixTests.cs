@@ -28,7 +28,7 @@ namespace Services.Tests
             Sql("insert into tbl_uye (uyeid, webuyeid, uyeadsoyad) values (1, 'W7', 'Ali Veli')",
                 "insert into tbl_uyeadres (uyeadresid, uyeid, webuyeadresid, adres) values (1, 1, 'A7', 'Cami Sk. 3')",
                 "insert into tbl_odemetipi (odemeid, odemekod) values (2, 'KK')",
-                "insert into tbl_siparis (siparisid, siparisaciklama, paraustu) values (1, 'zil çalmasın', 100)",
+                "insert into tbl_siparis (siparisid, siparisaciklama, paraustu, teslimzaman) values (1, 'zil çalmasın', 100, '0000-00-00 00:00:00')",   // "Hemen": the zero date
                 "insert into tbl_kasa (kasaid, siparisid, siparistur, uyeid, uyeadresid, subeid, subegonder, odemezaman, odemetipi, geneltutar) values (1, 1, 'YS', 1, 1, 9, 'Y', now(), 2, 45.5)",
                 "insert into tbl_siparisdetay (siparisdetayid, siparisid, entegrasyonurunad, detay) values (1, 1, 'Lahmacun', 'acısız')",
                 "insert into tbl_kasadetay (kasadetayid, kasaid, siparisid, siparisdetayid, urunid, adet, fiyat, odendi) values (1, 1, 1, 1, 5, 2, 22.75, 'Y')",
