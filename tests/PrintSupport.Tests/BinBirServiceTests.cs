@@ -39,7 +39,7 @@ namespace PrintSupport.Tests
             Sql("insert into tbl_eleman (adsoyad,garson,aktif,elemanidweb) values ('Garson Bir','Y','Y','g1')");
             Sql("update tbl_siparis set masadurum = 'K' where masagrup = '1' and masano = 3");
             Tester("POST", "clear/binbirsiparis");
-            Tester("POST", "binbirsiparis", "[" + string.Join(",", Satır("9001", "Pide"), Satır("9001", "Ayran"), Satır("9000", "Eski"), Satır("9002", "Kebap"), Satır("9003", "Corba", "1_3", "g1")) + "]");
+            Tester("POST", "binbirsiparis", "[" + string.Join(",", Satır("9001", "Pide"), Satır("9001", "Ayran"), Satır("9000", "Eski"), Satır("9002", "Kebap"), Satır("9003", "Corba", "1_3", "g1"), Satır("9004", "Lahmacun")) + "]");
 
             Çalıştır(sorgu, "BinBirSiparisAl");
 
@@ -54,6 +54,7 @@ namespace PrintSupport.Tests
                 Assert.Equal(tur == "1001" ? satır.ToString() : "0", Sql("select count(*) from tbl_kasadetay where siparisid = @p0", s));
             }
             Assert.Equal("0", Sql("select count(*) from tbl_siparisdetay where entegrasyonurunad = 'Eski'"));
+            Assert.Equal("|", Sql("select concat('|', ifnull(bilgi,'')) from tbl_gelensiparis where quaterexid = '9004'"));   // not the table order's before it
             string masa = Sql("select siparisid from tbl_siparis s join tbl_gelensiparis g on s.gelensiparisid = g.gelensiparisid where quaterexid = '9003'");
             Assert.Equal("1|3", Sql("select concat(masagrup,'|',masano) from tbl_siparis where siparisid = @p0", masa));
             Assert.Equal("1001", Sql("select k.siparistur from tbl_kasa k join tbl_siparis s on s.siparisid = k.siparisid join tbl_gelensiparis g on g.gelensiparisid = s.gelensiparisid where quaterexid = '9001'"));
