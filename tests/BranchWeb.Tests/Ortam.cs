@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Specialized;
 using System.Configuration;
-using System.Diagnostics;
-using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 
@@ -24,39 +20,16 @@ namespace Services.Tests
     {
         public static readonly string Url;        // http://127.0.0.1:<port>/
         public static readonly string KapaliUrl;  // a port nobody listens on: "no internet"
-        static readonly Process standin;
 
         static Ortam()
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(Ortam).Assembly.CodeBase).LocalPath);
-            string kaynak = Path.GetFullPath(Path.Combine(bin, "../../../../bin"));
-            string klasor = Path.Combine(Path.GetTempPath(), "standin-test-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(klasor);
-            foreach (string f in new[] { "WebStandin.exe", "WebStandin.exe.config", "Newtonsoft.Json.dll" })
-                File.Copy(Path.Combine(kaynak, f), Path.Combine(klasor, f));
             // 009 reads the courier site's base from appSettings when it posts: where a test project's App.config sets
             // uzakkuryeurl (SmsTillCourier.Tests: port 18090), the stand-in listens there; otherwise on a free port.
             string ayar = ConfigurationManager.AppSettings["uzakkuryeurl"];
-            int port = ayar != null ? new Uri(ayar).Port : BosPort();
-            KapaliUrl = "http://127.0.0.1:" + BosPort() + "/";
+            int port = ayar != null ? new Uri(ayar).Port : Standin.BoşPort();
+            KapaliUrl = "http://127.0.0.1:" + Standin.BoşPort() + "/";
             Url = "http://127.0.0.1:" + port + "/";
-            standin = Process.Start(new ProcessStartInfo("mono", "WebStandin.exe " + port + " \"\" WebStandin.state.json \"\"") { WorkingDirectory = klasor, UseShellExecute = false });
-            EventHandler bitir = (s, e) => { try { standin.Kill(); standin.WaitForExit(); Directory.Delete(klasor, true); } catch { } };
-            AppDomain.CurrentDomain.DomainUnload += bitir;
-            AppDomain.CurrentDomain.ProcessExit += bitir;
-            for (int i = 0; i < 100; i++)
-            {
-                try { Post("zalretix/islem.php", "islem", "server_tarihsaat"); break; } catch { Thread.Sleep(200); }
-            }
-        }
-
-        static int BosPort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int p = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return p;
+            Standin.Başlat(port);
         }
 
         public static string Post(string yol, params string[] alanDeger)

@@ -1,11 +1,8 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 
@@ -21,33 +18,15 @@ namespace Master.Tests
 
         static Ortam()
         {
-            string kaynak = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(Ortam).Assembly.CodeBase).LocalPath), "../../../../bin"));
-            Klasor = Path.Combine(Path.GetTempPath(), "standin-master-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Klasor);
-            foreach (string f in new[] { "WebStandin.exe", "Newtonsoft.Json.dll" }) File.Copy(Path.Combine(kaynak, f), Path.Combine(Klasor, f));
-            File.WriteAllText(Path.Combine(Klasor, "WebStandin.exe.config"), File.ReadAllText(Path.Combine(kaynak, "WebStandin.exe.config")));
-            int port = BosPort();
+            int port = Standin.BoşPort();
             Url = "http://127.0.0.1:" + port + "/";
-            KapaliUrl = "http://127.0.0.1:" + BosPort() + "/";
-            Process standin = Process.Start(new ProcessStartInfo("mono", "WebStandin.exe " + port) { WorkingDirectory = Klasor, UseShellExecute = false });
-            AppDomain.CurrentDomain.DomainUnload += (s, e) => { try { standin.Kill(); } catch { } };
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { standin.Kill(); } catch { } };
-            for (int i = 0; i < 100; i++)
-                try { new WebClient().DownloadString(Url + "_tester/state"); break; } catch { Thread.Sleep(200); }
+            KapaliUrl = "http://127.0.0.1:" + Standin.BoşPort() + "/";
+            Klasor = Standin.Başlat(port);
             // What an installed program finds in the registry: a server, a version, a firm.
             var k = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("ZalreTix");
             k.SetValue("programtip", "S"); k.SetValue("firmaid", "1");
             if (k.GetValue("versiyon") == null) k.SetValue("versiyon", "1.0.0");
             Adres(Url);
-        }
-
-        static int BosPort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int p = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return p;
         }
 
         // Program.phpconfig is read by every post; CodeTool.ApiURL is set per CodeTool (Yeni sets it on the Islem made).

@@ -1,11 +1,7 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json.Linq;
 
@@ -23,27 +19,13 @@ namespace Platform.Tests
     {
         public static readonly string Url;        // http://127.0.0.1:<port>/
         public static readonly string KapaliUrl;  // a port nobody listens on
-        static readonly Process standin;
 
         static Ortam()
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(Ortam).Assembly.CodeBase).LocalPath);
-            string kaynak = Path.GetFullPath(Path.Combine(bin, "../../../../bin"));
-            string klasor = Path.Combine(Path.GetTempPath(), "platform-standin-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(klasor);
-            foreach (string f in new[] { "WebStandin.exe", "WebStandin.exe.config", "Newtonsoft.Json.dll" })
-                File.Copy(Path.Combine(kaynak, f), Path.Combine(klasor, f));
-            int port = BosPort();
-            KapaliUrl = "http://127.0.0.1:" + BosPort() + "/";
+            int port = Standin.BoşPort();
+            KapaliUrl = "http://127.0.0.1:" + Standin.BoşPort() + "/";
             Url = "http://127.0.0.1:" + port + "/";
-            standin = Process.Start(new ProcessStartInfo("mono", "WebStandin.exe " + port + " \"\" WebStandin.state.json \"\"") { WorkingDirectory = klasor, UseShellExecute = false });
-            EventHandler bitir = (s, e) => { try { standin.Kill(); standin.WaitForExit(); Directory.Delete(klasor, true); } catch { } };
-            AppDomain.CurrentDomain.DomainUnload += bitir;
-            AppDomain.CurrentDomain.ProcessExit += bitir;
-            for (int i = 0; i < 100; i++)
-            {
-                try { using (var wc = new WebClient()) wc.DownloadString(Url + "_tester/state"); break; } catch { Thread.Sleep(200); }
-            }
+            Standin.Başlat(port);
 
             // The schema: made by the program's own check (CodeSorgu.Veritabanı_Kontrol) when the database lacks it.
             CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
@@ -54,15 +36,6 @@ namespace Platform.Tests
                 tool.Registry("dbkontrol", "true");
                 new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
             }
-        }
-
-        static int BosPort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int p = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return p;
         }
 
         // -- The stand-in's tester side: accounts, menus and orders the platforms would hold; and what it keeps -- //
