@@ -16,13 +16,9 @@ public static partial class Ekran
 {
     static Ekran()
     {
-        // The schema: an empty database made by the program's own check, so no other test project's rows remain.
         CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
         if (tool.Registry("firmaid") == "null") tool.Registry("firmaid", "1");
-        new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
-        tool.Registry("dbkontrol", "true");
-        new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
+        BoşVeritabanı();
         Kapat = f => { KapanışSil(f); f.Close(); f.Dispose(); };
     }
 
@@ -43,16 +39,11 @@ public static partial class Ekran
 
     public static void Ayarla()
     {
-        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
-        tool.Registry("programad", "ZalreTix");
-        tool.Registry("sunucuip", "127.0.0.1");
-        tool.Registry("test", "true");
+        CaltaNix.CodeTool tool = Sunucu();
         // Form_Basla.Kurulum_Ayar's start values (a fresh HOME has none).
         foreach (string[] d in new[] { new[] { "login", "0" }, new[] { "guncelle", "true" }, new[] { "otogiris", "Unchecked" }, new[] { "telkod", "232" },
             new[] { "kapattimer", "60000" }, new[] { "masakapattimer", "45000" }, new[] { "cid", "0" }, new[] { "cidcom", "" }, new[] { "cidmic", "" } })
             tool.Registry(d[0], d[1]);
-        Mesajlar.Clear();
     }
 
     public static void Bekle(int ms)

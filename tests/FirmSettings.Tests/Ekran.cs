@@ -30,16 +30,11 @@ public static partial class Ekran
     // The registry values the screen reads at its load (as Form_Basla leaves them).
     public static void Ayarla()
     {
-        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
-        tool.Registry("programad", "ZalreTix");
-        tool.Registry("sunucuip", "127.0.0.1");
-        tool.Registry("test", "true");
+        CaltaNix.CodeTool tool = Sunucu();
         tool.Registry("telkod", "232");
         tool.Registry("kapattimer", "60000");
         tool.Registry("masakapattimer", "45000");
         tool.Registry("otogiris", "Unchecked");
-        Mesajlar.Clear();
     }
 
     // Opens a new screen as the program does (Sorgu.form_kontrol shows it) and lets it load.

@@ -16,24 +16,11 @@ using Xunit;
 // with its own names.
 public static partial class Ekran
 {
-    static Ekran()
-    {
-        // The schema: an empty database made by the program's own check, so no other test project's rows remain.
-        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
-        new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
-        tool.Registry("dbkontrol", "true");
-        new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
-    }
+    static Ekran() { BoşVeritabanı(); }
 
     public static void Ayarla()
     {
-        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
-        tool.Registry("programad", "ZalreTix");
-        tool.Registry("sunucuip", "127.0.0.1");
-        tool.Registry("test", "true");
-        Mesajlar.Clear();
+        Sunucu();
         // What the program's start leaves: one settings row each; the slip printer off unless a test turns it on.
         if (Sorgu("select count(*) from tbl_ayar")[0] == "0") Yaz("insert into tbl_ayar (firmaid) values (1)");
         if (Sorgu("select count(*) from tbl_ayarprogram")[0] == "0") Yaz("insert into tbl_ayarprogram (firmaid) values (1)");

@@ -25,6 +25,29 @@ public static partial class Ekran
     // in a screen's own event handler fails the test (else the screen goes on, as the program does).
     static bool ÇağrıdanSonraOlaylar, OlayHatası;
 
+    // The registry values every screen reads at its load on the server computer (as Form_Basla leaves them); no messages
+    // kept yet. Each project's Ayarla starts here.
+    static CaltaNix.CodeTool Sunucu()
+    {
+        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
+        tool.Registry("programtip", "S");
+        tool.Registry("programad", "ZalreTix");
+        tool.Registry("sunucuip", "127.0.0.1");
+        tool.Registry("test", "true");
+        Mesajlar.Clear();
+        return tool;
+    }
+
+    // An empty database made by the program's own check, so no other test project's rows remain.
+    static void BoşVeritabanı()
+    {
+        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
+        tool.Registry("programtip", "S");
+        new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
+        tool.Registry("dbkontrol", "true");
+        new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
+    }
+
     public static void Çalıştır(Action iş)
     {
         Exception hata = null;

@@ -9,28 +9,20 @@ public static partial class Ekran
 
     public static void Ayarla()
     {
-        CaltaNix.CodeTool tool = new CaltaNix.CodeTool();
-        tool.Registry("programtip", "S");
-        tool.Registry("programad", "ZalreTix");
-        tool.Registry("sunucuip", "127.0.0.1");
-        tool.Registry("test", "true");
+        CaltaNix.CodeTool tool = Sunucu();
         tool.Registry("masakapattimer", "45000");   // Form_Basla.Kurulum_Ayar's start value
         tool.Registry("kapattimer", "60000");
         tool.Registry("uyeid", "4401");             // left by the firm sign-in
         ZalreTix.Form_Kurye.Kapat = false;          // as the main page opens the courier screen (else closing it ends the process)
         if (!şema)
         {
-            // An empty database made by the program's own check, so no other test project's rows remain.
-            new CaltaNix.CodeDB().Veritabanı("drop database if exists db_zalretix");
             tool.Registry("firmaid", "1");
-            tool.Registry("dbkontrol", "true");
-            new CaltaNix.CodeSorgu().Veritabanı_Kontrol();
+            BoşVeritabanı();
         }
         şema = true;
         // The program settings as the firm-settings screen saves them (the new database leaves them empty).
         Yaz("update tbl_ayarprogram set boyutkategori='4', boyuturun='4', kategorialan='200', detayalan='300', eskistil_urunekle='N', adisyonurunsil='Y', masakonumlandirma='Y', kasiyerkontrol='N', yoneticikontrol='N', yoneticiyetki='N', masasiparisyazdirsure='10'");
         ZalreTix.Form_AnaSayfa.elemanid = "0";   // as the sign-in (Form_Giris) leaves it with no cashier password
-        Mesajlar.Clear();
         Yanıt = System.Windows.Forms.DialogResult.OK;
     }
 }
