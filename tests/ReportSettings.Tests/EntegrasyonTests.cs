@@ -47,10 +47,13 @@ namespace ReportSettings.Tests
                 Giriş(f, "GetirYemek", ad + "app", ad + "rest");
                 Giriş(f, "TrendyolYemek", ad + "ty", "k:s");
                 Giriş(f, "1001Sipariş", ad + "5550", "p4");
+                DataGridView liste = Ekran.Kontrol<DataGridView>(f, "dataGridView_entegrasyonliste");
                 foreach (string tür in new[] { "YemekSepeti", "GetirYemek", "1001Sipariş" })
                 {
                     string id = Ekran.Sorgu("select max(entegrasyonid) from tbl_ayarentegrasyon where entegrasyontur = @p0", tür)[0];
-                    f.GetType().GetField("entegrasyonid", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, id);
+                    DataGridViewRow satır = liste.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["entegrasyonid"].Value.ToString() == id);
+                    liste.CurrentCell = satır.Cells["entegrasyontur"];
+                    Ekran.Çağır(f, "dataGridView_entegrasyonliste_CellMouseDoubleClick", liste, new DataGridViewCellMouseEventArgs(1, satır.Index, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
                     Ekran.Tıkla(f, "button_entegrasyon_urun");
                 }
             });

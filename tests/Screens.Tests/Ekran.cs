@@ -85,12 +85,18 @@ public static partial class Ekran
         return (T)form.GetType().GetField(ad, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(form);
     }
 
-    // The screen first handles what is pending (a closed message box gives its owner back only then), as it has by the
-    // time a user clicks.
+    // As a user clicks: the button's tab is chosen first, and the screen first handles what is pending (a closed message
+    // box gives its owner back only then). A button the user can't reach fails the test, where PerformClick would do
+    // nothing.
     public static void Tıkla(Form form, string düğme)
     {
-        for (int i = 0; i < 5; i++) { Thread.Sleep(10); Application.DoEvents(); }
-        Kontrol<Button>(form, düğme).PerformClick();
+        Button b = Kontrol<Button>(form, düğme);
+        for (Control c = b; c != null; c = c.Parent) if (c is TabPage s && s.Parent is TabControl t) t.SelectedTab = s;
+        for (int i = 0; i < 5 || (!b.CanSelect && i < 300); i++) { Thread.Sleep(10); Application.DoEvents(); }
+        string yol = "";
+        for (Control c = b; c != null; c = c.Parent) yol += " " + c.Name + (c.Visible ? "" : " gizli") + (c.Enabled ? "" : " kapalı");
+        Assert.True(b.CanSelect, "tıklanamaz:" + yol);
+        b.PerformClick();
         Application.DoEvents();
     }
 
