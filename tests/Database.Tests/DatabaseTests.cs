@@ -13,7 +13,6 @@ namespace Database.Tests
     public class DatabaseFixture
     {
         public const string Sunucu = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;charset=utf8;SslMode=None";
-        public const string Bağlantı = Sunucu + ";database=db_zalretix";
         public string İlkŞema;
 
         public DatabaseFixture()
@@ -33,25 +32,10 @@ namespace Database.Tests
             new CodeSorgu().Veritabanı_Kontrol();
         }
 
-        public static List<string> Sorgu(string sql, params object[] değerler)
-        {
-            List<string> satırlar = new List<string>();
-            using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-            using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-            {
-                for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-                bağlantı.Open();
-                using (MySqlDataReader okuyucu = komut.ExecuteReader())
-                    while (okuyucu.Read())
-                        satırlar.Add(string.Join("|", Enumerable.Range(0, okuyucu.FieldCount).Select(j => okuyucu[j].ToString())));
-            }
-            return satırlar;
-        }
-
         public static string Şema()
         {
-            return string.Join("\n", Sorgu("select table_name, engine from information_schema.tables where table_schema = 'db_zalretix' order by table_name")
-                .Concat(Sorgu("select table_name, ordinal_position, column_name, column_type, is_nullable, ifnull(column_default, 'NULL'), column_key, extra from information_schema.columns where table_schema = 'db_zalretix' order by table_name, ordinal_position")));
+            return string.Join("\n", Ekran.Sorgu("select table_name, engine from information_schema.tables where table_schema = 'db_zalretix' order by table_name")
+                .Concat(Ekran.Sorgu("select table_name, ordinal_position, column_name, column_type, is_nullable, ifnull(column_default, 'NULL'), column_key, extra from information_schema.columns where table_schema = 'db_zalretix' order by table_name, ordinal_position")));
         }
     }
 
@@ -70,7 +54,7 @@ namespace Database.Tests
             foreach (string satır in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Columns.txt")).Where(s => !s.StartsWith("#")))
             {
                 string[] alan = satır.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                List<string> sütunlar = DatabaseFixture.Sorgu("select column_name from information_schema.columns where table_schema = 'db_zalretix' and table_name = @p0", alan[0]);
+                List<string> sütunlar = Ekran.Sorgu("select column_name from information_schema.columns where table_schema = 'db_zalretix' and table_name = @p0", alan[0]);
                 Assert.True(sütunlar.Count > 0, alan[0] + " yok");
                 foreach (string sütun in alan.Skip(1)) Assert.True(sütunlar.Contains(sütun), alan[0] + "." + sütun + " yok");
             }
@@ -86,11 +70,11 @@ namespace Database.Tests
         [Fact]
         public void Seed_rows_are_there()
         {
-            Assert.Equal("1", DatabaseFixture.Sorgu("select firmaid from tbl_ayar").Single());
-            Assert.Equal("1", DatabaseFixture.Sorgu("select firmaid from tbl_ayarprogram").Single());
-            Assert.Equal(16, DatabaseFixture.Sorgu("select gridid from tbl_ayargrid").Count);
-            Assert.Equal("1234|Y", DatabaseFixture.Sorgu("select sifre, kasiyer from tbl_eleman where adsoyad = 'Sipariş Matik'").Single());
-            Assert.Equal(6, DatabaseFixture.Sorgu("select uyegrupid from tbl_uyegrup").Count);
+            Assert.Equal("1", Ekran.Sorgu("select firmaid from tbl_ayar").Single());
+            Assert.Equal("1", Ekran.Sorgu("select firmaid from tbl_ayarprogram").Single());
+            Assert.Equal(16, Ekran.Sorgu("select gridid from tbl_ayargrid").Count);
+            Assert.Equal("1234|Y", Ekran.Sorgu("select sifre, kasiyer from tbl_eleman where adsoyad = 'Sipariş Matik'").Single());
+            Assert.Equal(6, Ekran.Sorgu("select uyegrupid from tbl_uyegrup").Count);
         }
 
         [Fact]
@@ -117,15 +101,15 @@ namespace Database.Tests
             Ekle("tbl_kasadetay", "kasaid,siparisid,siparisdetayid,urunid,urunad,kategoriid,kategoriad,adet,fiyat,ikram,emanet,takas,odendi,guncelle", kasaid, siparisid, siparisdetayid, "1", "Adana", "1", "Kebap", "2", "45.50", "N", "1", "0", "Y", "Y");
 
             // The rows read back with the defaults the screens rely on
-            Assert.Equal("N|N", DatabaseFixture.Sorgu("select iptal, onay from tbl_siparis where siparisid = @p0", siparisid).Single());
-            Assert.Equal("N|BEKLIYOR", DatabaseFixture.Sorgu("select gunsonu, kuryeislem from tbl_kasa where kasaid = @p0", kasaid).Single());
+            Assert.Equal("N|N", Ekran.Sorgu("select iptal, onay from tbl_siparis where siparisid = @p0", siparisid).Single());
+            Assert.Equal("N|BEKLIYOR", Ekran.Sorgu("select gunsonu, kuryeislem from tbl_kasa where kasaid = @p0", kasaid).Single());
         }
 
         static string Ekle(string tablo, string alanlar, params object[] değerler)
         {
             // Same shape as the screens' Mysql.sql_insert: every value quoted
             string sql = "INSERT INTO " + tablo + " (" + alanlar + ") VALUES (" + string.Join(",", değerler.Select((d, i) => "@p" + i)) + ")";
-            using (MySqlConnection bağlantı = new MySqlConnection(DatabaseFixture.Bağlantı))
+            using (MySqlConnection bağlantı = new MySqlConnection(Ekran.Bağlantı))
             using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
             {
                 for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);

@@ -7,16 +7,14 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 // The helpers of every test project that opens 004's screens (this file is linked into each; each project's own set-up,
 // Ayarla and its rows, stands beside it in the same class): runs a screen on its own STA thread, answers every message
-// box with Yanıt (OK) and keeps its text, reaches the screens' controls and handlers by name, reads and writes the
-// database and places rows in the stand-in.
+// box with Yanıt (OK) and keeps its text, reaches the screens' controls and handlers by name and places rows in the
+// stand-in; Veri.cs beside it reads and writes the database.
 public static partial class Ekran
 {
-    public const string Bağlantı = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;database=db_zalretix;charset=utf8;SslMode=None";
     public static List<string> Mesajlar = new List<string>();
     public static DialogResult Yanıt = DialogResult.OK;
     // How the screens left open are closed at the end (a project whose screens end the process on closing sets its own).
@@ -119,35 +117,6 @@ public static partial class Ekran
     {
         form.Show();
         Application.DoEvents();
-    }
-
-    public static List<string> Sorgu(string sql, params object[] değerler) { return Sorgu(Bağlantı, sql, değerler); }
-
-    static List<string> Sorgu(string bağlantıdizgisi, string sql, params object[] değerler)
-    {
-        List<string> satırlar = new List<string>();
-        using (MySqlConnection bağlantı = new MySqlConnection(bağlantıdizgisi))
-        using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-        {
-            for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-            bağlantı.Open();
-            using (MySqlDataReader okuyucu = komut.ExecuteReader())
-                while (okuyucu.Read())
-                    satırlar.Add(string.Join("|", Enumerable.Range(0, okuyucu.FieldCount).Select(j => okuyucu[j].ToString())));
-        }
-        return satırlar;
-    }
-
-    public static long Yaz(string sql, params object[] değerler)
-    {
-        using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
-        using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
-        {
-            for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
-            bağlantı.Open();
-            komut.ExecuteNonQuery();
-            return komut.LastInsertedId;
-        }
     }
 
     // -- The stand-in's tester side (127.0.0.1:8090) -- //
