@@ -91,9 +91,12 @@ public static partial class Ekran
         Button b = Kontrol<Button>(form, düğme);
         for (Control c = b; c != null; c = c.Parent) if (c is TabPage s && s.Parent is TabControl t) t.SelectedTab = s;
         for (int i = 0; i < 5 || (!b.CanSelect && i < 300); i++) { Thread.Sleep(10); Application.DoEvents(); }
-        string yol = "";
-        for (Control c = b; c != null; c = c.Parent) yol += " " + c.Name + (c.Visible ? "" : " gizli") + (c.Enabled ? "" : " kapalı");
-        Assert.True(b.CanSelect, "tıklanamaz:" + yol);
+        if (!b.CanSelect)
+        {
+            string yol = "";
+            for (Control c = b; c != null; c = c.Parent) yol += " " + c.Name + (c.Visible ? "" : " gizli") + (c.Enabled ? "" : " kapalı");
+            Assert.Fail("tıklanamaz:" + yol);
+        }
         b.PerformClick();
         Application.DoEvents();
     }
