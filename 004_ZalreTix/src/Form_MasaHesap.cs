@@ -39,6 +39,8 @@ namespace ZalreTix
                 string musteri = sorgu.Veri_Bul("tbl_uye", "uyetelefon = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(numara) + "'", "uyeadsoyad", "*");
                 string bilgi = dr["bilgi"].ToString();
                 string garsoneleman = dr["garsoneleman"].ToString();
+                // A table order made in this program has no bilgi; it is its own bill with its own total.
+                if (bilgi == "") bilgi = this.masano + "|" + dr["siparistutar"] + "||";
                 // The local masano shadows the form field inside the loop, so the field used in
                 // the query is not changed here.
                 string masano = bilgi.Split('|')[0].Replace("_", "-");
@@ -46,7 +48,7 @@ namespace ZalreTix
                 string tutar = bilgi.Split('|')[1].Replace(".", ",");
                 string islemtarih = bilgi.Split('|')[2];
                 string islemsaat = bilgi.Split('|')[3];
-                string garson = sorgu.Veri_Bul("tbl_eleman", "elemanidweb = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(garsoneleman) + "'", "adsoyad", "*");
+                string garson = sorgu.Veri_Bul("tbl_eleman", "elemanid = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(garsoneleman) + "'", "adsoyad", "*");
                 string metin = string.Empty;
                 // An empty numara means no customer phone, so the waiter's name is shown instead
                 // of the customer's.

@@ -34,7 +34,7 @@ namespace Services.Tests
                 "insert into tbl_kasadetay (kasadetayid, kasaid, siparisid, siparisdetayid, urunid, adet, fiyat, odendi) values (1, 1, 1, 1, 5, 2, 22.75, 'Y')",
                 // a TEL order: its line names come from tbl_urun
                 "insert into tbl_urun (urunid, urunad, urunidweb) values (6, 'Ayran', 'U6')",
-                "insert into tbl_siparis (siparisid) values (2)",
+                "insert into tbl_siparis (siparisid, teslimzaman) values (2, '2026-12-13 23:30:00')",
                 "insert into tbl_kasa (kasaid, siparisid, siparistur, uyeid, uyeadresid, subeid, subegonder, odemezaman, odemetipi, geneltutar) values (2, 2, 'TEL', 1, 1, 9, 'Y', now(), 2, 5)",
                 "insert into tbl_siparisdetay (siparisdetayid, siparisid, iptal) values (2, 2, 'N')",
                 "insert into tbl_kasadetay (kasadetayid, kasaid, siparisid, siparisdetayid, urunid, adet, fiyat, odendi) values (2, 2, 2, 2, 6, 1, 5, 'Y')");
@@ -51,6 +51,7 @@ namespace Services.Tests
             Assert.Equal("A7", (string)ys["uyeadresid"]);
             Assert.Equal("KK", (string)ys["odemetipi"]);
             Assert.Equal("45.5", (string)ys["sepettoplam"]);
+            Assert.Equal("0000-00-00 00:00:00", (string)ys["teslimatsaati"]);   // Hemen
             Assert.Equal("Y", (string)ys["kesinlesti"]);
             Assert.Equal((string)ys["sepetid"], Deger("select sepetid from tbl_kasa where kasaid = 1"));
             Assert.Equal("N", Deger("select subegonder from tbl_kasa where kasaid = 1"));
@@ -61,6 +62,7 @@ namespace Services.Tests
             Assert.Equal((string)satir["sepetdetayid"], Deger("select sepetdetayid from tbl_kasadetay where kasadetayid = 1"));
 
             JToken tel = sepetler.Single(s => (string)s["tur"] == "TEL");
+            Assert.Equal("2026-12-13 23:30:00", (string)tel["teslimatsaati"]);
             JToken telSatir = Depo("sepetdetay").Single(d => (string)d["sepetid"] == (string)tel["sepetid"]);
             Assert.Equal("Ayran", (string)telSatir["urunad"]);
             Assert.Equal("U6", (string)telSatir["urunid"]);

@@ -98,6 +98,7 @@ insert into tbl_uruncarpan (carpanid, urunid, carpanad, carpantip, carpanfiyat, 
             Cagir(islem, "Urun_Al");
             Assert.Equal("Lahmacun", Tek("select urunad from tbl_urun where urunid = 9014"));
             Assert.Equal("w9014", Tek("select urunidweb from tbl_urun where urunid = 9014"));
+            Assert.Equal("0", Tek("select kampanyaadet from tbl_urun where urunid = 9014"));   // no campaign, which 004 reads as a number
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -28,7 +29,9 @@ namespace Screens.Tests
                 Ekran.Yaz("delete from tbl_kasa where siparisid = @p0", id);
                 Ekran.Yaz("delete from tbl_siparisdetay where siparisid = @p0", id);
             }
+            Ekran.Yaz("delete from tbl_gelensiparis where gelensiparisid in (select gelensiparisid from tbl_siparis where masagrup = @p0)", grup);
             Ekran.Yaz("delete from tbl_siparis where masagrup = @p0", grup);
+            Ekran.Yaz("delete from tbl_eleman where adsoyad like @p0", grup + "%");
             Ekran.Yaz("delete from tbl_odemetipi where odemeid in (@p0,@p1)", nakit, kart);
         }
 
@@ -124,6 +127,30 @@ namespace Screens.Tests
                 Assert.NotNull(Application.OpenForms["Form_MasaKapatOdenen"]);
             });
             Assert.Equal(new[] { "Y" }, Ekran.Sorgu("select adisyon from tbl_siparis where siparisid = @p0", a));
+        }
+
+        // Form_MasaHesap as button_hesaplar opens it: a table order made here (no bilgi) and one from 001 (bilgi "masa|tutar|not|garson"),
+        // each shown with its own total and its waiter, found by the local elemanid that garsoneleman holds.
+        [Fact]
+        public void Bills_screen_shows_each_order_with_its_total_and_waiter_and_marks_the_clicked_one()
+        {
+            long ayse = Ekran.Yaz("insert into tbl_eleman (adsoyad,elemanidweb) values (@p0,'W1')", grup + "Ayşe");
+            long veli = Ekran.Yaz("insert into tbl_eleman (adsoyad,elemanidweb) values (@p0,'W2')", grup + "Veli");
+            long a = Siparis(1, 12, "Kola");
+            Ekran.Yaz("update tbl_siparis set garsoneleman = @p0 where siparisid = @p1", ayse, a);
+            long gelen = Ekran.Yaz("insert into tbl_gelensiparis (tur,numara,bilgi) values ('MASA','','7|30.50|acele|W2')");
+            long b = Ekran.Yaz("insert into tbl_siparis (gelensiparisid,siparistur,masagrup,masano,masadurum,iptal,onay,siparistutar,garsoneleman) values (@p0,'MASA',@p1,7,'D','N','Y',30.5,@p2)", gelen, grup, veli);
+            Ekran.Çalıştır(() =>
+            {
+                Form_MasaHesap f = new Form_MasaHesap { masagrup = grup, masano = "7" };
+                Ekran.Aç(f);
+                FlowLayoutPanel bills = Ekran.Kontrol<FlowLayoutPanel>(f, "flowLayoutPanel_altmasa");
+                Assert.Equal(new[] { a + "|Tutar : 12 TL\nGarson : " + grup + "Ayşe", b + "|Tutar : 30,50 TL\nGarson : " + grup + "Veli" },
+                    bills.Controls.Cast<Control>().Select(c => c.Name + "|" + c.Text));
+                ((Button)bills.Controls[1]).PerformClick();
+                Application.DoEvents();
+                Assert.Equal(new[] { SystemColors.Control, Color.LawnGreen }, bills.Controls.Cast<Control>().Select(c => c.BackColor));
+            });
         }
     }
 }

@@ -292,7 +292,9 @@ namespace SelneNix
                     // value throws here and skips the order.
                     odemezaman = Convert.ToDateTime(r["odemezaman"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
                     siparisaciklama = r["siparisaciklama"].ToString();
-                    teslimzaman = r["teslimzaman"].ToString();
+                    // The delivery time goes in the same format; a zero or empty one (Hemen) goes as the
+                    // zero date, which the branch stores for "Hemen".
+                    teslimzaman = r["teslimzaman"] is DateTime teslim && teslim != DateTime.MinValue ? teslim.ToString("yyyy-MM-dd HH:mm:ss") : "0000-00-00 00:00:00";
                     // Nested lookups reconnect db while r is still being read from the old
                     // connection; every field needed must be read before the web call.
                     adres = uyeadres_bul(uyeadresid);
