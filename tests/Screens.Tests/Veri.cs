@@ -8,12 +8,10 @@ public static partial class Ekran
 {
     public const string Bağlantı = "server=127.0.0.1;port=3312;user=root;password=DB_ROOT_PASSWORD;database=db_zalretix;charset=utf8;SslMode=None";
 
-    public static List<string> Sorgu(string sql, params object[] değerler) { return Sorgu(Bağlantı, sql, değerler); }
-
-    static List<string> Sorgu(string bağlantıdizgisi, string sql, params object[] değerler)
+    public static List<string> Sorgu(string sql, params object[] değerler)
     {
         List<string> satırlar = new List<string>();
-        using (MySqlConnection bağlantı = new MySqlConnection(bağlantıdizgisi))
+        using (MySqlConnection bağlantı = new MySqlConnection(Bağlantı))
         using (MySqlCommand komut = new MySqlCommand(sql, bağlantı))
         {
             for (int i = 0; i < değerler.Length; i++) komut.Parameters.AddWithValue("@p" + i, değerler[i]);
