@@ -44,8 +44,9 @@ namespace ZalreTix
                 // The local masano shadows the form field inside the loop, so the field used in
                 // the query is not changed here.
                 string masano = bilgi.Split('|')[0].Replace("_", "-");
-                // Dots become commas, so "12.50" is shown as "12,50".
-                string tutar = bilgi.Split('|')[1].Replace(".", ",");
+                // The bill's total is its order's siparistutar, which every later change keeps current;
+                // dots become commas, so "12.50" is shown as "12,50".
+                string tutar = dr["siparistutar"].ToString().Replace(".", ",");
                 string islemtarih = bilgi.Split('|')[2];
                 string islemsaat = bilgi.Split('|')[3];
                 string garson = sorgu.Veri_Bul("tbl_eleman", "elemanid = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(garsoneleman) + "'", "adsoyad", "*");

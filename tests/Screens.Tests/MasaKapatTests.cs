@@ -139,13 +139,13 @@ namespace Screens.Tests
             long a = Siparis(1, 12, "Kola");
             Ekran.Yaz("update tbl_siparis set garsoneleman = @p0 where siparisid = @p1", ayse, a);
             long gelen = Ekran.Yaz("insert into tbl_gelensiparis (tur,numara,bilgi) values ('MASA','','7|30.50|acele|W2')");
-            long b = Ekran.Yaz("insert into tbl_siparis (gelensiparisid,siparistur,masagrup,masano,masadurum,iptal,onay,siparistutar,garsoneleman) values (@p0,'MASA',@p1,7,'D','N','Y',30.5,@p2)", gelen, grup, veli);
+            long b = Ekran.Yaz("insert into tbl_siparis (gelensiparisid,siparistur,masagrup,masano,masadurum,iptal,onay,siparistutar,garsoneleman) values (@p0,'MASA',@p1,7,'D','N','Y',44.75,@p2)", gelen, grup, veli);
             Ekran.Çalıştır(() =>
             {
                 Form_MasaHesap f = new Form_MasaHesap { masagrup = grup, masano = "7" };
                 Ekran.Aç(f);
                 FlowLayoutPanel bills = Ekran.Kontrol<FlowLayoutPanel>(f, "flowLayoutPanel_altmasa");
-                Assert.Equal(new[] { a + "|Tutar : 12 TL\nGarson : " + grup + "Ayşe", b + "|Tutar : 30,50 TL\nGarson : " + grup + "Veli" },
+                Assert.Equal(new[] { a + "|Tutar : 12 TL\nGarson : " + grup + "Ayşe", b + "|Tutar : 44,75 TL\nGarson : " + grup + "Veli" },
                     bills.Controls.Cast<Control>().Select(c => c.Name + "|" + c.Text));
                 ((Button)bills.Controls[1]).PerformClick();
                 Application.DoEvents();
