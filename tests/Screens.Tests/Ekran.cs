@@ -17,6 +17,7 @@ public static partial class Ekran
 {
     public static List<string> Mesajlar = new List<string>();
     public static DialogResult Yanıt = DialogResult.OK;
+    static DateTime SonMesaj;
     // How the screens left open are closed at the end (a project whose screens end the process on closing sets its own).
     static Action<Form> Kapat = f => f.Close();
     // Whether Çağır lets the screen handle what the call started (DoEvents), as a click does, and whether an exception
@@ -61,6 +62,7 @@ public static partial class Ekran
                         FieldInfo alan = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         Mesajlar.Add(alan != null ? (string)alan.GetValue(f) : f.Text);
                         f.DialogResult = Yanıt;
+                        SonMesaj = DateTime.Now;
                     }
             };
             zamanlayıcı.Start();
@@ -84,13 +86,13 @@ public static partial class Ekran
     }
 
     // As a user clicks: the button's tab is chosen first, and the screen first handles what is pending (a closed message
-    // box gives its owner back only then). A button the user can't reach fails the test, where PerformClick would do
-    // nothing.
+    // box gives its owner back only then, and under Mono a message box shown within moments of the last one closes
+    // itself as cancelled). A button the user can't reach fails the test, where PerformClick would do nothing.
     public static void Tıkla(Form form, string düğme)
     {
         Button b = Kontrol<Button>(form, düğme);
         for (Control c = b; c != null; c = c.Parent) if (c is TabPage s && s.Parent is TabControl t) t.SelectedTab = s;
-        for (int i = 0; i < 5 || (!b.CanSelect && i < 300); i++) { Thread.Sleep(10); Application.DoEvents(); }
+        for (int i = 0; i < 5 || (!b.CanSelect && i < 300) || DateTime.Now - SonMesaj < TimeSpan.FromMilliseconds(300); i++) { Thread.Sleep(10); Application.DoEvents(); }
         if (!b.CanSelect)
         {
             string yol = "";
