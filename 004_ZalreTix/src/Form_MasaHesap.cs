@@ -39,8 +39,8 @@ namespace ZalreTix
                 string musteri = sorgu.Veri_Bul("tbl_uye", "uyetelefon = '" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(numara) + "'", "uyeadsoyad", "*");
                 string bilgi = dr["bilgi"].ToString();
                 string garsoneleman = dr["garsoneleman"].ToString();
-                // A table order made in this program has no bilgi; it is its own bill with its own total.
-                if (bilgi == "") bilgi = this.masano + "|" + dr["siparistutar"] + "||";
+                // A table order made in this program has no bilgi; it is its own bill.
+                if (bilgi == "") bilgi = this.masano + "|||";
                 // The local masano shadows the form field inside the loop, so the field used in
                 // the query is not changed here.
                 string masano = bilgi.Split('|')[0].Replace("_", "-");
