@@ -18,6 +18,7 @@ namespace SelneNix
     class Sorgu
     {
         Mysql db = new Mysql();
+        private bool detay_hata;
 
         /// <summary>
         /// Reachability probe: any reply counts as online, and the response content is ignored.
@@ -328,6 +329,8 @@ namespace SelneNix
                         // Line items go out before the header row is closed locally. If a later
                         // step throws, the catch leaves subegonder at Y and the order is retried.
                         sube_detay_gonder(kasaid, siparistur, responseString);
+                        if (detay_hata)
+                            throw new Exception("subesiparisdetay_gonder");
                         sube_gonder_kapat(kasaid, responseString);
                         sube_siparis_kesinlesti(responseString);
                     }
@@ -350,6 +353,7 @@ namespace SelneNix
         /// </summary>
         public void sube_detay_gonder(string kasaid, string siparistur, string sepetid)
         {
+            detay_hata = false;
             try
             {
                 string sepetdetayid = string.Empty;
@@ -422,6 +426,7 @@ namespace SelneNix
             }
             catch (Exception txt2)
             {
+                detay_hata = true;
                 db.Close();
                 if (Program.test)
                     MessageBox.Show(txt2.ToString());
