@@ -104,8 +104,8 @@ namespace ZalreTix
         }
 
         /// <summary>
-        /// On a failed connection or query this returns whatever reader was kept from the last
-        /// successful call, possibly null or already closed.
+        /// On a failed connection this returns whatever reader was kept from the last successful
+        /// call, possibly null or already closed; a failed query throws.
         /// </summary>
         public MySqlDataReader sql_query_select(string sql)
         {
@@ -119,6 +119,7 @@ namespace ZalreTix
                 }
                 catch
                 {
+                    throw;
                 }
             }
 
