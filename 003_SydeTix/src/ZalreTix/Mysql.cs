@@ -101,7 +101,7 @@ namespace ZalreTix
                 }
                 catch
                 {
-
+                    throw;
                 }
             }
             return reader;
