@@ -469,6 +469,7 @@ namespace ZalreTix
 
         private void dataGridView_rapor_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             string kasaid = dataGridView_rapor.Rows[e.RowIndex].Cells["kasaid"].Value.ToString();
 
             Form_RaporlamaDetay raporlamadetay = new Form_RaporlamaDetay();
@@ -479,6 +480,7 @@ namespace ZalreTix
 
         private void dataGridView_gecmis_rapor_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             string kasaid = dataGridView_gecmis_rapor.Rows[e.RowIndex].Cells["kasaid"].Value.ToString();
             // A past report needs its day-end time as well as the register id, because register
             // ids are only meaningful within one day.
@@ -536,7 +538,7 @@ namespace ZalreTix
         }
         private void GünSonu_Listele_Excel()
         {
-            if (dataGridView_GünSonu_Liste.Columns[0].HeaderText != "Excel")
+            if (!dataGridView_GünSonu_Liste.Columns.Contains("Excel"))
             {
                 DataGridViewImageColumn img = new DataGridViewImageColumn();
                 img.HeaderText = "Excel";
