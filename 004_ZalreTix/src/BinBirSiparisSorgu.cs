@@ -151,7 +151,7 @@ namespace ZalreTix
 
         public string BinBirSiparis_Kategori_Kayit(string entegrasyontur, string entegrasyonid, string categoryid, string categoryname)
         {
-            string bilgi = sorgu.Veri_Bul("tbl_entegrasyonkategori", "categoryid = '" + SqlMetin(categoryid) + "'", "entegrasyonkategoriid");
+            string bilgi = sorgu.Veri_Bul("tbl_entegrasyonkategori", "categoryid = '" + SqlMetin(categoryid) + "' and entegrasyonid = '" + SqlMetin(entegrasyonid) + "'", "entegrasyonkategoriid");
             if (bilgi == "")
             {
                 #region Ekle
@@ -172,7 +172,7 @@ namespace ZalreTix
         public void BinBirSiparis_Urun_Kayit(string entegrasyontur, string entegrasyonid, string categoryid, string categoryname, string productid, string productname, string productprice, string productdescription)
         {
             string entegrasyonkategoriid = BinBirSiparis_Kategori_Kayit(entegrasyontur, entegrasyonid, categoryid, categoryname);
-            string bilgi = sorgu.Veri_Bul("tbl_entegrasyonurun", "productid = '" + SqlMetin(productid) + "'", "entegrasyonurunid");
+            string bilgi = sorgu.Veri_Bul("tbl_entegrasyonurun", "productid = '" + SqlMetin(productid) + "' and entegrasyonid = '" + SqlMetin(entegrasyonid) + "'", "entegrasyonurunid");
             if (bilgi == "")
             {
                 #region Ekle
