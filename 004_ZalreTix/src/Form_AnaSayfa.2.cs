@@ -47,7 +47,7 @@ namespace ZalreTix
 
             // The search text is escaped and matched anywhere inside the address column.
             if (ara_islem != "")
-                SqlCumle += " and adres like '%"+ MySqlHelper.EscapeString(ara_islem ?? "") +"%' ";
+                SqlCumle += " and if(tbl_uyeadres.adres != '',tbl_uyeadres.adres,tbl_kasa.uyesiparisadres) like '%"+ MySqlHelper.EscapeString(ara_islem ?? "") +"%' ";
 
             if(eleman_islem != "")
             {
@@ -596,7 +596,16 @@ namespace ZalreTix
                     {
                         // The number is the text between "Telefon:" and "SON". Adding 8 skips the
                         // "Telefon:" label itself.
-                        int baslangic = CidGelenData.IndexOf("Telefon:") + 8;
+                        int etiket = CidGelenData.IndexOf("Telefon:");
+                        if (etiket == -1)
+                        {
+                            CidGelenData = CidGelenData.Substring(icerigibul + 3);
+                            return;
+                        }
+                        icerigibul = CidGelenData.IndexOf("SON", etiket);
+                        if (icerigibul == -1)
+                            return;
+                        int baslangic = etiket + 8;
                         int bitis = (icerigibul - baslangic);
                         string tel = CidGelenData.Substring(baslangic, bitis);
                         tel = sorgu.Tel_Kontrol(tel.Trim());
