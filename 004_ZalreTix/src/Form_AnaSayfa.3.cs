@@ -546,7 +546,7 @@ namespace ZalreTix
             odemezaman = dataGridView_siparis.CurrentRow.Cells["tarihsaat"].Value.ToString();
             // A click on the button column, outside the header row, sets geriara to "Y" to request
             // a callback. The leading "0" in the message is added to the stored number.
-            if (dataGridView_siparis.Columns[e.ColumnIndex] is DataGridViewButtonColumn&& e.RowIndex >= 0)
+            if (e.ColumnIndex >= 0 && dataGridView_siparis.Columns[e.ColumnIndex] is DataGridViewButtonColumn&& e.RowIndex >= 0)
             {
                 sorgu.Veri_Guncelle("tbl_gelensiparis", "gelensiparisid = '" + SqlDeger(gelensiparisid) + "'", "geriara", "Y");
                 AutoClosingMessageBox.Show("0" + numara + " Arama İşlemi Başlatılıyor.", "Aranıyor !", 1000, MessageBoxButtons.OK, MessageBoxIcon.Information, DialogResult.None);
@@ -615,7 +615,7 @@ namespace ZalreTix
                 {
                     Form_XGarson frm = new Form_XGarson();
                     frm.gelensiparisid = gelensiparisid;
-                    frm.siparisid = siparisid;
+                    frm.siparisid = sorgu.gelensiparisid_siparisid_bul(gelensiparisid);
                     sorgu.form_kontrol(frm);
                 }
                 kontrol = false;
