@@ -242,6 +242,12 @@ namespace ZalreTix
                 sorgu.Veri_Guncelle("tbl_ayarentegrasyon", "entegrasyonid = '" + guvenliid + "'", "entegrasyonupdate", "Y");
             }
 
+            if (sosyaldurum == "Lezzet35Durum")
+            {
+                sorgu.Veri_Guncelle("tbl_ayarentegrasyon", "entegrasyonid = '" + guvenliid + "'", "entegrasyonsayfadurum", duzenlenecekdurum);
+                sorgu.Veri_Guncelle("tbl_ayarentegrasyon", "entegrasyonid = '" + guvenliid + "'", "entegrasyonupdate", "Y");
+            }
+
             if (sosyaldurum == "YemekSepetiDurum")
             {
                 sorgu.Veri_Guncelle("tbl_ayarentegrasyon", "entegrasyonid = '" + guvenliid + "'", "entegrasyonsayfadurum", duzenlenecekdurum);
