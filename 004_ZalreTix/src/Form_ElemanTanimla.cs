@@ -132,11 +132,12 @@ namespace ZalreTix
             groupBox_eleman.Text = "Personel Ekle";
             button_kaydet.Text = "KAYDET";
             textBox_adsoyad.Clear(); radioButton_erkek.Checked = false; radioButton_kadin.Checked = false; textBox_ceptel.Clear();
-            checkBox_kurye.Checked = false; checkBox_kasiyer.Checked = false; checkBox_garson.Checked = false; checkBox_mutfak.Checked = false; checkBox_genel.Checked = false; checkBox_uzakkurye.Checked = false;
+            checkBox_kurye.Checked = false; checkBox_kasiyer.Checked = false; checkBox_garson.Checked = false; checkBox_mutfak.Checked = false; checkBox_genel.Checked = false; checkBox_uzakkurye.Checked = false; checkBox_yonetici.Checked = false;
             // goster_gizle runs after all roles are cleared, so the PIN and remote courier
             // controls go back to their no-role state.
             radioButton_calisiyor.Checked = true; radioButton_uygulama_yok.Checked = true; radioButton_telgoster_evet.Checked = true; goster_gizle(); textBox_sifre.Clear();
             isil = 1;
+            elemanid = string.Empty; elemanad = string.Empty;
         }
 
         private void eleman_doldur(string elemanid)
@@ -509,11 +510,11 @@ namespace ZalreTix
 
         private void dataGridView_elemanmesai_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) { return; }
             int satir = e.RowIndex;
             int sutun = e.ColumnIndex;
             DataGridViewCell Cell = dataGridView_elemanmesai[sutun, satir];
             string sutunadi = dataGridView_elemanmesai.Columns[sutun].Name;
-            // A header click gives row -1, which would make this indexing throw.
             string elemanid = dataGridView_elemanmesai.Rows[satir].Cells["elemanid"].Value.ToString();
             // Only clicks on shift columns change data. Clicks on the name column fall through and
             // just rebuild the grid.
