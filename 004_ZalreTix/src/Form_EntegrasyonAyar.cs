@@ -228,6 +228,8 @@ namespace ZalreTix
             // The id is kept in the field so that later saves and product fetches act on this
             // account. While it is empty, a save counts as a new entry and a failed login disables
             // no stored row.
+            if (dataGridView_entegrasyonliste.CurrentRow == null)
+                return;
             entegrasyonid = dataGridView_entegrasyonliste.CurrentRow.Cells["entegrasyonid"].Value.ToString();
             Entegrasyon_Doldur(entegrasyonid);
         }
