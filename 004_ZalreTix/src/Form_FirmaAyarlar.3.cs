@@ -18,13 +18,15 @@ namespace ZalreTix
 
         private void dataGridView_mesailistesi_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // A header double-click gives RowIndex -1, and a null cell makes ToString throw; both
-            // reach here unguarded.
-            mesaiid = dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaiid"].Value.ToString();
-            string mesaiadi = dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaiadi"].Value.ToString();
-            string mesaiBaslangic = dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaibaslangic"].Value.ToString();
-            string mesaiBitis = dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaibitis"].Value.ToString();
-            string gecikmedk = dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaigecikme"].Value.ToString();
+            // A header double-click gives RowIndex -1 and is ignored; an empty cell reads as an
+            // empty string.
+            if (e.RowIndex < 0)
+                return;
+            mesaiid = Convert.ToString(dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaiid"].Value);
+            string mesaiadi = Convert.ToString(dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaiadi"].Value);
+            string mesaiBaslangic = Convert.ToString(dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaibaslangic"].Value);
+            string mesaiBitis = Convert.ToString(dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaibitis"].Value);
+            string gecikmedk = Convert.ToString(dataGridView_mesailistesi.Rows[e.RowIndex].Cells["mesaigecikme"].Value);
             textBox_mesaiadi.Text = mesaiadi;
             dateTimePicker_mesaibas.Text = mesaiBaslangic;
             dateTimePicker_mesaibit.Text = mesaiBitis;
