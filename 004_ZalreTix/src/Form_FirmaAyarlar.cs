@@ -242,9 +242,9 @@ namespace ZalreTix
 
             if (pictureBox_firmalogo.Image != null) firmalogo_kaydet();
 
-            sorgu.Veri_Guncelle("tbl_ayarprogram", "", "yssound", comboBox_ysbildirim.SelectedItem.ToString());
-            sorgu.Veri_Guncelle("tbl_ayarprogram", "", "binbirsorund", comboBox_1001bildirim.SelectedItem.ToString());
-            sorgu.Veri_Guncelle("tbl_ayarprogram", "", "gysound", comboBox_gybildirim.SelectedItem.ToString());
+            if (comboBox_ysbildirim.SelectedItem != null) sorgu.Veri_Guncelle("tbl_ayarprogram", "", "yssound", comboBox_ysbildirim.SelectedItem.ToString());
+            if (comboBox_1001bildirim.SelectedItem != null) sorgu.Veri_Guncelle("tbl_ayarprogram", "", "binbirsorund", comboBox_1001bildirim.SelectedItem.ToString());
+            if (comboBox_gybildirim.SelectedItem != null) sorgu.Veri_Guncelle("tbl_ayarprogram", "", "gysound", comboBox_gybildirim.SelectedItem.ToString());
             Close();
         }
         private void firmalogo_kaydet()
