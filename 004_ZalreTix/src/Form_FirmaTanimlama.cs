@@ -195,6 +195,7 @@ namespace ZalreTix
 			db.insert_values("urunsira","1");
 			
 			if(urunad!="") db.insert_values("urunad",urunad);
+			if(urunfiyat!="") db.insert_values("urunfiyat",urunfiyat);
 			if(urunkategoriid!="") db.insert_values("urunkategoriid",urunkategoriid);
 			if(urunaciklama!="") db.insert_values("urunaciklama",urunaciklama);
 			if(urunweb!="") db.insert_values("urunweb",urunweb);
@@ -625,7 +626,7 @@ namespace ZalreTix
 
 			db.Close();
 			
-			cari_urun_doldur(comboBoxlabel_faturadetaykategori.SelectedValue.ToString());
+			if(comboBoxlabel_faturadetaykategori.SelectedValue!=null) cari_urun_doldur(comboBoxlabel_faturadetaykategori.SelectedValue.ToString());
 		}
 
 		private void cari_urun_doldur(string urunkategoriid)
@@ -873,7 +874,7 @@ namespace ZalreTix
 			}
 			else
 			{
-				dataGridView_onlinesiparisdetay.Rows.Clear();
+				dataGridView_onlinesiparisdetay.DataSource=null;
 				dataGridView_onlinesiparisdetay.Refresh();
 			}
 		}
