@@ -293,9 +293,9 @@ namespace ZalreTix
             // A new adisyonid is assigned only when the cash record has none yet. An already
             // numbered record keeps its number.
             if (adisyonid == "") db.update_values("adisyonid", sorgu.adisyonid_bul());
-            // This throws if no payment type is selected, for example when the stored odemetipi
-            // matched no row loaded by odeme_tipi_doldur.
-            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue.ToString());
+            // If no payment type is selected, for example when the stored odemetipi matched no
+            // row loaded by odeme_tipi_doldur, the stored odemetipi is kept.
+            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue == null ? odemetipi : comboBox_odeme_tipi.SelectedValue.ToString());
             db.update_values("odemezaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             if (sorgu.kasatakipaktif()) db.update_values("guncelle", "Y");
             string kasa = db.sql_update("tbl_kasa", "kasaid = '" + MySqlHelper.EscapeString(kasaid) + "'");
@@ -496,6 +496,7 @@ namespace ZalreTix
         {
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
+                if (textBox_sifre.Visible || panel_ys_iptal.Visible) return;
                 siparis_onay();
                 CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
                 if (adisyonid == "")
@@ -514,16 +515,17 @@ namespace ZalreTix
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Enter confirms only while the password box is hidden. Otherwise the key belongs
-                // to textBox_sifre_KeyDown, which this form sees first because KeyPreview is on.
-                if (!textBox_sifre.Visible)
+                // Enter confirms only while the password box and the cancel panel are hidden and
+                // the confirm button is enabled.
+                // Otherwise the key belongs to those controls, which this form sees first because
+                // KeyPreview is on.
+                if (!textBox_sifre.Visible && !panel_ys_iptal.Visible && button_onay.Enabled)
                 {
                     siparis_onay();
                     yazdir_islem();
-                    // Unlike the button and timer paths, the Enter key queues a courier without
-                    // checking adisyonid, so a reprinted or already numbered order can be queued
-                    // again.
-                    if (sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
+                    // Like the button and timer paths, the Enter key queues a courier only for a
+                    // record that had no adisyonid before confirming.
+                    if (adisyonid == "" && sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
                     {
                         sorgu.kurye_islem(kasaid, "BEKLIYOR");
                     }
