@@ -55,6 +55,13 @@ namespace ZalreTix
 
         void Siparis_Listele()
         {
+            while (flowLayoutPanel_Siparis.Controls.Count > 0)
+            {
+                Control eski = flowLayoutPanel_Siparis.Controls[0];
+                Font eskiFont = eski.Font;
+                eski.Dispose();
+                eskiFont.Dispose();
+            }
             flowLayoutPanel_Siparis.Controls.Clear();
 
             db.db_connect(sorgu.sunucu_ip());
@@ -214,7 +221,8 @@ namespace ZalreTix
         {
             // KeyPreview is on, so every character a card reader types reaches this handler
             // whatever control has focus. The characters pile up in sifre until Return is pressed.
-            sifre += e.KeyChar.ToString();
+            if (e.KeyChar != '\r')
+                sifre += e.KeyChar.ToString();
         }
 
         private void Form_Kurye_KeyDown(object sender, KeyEventArgs e)
