@@ -828,7 +828,8 @@ namespace ZalreTix
 
         private void Form_MasaDetay_KeyPress(object sender, KeyPressEventArgs e)
         {
-            barkod = barkod + e.KeyChar.ToString();
+            if (e.KeyChar != '\r')
+                barkod = barkod + e.KeyChar.ToString();
         }
 
         private void barkod_islem()
@@ -1029,6 +1030,8 @@ namespace ZalreTix
 
             foreach (string seq in gelensiparisdetay)
             {
+                if (seq == null)
+                    continue;
                 string urundetay = seq.Substring(0, seq.IndexOf('|'));
                 string urundetayid = seq.Substring(seq.IndexOf('|') + 1);
 
