@@ -54,7 +54,9 @@ namespace ZalreTix
 
         private void button_kaydet_Click(object sender, EventArgs e)
         {
-            // Throws if nothing is selected, as SelectedValue is then null.
+            // Nothing is saved if nothing is selected, as SelectedValue is then null.
+            if (comboBox_odemetipi.SelectedValue == null)
+                return;
             string odemeid = comboBox_odemetipi.SelectedValue.ToString();
             db.db_connect(sorgu.sunucu_ip());
             db.update_values("odemetipi", odemeid);
