@@ -79,9 +79,9 @@ namespace ZalreTix
             // The insert counts as successful only when exactly one row is affected.
             if (db.sql_query(query) == 1)
             {
-                // After this, mgid holds the new row's id, and the picture save that follows uses
+                // After this, mgid holds the new group's code, and the picture save that follows uses
                 // that value.
-                mgid = db.sql_lastid().ToString();
+                mgid = textBox_mgid.Text;
                 MessageBox.Show("Masa Grup Kaydı Başarıyla Yapıldı.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 masagrup_listele();
             }
