@@ -16,6 +16,7 @@ namespace ZalreTix
         /// </summary>
         private void dataGridView_GünSonu_Liste_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             // The reset runs first so that lists a closing leaves empty do not keep the values of
             // the previously shown one.
             GünSonu_Sıfırla();
@@ -214,9 +215,8 @@ namespace ZalreTix
             foreach (string veri_Odeme in arr_Odeme)
             {
                 listView_GunSonu_Kurye.LargeImageList = CodeTool.ImageList(64, 64);
-                // Unlike the double-click path, this loop has no check for "[", so every
-                // comma-separated entry of the courier sales text must carry a bracketed name.
-                // Otherwise Substring receives a negative start or length and throws.
+                // As in the double-click path, only entries that contain "[" produce an item.
+                if (veri_Odeme.IndexOf("[") == -1) continue;
                 string kuryead = veri_Odeme.Substring(veri_Odeme.IndexOf("[") + 1, veri_Odeme.IndexOf("]") - 1);
                 listView_GunSonu_Kurye.Items.Add(kuryead, "Kurye");
             }
