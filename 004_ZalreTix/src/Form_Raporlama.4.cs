@@ -106,9 +106,9 @@ namespace ZalreTix
             db.db_connect(sorgu.sunucu_ip());
             int i = 0;
             // Lines whose product does not join to a category are reported together under
-            // "Entegrasyon". This sums the unit price fiyat, not price times quantity, so 3 × 25
-            // counts as 25.
-            string sql = @"select if(k.kategoriad is null,'Entegrasyon',k.kategoriad) as kategoriad,sum(kd.adet) as adet,sum(fiyat) as fiyat from tbl_kasadetay_yedek as kd
+            // "Entegrasyon". This sums price times quantity, so 3 × 25
+            // counts as 75.
+            string sql = @"select if(k.kategoriad is null,'Entegrasyon',k.kategoriad) as kategoriad,sum(kd.adet) as adet,sum(kd.adet * fiyat) as fiyat from tbl_kasadetay_yedek as kd
             left join tbl_urun as u on cast(u.urunid as char) = kd.urunid
             left join tbl_urunkategori as k on k.kategoriid = u.urunkategoriid
             where gunsonuzaman = '" + gunsonu_zaman.ToString("yyyy-MM-dd H:mm:ss") + "' and iptal = 'N'  and ikram = 'N' \r\n            group by k.kategoriid";
