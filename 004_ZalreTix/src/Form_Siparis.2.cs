@@ -255,6 +255,7 @@ namespace ZalreTix
             else
             {
                 sorgu.uyeadres_sil(uyeadresid);
+                uyeadresid = string.Empty;
                 adres_listele(uyeid);
             }
         }
@@ -473,8 +474,7 @@ namespace ZalreTix
                 }
                 else
                 {
-                    sorgu.masa_siparis_sil(siparisdetayid);
-                    siparis_doldur();
+                    button_sil_Click(sender, e);
                 }
             }
         }
@@ -535,15 +535,19 @@ namespace ZalreTix
 
         private void radioButton_iskonto_tl_CheckedChanged(object sender, EventArgs e)
         {
-            // These handlers have no try block, so the discount text must parse as a double when
-            // the radio button changes.
-            textBox_geneltutar.Text = (siparistutar - Convert.ToDouble(textBox_iskonto.Text)).ToString();
+            // These handlers have no try block, so a discount text that does not parse as a
+            // double counts as 0 when the radio button changes.
+            double iskonto;
+            double.TryParse(textBox_iskonto.Text, out iskonto);
+            textBox_geneltutar.Text = (siparistutar - iskonto).ToString();
             paraustu_hesap();
         }
 
         private void radioButton_iskonto_yuzde_CheckedChanged(object sender, EventArgs e)
         {
-            textBox_geneltutar.Text = (siparistutar - ((siparistutar / 100) * Convert.ToDouble(textBox_iskonto.Text))).ToString();
+            double iskonto;
+            double.TryParse(textBox_iskonto.Text, out iskonto);
+            textBox_geneltutar.Text = (siparistutar - ((siparistutar / 100) * iskonto)).ToString();
             paraustu_hesap();
         }
 
