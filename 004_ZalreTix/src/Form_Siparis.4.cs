@@ -408,6 +408,7 @@ namespace ZalreTix
             Array.Sort(list);
             foreach (string veri in list)
             {
+                if (veri == null) continue;
                 string veri1 = veri.Substring(0, veri.IndexOf('|'));
                 string veri2 = veri.Substring(veri.IndexOf('|') + 1);
                 Button sonuclar = new Button();
@@ -487,7 +488,7 @@ namespace ZalreTix
                 {
                     if (urun_alturun.IndexOf("," + reader["urunaltid"].ToString() + ",") != -1 && sonuclar.Tag.ToString() == "alt")
                         sonuclar.BackColor = Color.LawnGreen;
-                    else if (urun_alturun.IndexOf(reader["urunaltid"].ToString() + ",") != -1 && sonuclar.Tag.ToString() == "alt")
+                    else if (urun_alturun.IndexOf(reader["urunaltid"].ToString() + ",") == 0 && sonuclar.Tag.ToString() == "alt")
                         sonuclar.BackColor = Color.LawnGreen;
                 }
                 panel_ekurun.Controls.Add(sonuclar);
