@@ -197,7 +197,7 @@ namespace ZalreTix
         private void siparisid_siparisturar_degistir(string siparisid)
         {
             db.db_connect(sorgu.sunucu_ip());
-            db.update_values("siparistutar", siparistutar.ToString());
+            db.update_values("siparistutar", siparistutar.ToString().Replace(",", "."));
             string sqlcumlex = db.sql_update("tbl_siparis", "siparisid = '" + siparisid + "'");
             db.sql_query(sqlcumlex);
             db.Close();
