@@ -712,25 +712,35 @@ namespace ZalreTix
             // within the allowed security time; here the order currently open is not excluded.
             string qry = "select * from tbl_kasa left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid where uyeid = '" + Temizle(uyeid) + "' and iptal = 'N' and tbl_siparis.siparistur = 'TEL' order by kasaid desc";
             MySqlDataReader read = db.sql_query_select(qry);
-            if (read.Read())
+            string yenisiparisid = string.Empty;
+            string yenigelensiparisid = string.Empty;
+            string yenikasaid = string.Empty;
+            string odemezaman = string.Empty;
+            bool bulundu = read.Read();
+            if (bulundu)
             {
-                // The order, call and till ids are replaced before the time check, so after a
-                // refused opening the form is still pointing to the older order's ids.
-                siparisid = read["siparisid"].ToString();
-                gelensiparisid = read["gelensiparisid"].ToString();
-                kasaid = read["kasaid"].ToString();
-                string odemezaman = read["odemezaman"].ToString();
+                // The order, call and till ids are only taken over after the time check passes.
+                yenisiparisid = read["siparisid"].ToString();
+                yenigelensiparisid = read["gelensiparisid"].ToString();
+                yenikasaid = read["kasaid"].ToString();
+                odemezaman = read["odemezaman"].ToString();
+            }
+            read.Close();
+            db.Close();
 
+            if (bulundu)
+            {
                 if (!sorgu.Siparis_Guvenlik_Zaman(odemezaman))
                     MessageBox.Show("Sipariş Güvenlik Süresi Geçmiş. Siparişi Açamazsınız!", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 else
                 {
+                    siparisid = yenisiparisid;
+                    gelensiparisid = yenigelensiparisid;
+                    kasaid = yenikasaid;
                     secili_siparis_doldur();
                     siparis_doldur();
                 }
             }
-            read.Close();
-            db.Close();
         }
 
         /// <summary>
