@@ -189,7 +189,7 @@ namespace ZalreTix
 
                         " case stokdurum when 'SATIS' then adet " +
                         "when 'STOK' then adet " +
-                        "when 'IADE' then adet " +
+                        "when 'IADE' then adet * -1 " +
                         "when 'ARACSTOK' then adet * -1 " +
                         "when 'ARACIADE' then adet * -1 " +
                         "end as adet " +
@@ -338,8 +338,8 @@ namespace ZalreTix
         }
 
         /// <summary>
-        /// Empty strings switch each filter off. tarih and onceki_tarih only take effect together,
-        /// and tarih decides whether the date filter is applied at all.
+        /// Empty strings switch each filter off. tarih decides whether the date filter is applied
+        /// at all; an empty onceki_tarih leaves the window open at its start.
         /// </summary>
         private void urunstok_arac_rapor(string kuryeid, string urunid,string tarih,string onceki_tarih)
         {
@@ -368,8 +368,10 @@ namespace ZalreTix
             // end-of-day, both ends inclusive. A movement stamped within 5 seconds after a closing
             // therefore falls outside both that window and the following one. Example: previous
             // 10:00:00, chosen 18:00:00, window 10:00:05–18:00:00.
-            if(tarih != "")
+            if(tarih != "" && onceki_tarih != "")
                 sql += " and tbl_stok.stokzaman between '" + MySqlHelper.EscapeString(onceki_tarih) + "' + INTERVAL 5 SECOND and '" + MySqlHelper.EscapeString(tarih) + "' ";
+            else if(tarih != "")
+                sql += " and tbl_stok.stokzaman <= '" + MySqlHelper.EscapeString(tarih) + "' ";
 
             sql += " order by tbl_stok.stokid desc ";
 

@@ -72,7 +72,8 @@ namespace TableProductStaff.Tests
                 Ekran.Çağır(f, "listView_urun_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal(2, Ekran.Kontrol<DataGridView>(f, "dataGridView_stokrapor").Rows.Count);
                 Assert.Equal("Stok : 10", Ekran.Kontrol<Label>(f, "label_verilen").Text);
-                Assert.Equal("İade : -3", Ekran.Kontrol<Label>(f, "label_iade").Text);
+                Assert.Equal("İade : 3", Ekran.Kontrol<Label>(f, "label_iade").Text);
+                Assert.Equal("Olan : 7", Ekran.Kontrol<Label>(f, "label_olan").Text);
 
                 Ekran.Kontrol<TabControl>(f, "tabControl_stoktanimlama").SelectedTab = Ekran.Kontrol<TabPage>(f, "tabPage_aracstok");
                 Application.DoEvents();
