@@ -306,8 +306,8 @@ namespace ZalreTix
             // An existing bill number is kept. A new one is taken only when the order has none.
             if (adisyonid == "")
                 db.update_values("adisyonid", sorgu.adisyonid_bul());
-            // This throws if no payment type is selected.
-            db.update_values("odemetipi", this.comboBox_odeme_tipi.SelectedValue.ToString());
+            // With no payment type selected, the order's own payment type is kept.
+            db.update_values("odemetipi", (this.comboBox_odeme_tipi.SelectedValue ?? odemetipi).ToString());
             db.update_values("odemezaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             if (sorgu.kasatakipaktif())
                 db.update_values("guncelle", "Y");
@@ -472,6 +472,7 @@ namespace ZalreTix
         {
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
+                if (textBox_sifre.Visible || panel_ys_iptal.Visible) return;
                 siparis_onay();
                 CodeSorgu.Yazdır("ADİSYON", false, this.siparisid, this.kasaid);
                 if (adisyonid == "")
@@ -488,18 +489,18 @@ namespace ZalreTix
 
         /// <summary>
         /// With KeyPreview on, Enter approves from anywhere on the form unless the password box is
-        /// showing. Unlike the Onay button, this sets BEKLIYOR after any approved order, whether or
-        /// not it already had a bill.
+        /// showing, the cancel panel is open or the Onay button is disabled. Like the Onay button,
+        /// this sets BEKLIYOR only for an order that had no bill before.
         /// </summary>
         private void Form_TYSiparis_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
             {
-                if (textBox_sifre.Visible == false)
+                if (textBox_sifre.Visible == false && panel_ys_iptal.Visible == false && this.button_onay.Enabled)
                 {
                     siparis_onay();
                     yazdir_islem();
-                    if (sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
+                    if (adisyonid == "" && sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
                     {
                         sorgu.kurye_islem(kasaid, "BEKLIYOR");
                     }
