@@ -637,9 +637,9 @@ namespace ZalreTix
             {
                 // The decrement stops at 1, so quantity never goes below 1 through this button.
                 // Direct typing is not limited this way.
-                if (Convert.ToDouble(textBox_adet.Text) > 1)
+                if (Convert.ToDouble(textBox_adet.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) > 1)
                 {
-                    textBox_adet.Text = (Convert.ToDouble(textBox_adet.Text.Replace(",", ".")) - 1).ToString();
+                    textBox_adet.Text = (Convert.ToDouble(textBox_adet.Text.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture) - 1).ToString();
                 }
             }
         }
