@@ -583,8 +583,8 @@ namespace ZalreTix
             db.update_values("geneltutar", textBox_tutar.Text.Replace(",", "."));
             db.update_values("iskontotipi", "Y");
             db.update_values("iskonto", iskontoorani.ToString());
-            // Needs a selected payment type; SelectedValue is null when the list is empty.
-            db.update_values("odemetipi", comboBox_odemetipi.SelectedValue.ToString());
+            // SelectedValue is null when no payment type is selected; the stored type is then kept.
+            if (comboBox_odemetipi.SelectedValue != null) db.update_values("odemetipi", comboBox_odemetipi.SelectedValue.ToString());
             db.update_values("odemezaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             if (checkBox_veresiye.Checked) db.update_values("veresiye", "Y");
             else if (!checkBox_veresiye.Checked) db.update_values("veresiye", "N");
@@ -731,8 +731,7 @@ namespace ZalreTix
 
         /// <summary>
         /// Sends only when online, the approval SMS setting is on and credit is above 0. At 0 or
-        /// less a low-credit message is shown instead. Only numbers starting with "5" are texted,
-        /// so the phone label must not be empty.
+        /// less a low-credit message is shown instead. Only numbers starting with "5" are texted.
         /// </summary>
         private void sms_islem(String islem)
         {
@@ -746,7 +745,7 @@ namespace ZalreTix
                     }
                     else
                     {
-                        if (label_telefon.Text.Substring(0, 1) == "5")
+                        if (label_telefon.Text.StartsWith("5", StringComparison.Ordinal))
                         {
                             String metin = String.Empty;
                             if (islem == "onay")
@@ -776,7 +775,7 @@ namespace ZalreTix
             {
                 if (sorgu.android_uygulama())
                 {
-                    if (label_telefon.Text.Substring(0, 1) == "5")
+                    if (label_telefon.Text.StartsWith("5", StringComparison.Ordinal))
                     {
                         db.db_connect(sorgu.sunucu_ip());
                         db.insert_values("gsm", label_telefon.Text);
@@ -1038,6 +1037,7 @@ namespace ZalreTix
             sorgu.Ses("1001");
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
+                if (textBox_sifre.Visible || panel_web_iptal.Visible) return;
                 siparis_onay();
                 CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
                 if (adisyonid == "")
