@@ -406,8 +406,8 @@ namespace ZalreTix
             // order keeps its existing number.
             if (adisyonid == "") db.update_values("adisyonid", sorgu.adisyonid_bul());
             // Stores the payment type chosen at approval time, which may differ from the one the
-            // order arrived with.
-            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue.ToString());
+            // order arrived with. With none selected, the order's own payment type is kept.
+            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue == null ? odemetipi : comboBox_odeme_tipi.SelectedValue.ToString());
             db.update_values("odemezaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             // The guncelle flag is set only when till tracking is active.
             if(sorgu.kasatakipaktif()) db.update_values("guncelle", "Y");
@@ -525,16 +525,16 @@ namespace ZalreTix
 
         private void Form_YSSiparis_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyPreview is on, so Enter reaches the form first. Enter approves unless the
-            // password box is showing. Unlike the button, this path queues a courier without
-            // checking adisyonid.
+            // KeyPreview is on, so Enter reaches the form first. Enter approves only while the
+            // password box and reason panel are hidden and approve is enabled. Like the button,
+            // this path queues a courier only when there was no adisyonid.
             if (e.KeyCode == Keys.Return)
             {
-                if (textBox_sifre.Visible == false)
+                if (textBox_sifre.Visible == false && panel_ys_iptal.Visible == false && button_onay.Enabled)
                 {
                     siparis_onay();
                     yazdir_islem();
-                    if (sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
+                    if (adisyonid == "" && sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
                     {
                         sorgu.kurye_islem(kasaid, "BEKLIYOR");
                     }
@@ -552,6 +552,7 @@ namespace ZalreTix
         {
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
+                if (textBox_sifre.Visible || panel_ys_iptal.Visible) return;
                 siparis_onay();
                 CodeSorgu.Yazdır("ADİSYON", false, siparisid, kasaid);
                 if (adisyonid == "")
@@ -571,7 +572,7 @@ namespace ZalreTix
 
         private void comboBox_odeme_tipi_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string odmtipi = comboBox_odeme_tipi.SelectedValue.ToString();
+            string odmtipi = Convert.ToString(comboBox_odeme_tipi.SelectedValue);
             // Checks only when the selection differs from the order's original type. Resetting
             // SelectedValue re-enters this handler, which stops because the values then match.
             if (odmtipi != odemetipi)
