@@ -327,7 +327,7 @@ namespace ZalreTix
         }
 
         /// <summary>
-        /// Enter approves and prints the same way as the approve button. This path does not check
+        /// Enter approves and prints the same way as the approve button. This path also checks
         /// adisyonid before setting the courier state.
         /// </summary>
         private void Form_quateRex_KeyDown(object sender, KeyEventArgs e)
@@ -336,7 +336,7 @@ namespace ZalreTix
             {
                 siparis_onay();
                 yazdir_islem();
-                if (sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
+                if (adisyonid == "" && sorgu.siparisid_onay_kontrol(siparisid) == "ONAY")
                 {
                     sorgu.kurye_islem(kasaid, "BEKLIYOR");
                 }
@@ -354,6 +354,7 @@ namespace ZalreTix
         {
             if (sorgu.Veri_Bul("tbl_ayarprogram", "", "otomatikonay", "*") == "Y")
             {
+                if (textBox_sifre.Visible || panel_binbir_iptal.Visible) return;
                 siparis_onay();
                    CodeSorgu.Yazdır("ADİSYON",false,siparisid,kasaid);
                 if (adisyonid == "")
@@ -537,7 +538,7 @@ namespace ZalreTix
             db.db_connect(sorgu.sunucu_ip());
             // Saves the payment type chosen in the combo box, which may differ from the one the
             // order arrived with.
-            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue.ToString());
+            db.update_values("odemetipi", comboBox_odeme_tipi.SelectedValue == null ? odemetipi : comboBox_odeme_tipi.SelectedValue.ToString());
             db.update_values("odemezaman", DateTime.Now.ToString("yyyy-MM-dd H:mm:ss"));
             // guncelle is flagged only when till tracking is active.
             if (sorgu.kasatakipaktif())
@@ -641,6 +642,8 @@ namespace ZalreTix
         /// </summary>
         private void comboBox_odeme_tipi_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (comboBox_odeme_tipi.SelectedValue == null)
+                return;
             string combotext = comboBox_odeme_tipi.SelectedValue.ToString();
             if (combotext != odemetipi)
             {
