@@ -87,7 +87,8 @@ namespace ZalreTix
                     string cekilisid = reader["cekilisid"].ToString();
                     int cekilislimit = Convert.ToInt32(reader["cekilislimit"].ToString());
                     string uyeid = secilmis_bul(cekilisid, cekilislimit);
-                    secilmis_yaz(cekilisid, uyeid);
+                    if (uyeid != null)
+                        secilmis_yaz(cekilisid, uyeid);
                 }
                 reader.Close();
                 db.Close();
@@ -96,7 +97,7 @@ namespace ZalreTix
         }
         private string secilmis_bul(string cekilisid, int cekilislimit)
         {
-            int dizboyut = Convert.ToInt32(DetayVeri_Bul("tbl_kasa left join tbl_cekilis on tbl_kasa.uyeid = tbl_cekilis.uyeid", "cekilissms = 'G' and cekilisid is null", "cekilishakki", "sum(floor(geneltutar/10)) as cekilishakki"));
+            int dizboyut = Convert.ToInt32(DetayVeri_Bul("tbl_kasa left join tbl_cekilis on tbl_kasa.uyeid = tbl_cekilis.uyeid", "cekilissms = 'G' and cekilisid is null", "cekilishakki", "ifnull(sum(floor(geneltutar/" + cekilislimit.ToString() + ")),0) as cekilishakki"));
             db.db_connect(sunucu_ip());
             string sql = @"select floor(geneltutar/"+ cekilislimit.ToString() +@") as cekilishakki,tbl_kasa.uyeid,tbl_kasa.kasaid from tbl_kasa
             left join tbl_cekilis on tbl_kasa.uyeid = tbl_cekilis.uyeid
@@ -123,7 +124,7 @@ namespace ZalreTix
             reader.Close();
             db.Close();
             //Random olarak dizinin doldurulmuş elemanlarından birini seçerek gönderiyorum.
-            return dizi[rand.Next(dizsayac)];
+            return dizsayac == 0 ? null : dizi[rand.Next(dizsayac)];
         }
         private void secilmis_yaz(string cekilisid, string uyeid)
         {
