@@ -100,7 +100,7 @@ namespace ZalreTix
 			db.db_connect(sunucu_ip());
 			string sql = "select firmalogo from tbl_ayarprogram";
 			MySqlDataReader dr = db.sql_query_select(sql);
-			if (dr.Read())
+			if (dr.Read() && dr["firmalogo"] != DBNull.Value)
 			{
 				byte[] _data = (byte[])dr["firmalogo"];
 				memoryStream = new MemoryStream(_data);
