@@ -245,12 +245,12 @@ namespace ZalreTix
             int devam = 0;
             db.db_connect(sunucu_ip());
 
-            // There is no GROUP BY, so the SUM collapses everything into a single row. When
-            // nothing matches, that row still comes back with NULL columns.
-            string query = @"select urunad,sum(tbl_siparisdetay.adet) as adet,tbl_siparisdetay.fiyat,(sum(tbl_siparisdetay.adet) * tbl_siparisdetay.fiyat) as toplam,DATE_FORMAT(iptalzaman, '%H:%i:%s') as iptalzaman from tbl_siparisdetay 
+            // Rows are grouped per item and price, so each cancelled item gets its own summed row.
+            string query = @"select tbl_urun.urunad,sum(tbl_siparisdetay.adet) as adet,tbl_siparisdetay.fiyat,(sum(tbl_siparisdetay.adet) * tbl_siparisdetay.fiyat) as toplam,DATE_FORMAT(iptalzaman, '%H:%i:%s') as iptalzaman from tbl_siparisdetay 
             left join tbl_kasadetay on tbl_kasadetay.siparisdetayid = tbl_siparisdetay.siparisdetayid
             left join tbl_urun on tbl_urun.urunid = tbl_siparisdetay.urunid
-            where onayeleman is not null and iptal = 'Y'";
+            where onayeleman is not null and iptal = 'Y'
+            group by tbl_siparisdetay.urunid, tbl_siparisdetay.fiyat";
 
             MySql.Data.MySqlClient.MySqlDataReader dr = db.sql_query_select(query);
             while (dr.Read())
@@ -416,7 +416,7 @@ namespace ZalreTix
             left join tbl_odemetipi on tbl_odemetipi.odemeid =  tbl_kasa.odemetipi  
             where tbl_siparis.iptal = 'N' and tbl_kasa.veresiye = 'Y'
             union 
-            select 'Veresiye Siparis Tutarı' as aciklama,tbl_kasa.siparistutar as toplam,'TL' as uzanti from tbl_kasa  
+            select 'Veresiye Siparis Tutarı' as aciklama,sum(tbl_kasa.siparistutar) as toplam,'TL' as uzanti from tbl_kasa  
             left join tbl_siparis on tbl_kasa.siparisid = tbl_siparis.siparisid  
             left join tbl_odemetipi on tbl_odemetipi.odemeid =  tbl_kasa.odemetipi  
             where tbl_siparis.iptal = 'N' and tbl_kasa.veresiye = 'Y'";
