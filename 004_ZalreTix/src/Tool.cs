@@ -20,7 +20,9 @@ namespace ZalreTix
         public object Registry_VeriOku(string Alan)
         {
             object data = string.Empty;
-            data = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix").GetValue(Alan);
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix");
+            if (key != null)
+                data = key.GetValue(Alan);
             return data;
         }
         public void Registry_VeriYaz(string Alan, string Deger)
