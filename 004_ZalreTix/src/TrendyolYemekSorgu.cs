@@ -91,6 +91,8 @@ namespace ZalreTix
                 jObject["Content-Type"] = "application/json";
                 jObject["User-Agent"] = entegrasyonuser + " - Cyvatra";
                 string istek = TrendyolYemek_Bilgi(Method.GET, entegrasyonuser + "/restaurants", jObject);
+                if (istek == null)
+                    return false;
                 if (istek != null)
                 {
                     JObject TrendyolYemek_RestoranBilgi = JObject.Parse(istek);
