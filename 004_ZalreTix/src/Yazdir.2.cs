@@ -352,11 +352,12 @@ namespace ZalreTix
 
                         e.Graphics.DrawString("Ürün Bilgileri", arayuzkalinegik2, firca, solbosluk + 20, alanYuksekligi = alanYuksekligi + 5);
                         db.db_connect(sorgu.sunucu_ip());
-                        // Only detail columns are selected, so the category-filter branch below
-                        // reads a column that this reader does not return. That branch is only
+                        // Detail columns plus the product category are selected, so the
+                        // category-filter branch below can read urunkategoriid. That branch is only
                         // reached when the setting is on and kategoriid is set.
-                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay from tbl_siparisdetay as sd
+                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,u.urunkategoriid from tbl_siparisdetay as sd
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
 
                         MySqlDataReader ent = db.sql_query_select(entquery);
@@ -457,13 +458,12 @@ namespace ZalreTix
                         e.Graphics.DrawString("Ad : " + sorgu.siparisid_uyeadsoyad_bul(siparisid), arayuzkalin, firca, solbosluk, alanYuksekligi = alanYuksekligi + 25);
 
                         string tel = sorgu.siparisid_uyetelefon_bul(siparisid);
-                        // The first character of the stored phone decides the format. An empty
-                        // phone throws here and ends the page through the outer catch.
-                        string westkontrol = tel.Substring(0, 1);
+                        // The first character of a stored phone of at least 10 characters decides
+                        // the format.
+                        string westkontrol = tel.Length >= 10 ? tel.Substring(0, 1) : "";
 
                         // Numbers starting with "0" are replaced by the fixed line shown plus the
-                        // five characters from index 5. This needs at least 10 characters,
-                        // otherwise Substring throws.
+                        // five characters from index 5.
                         if (westkontrol == "0")
                             tel = "0 (850) 346-9382 / " + tel.Substring(5, 5);
 
@@ -480,7 +480,8 @@ namespace ZalreTix
                         db.db_connect(sorgu.sunucu_ip());
                         // Unlike the Yemeksepeti query, detayyazi is selected here, so the
                         // free-text note can be printed under each item.
-                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.detayyazi from tbl_siparisdetay as sd
+                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.detayyazi,u.urunkategoriid from tbl_siparisdetay as sd
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
 
@@ -590,7 +591,8 @@ namespace ZalreTix
 
                         e.Graphics.DrawString("Ürün Bilgileri", arayuzkalinegik2, firca, solbosluk + 20, alanYuksekligi = alanYuksekligi + 5);
                         db.db_connect(sorgu.sunucu_ip());
-                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.ikram from tbl_siparisdetay as sd
+                        string entquery = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.ikram,u.urunkategoriid from tbl_siparisdetay as sd
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
 
