@@ -301,7 +301,8 @@ namespace ZalreTix
                         db.db_connect(sorgu.sunucu_ip());
                         // This query selects only named detail columns. Code that reads other
                         // columns from this reader needs them added to the select list.
-                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay from tbl_siparisdetay as sd
+                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,u.urunkategoriid from tbl_siparisdetay as sd
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
                         MySqlDataReader mdr2 = db.sql_query_select(query2);
@@ -380,7 +381,7 @@ namespace ZalreTix
                         // A leading "0" in the stored phone selects the fixed-line display form.
                         // That form takes five characters from index 5, so the stored number must
                         // be at least 10 characters long.
-                        string telec1 = tel1.Substring(0, 1);
+                        string telec1 = tel1.Length >= 10 ? tel1.Substring(0, 1) : "";
                         if (telec1 == "0") tel1 = "0 (850) 346-9382 / "+ tel1.Substring(5,5);
                         e.Graphics.DrawString("Telefon : " + tel1, myFont31, myBrush, solbosluk, lr = lr + 25);
                         string bolunecekyazi22 = sorgu.web_uye_adres_bul(sorgu.siparisid_uyeadresid_bul(siparisid));
@@ -392,7 +393,8 @@ namespace ZalreTix
                         db.db_connect(sorgu.sunucu_ip());
                         // Unlike the previous layout, this select also returns detayyazi, which is
                         // printed under the item when it is non-empty.
-                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.detayyazi from tbl_siparisdetay as sd
+                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.detayyazi,u.urunkategoriid from tbl_siparisdetay as sd
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
                         MySqlDataReader mdr2 = db.sql_query_select(query2);
@@ -474,7 +476,8 @@ namespace ZalreTix
                         db.db_connect(sorgu.sunucu_ip());
                         // This select includes ikram, which drives the promotion notice printed
                         // below an item that has no details.
-                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.ikram from tbl_siparisdetay as sd
+                        string query2 = @"select sd.siparisdetayid,sd.entegrasyonurunad,sd.adet,sd.fiyat,sd.detay,sd.ikram,u.urunkategoriid from tbl_siparisdetay as sd
+                            left join tbl_urun as u on sd.urunid = u.urunid
                             left join tbl_siparis as s on sd.siparisid = s.siparisid
                             where s.siparisid = '" + sql_kacis(siparisid) + "' group by sd.siparisdetayid asc";
                         MySqlDataReader mdr2 = db.sql_query_select(query2);
