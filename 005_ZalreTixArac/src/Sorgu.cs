@@ -177,12 +177,13 @@ namespace ZalreTixArac
         {
             string sonuc = string.Empty;
             db.db_connect();
-            // The insert result is not checked; the last insert id is read on the same connection
-            // straight after.
-            db.sql_query(sql);
-            // If the statement inserted nothing, this holds whatever the connection last reported,
-            // not a new record id.
-            sonuc = db.sql_lastid().ToString();
+            // The last insert id is read on the same connection straight after, only when the
+            // insert reports success.
+            if (Convert.ToBoolean(db.sql_query(sql)))
+            {
+                // Otherwise the result stays an empty string rather than a stale record id.
+                sonuc = db.sql_lastid().ToString();
+            }
             db.Close();
             return sonuc;
         }
