@@ -95,6 +95,7 @@ namespace ZalreTix
                 }
                 catch
                 {
+                    reader = null;
                 };
             }
             return reader;
