@@ -19,8 +19,9 @@ namespace ZalreTix
         public object Registry_VeriOku(string Alan)
         {
             object Veri = string.Empty;
-            // OpenSubKey returns null when the key is missing, and GetValue then throws.
-            Veri = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix").GetValue(Alan);
+            // OpenSubKey returns null when the key is missing; the empty string is returned then.
+            Microsoft.Win32.RegistryKey anahtar = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix");
+            if (anahtar != null) Veri = anahtar.GetValue(Alan);
             return Veri;
         }
         public void Registry_VeriYaz(string Alan, string Deger)
