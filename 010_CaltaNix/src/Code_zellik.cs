@@ -43,7 +43,7 @@ namespace CaltaNix
             else
             {
                 //False veya Boş Ise 0 Dön
-                if (Tek == "false" || Tek == "") return "0";
+                if (string.Equals(Tek, "false", StringComparison.OrdinalIgnoreCase) || Tek == "") return "0";
                 else return Tek.Replace(",", ".");
             }
         }
@@ -292,7 +292,7 @@ namespace CaltaNix
             ArrayList Yayın = new ArrayList();
 
             //Belirlenen Alandaki Bilgileri Döngü Yap
-            for (int i = 0; i <= dataGridView.RowCount - 1; i++) Yayın.Add(dataGridView.Rows[i].Cells[Alan].Value.ToString());
+            for (int i = 0; i <= dataGridView.RowCount - 1; i++) if (!dataGridView.Rows[i].IsNewRow) Yayın.Add(dataGridView.Rows[i].Cells[Alan].Value.ToString());
 
             // A null cell throws in the loop above; an empty grid gives an empty string.
             return string.Join(Ayıraç, Yayın.ToArray());
@@ -409,6 +409,7 @@ namespace CaltaNix
             if (KolonAdi == Başlık)
             {
                 //Durum Bilgisini Tespit Et
+                if (dataGridView.Rows[e.RowIndex].IsNewRow) return;
                 string ArananBilgi = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 //Renk Bilgisini Tespit Et
