@@ -73,19 +73,19 @@ namespace ZalreTix
         /// <summary>
         /// Each call puts its pair in front of the earlier ones, so calls ("a","1") then ("b","2")
         /// give field "b,a" and value "'2','1'"; columns and values stay matched. The value is
-        /// wrapped in quotes without escaping.
+        /// escaped and wrapped in quotes.
         /// </summary>
         public void insert_values(string field, string value)
         {
             if (t == 0)
             {
                 this.field = field;
-                this.value = "'" + value + "'";
+                this.value = "'" + MySqlHelper.EscapeString(value ?? "") + "'";
             }
             else
             {
                 this.field = field + "," + this.field;
-                this.value = "'" + value + "'," + this.value;
+                this.value = "'" + MySqlHelper.EscapeString(value ?? "") + "'," + this.value;
             }
             t++;
         }
@@ -137,11 +137,11 @@ namespace ZalreTix
             // Pairs are joined in call order, so ("a","1") then ("b","2") gives "a='1',b='2'".
             if (this.field == "")
             {
-                this.field = this.field + field + "='" + value + "'";
+                this.field = this.field + field + "='" + MySqlHelper.EscapeString(value ?? "") + "'";
             }
             else
             {
-                this.field = this.field + "," + field + "='" + value + "'";
+                this.field = this.field + "," + field + "='" + MySqlHelper.EscapeString(value ?? "") + "'";
             }
         }
         public string sql_update(string tableName, string condition)
