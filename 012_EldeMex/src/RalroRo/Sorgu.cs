@@ -13,15 +13,14 @@ namespace RalroRo
 {
     /// <summary>
     /// Sends local till records (tbl_kasa) and their line items (tbl_kasadetay) to the web server
-    /// one row per call, and reports end of day. All work goes through a single shared Mysql
+    /// one row per call, and reports end of day. The helpers go through a single shared Mysql
     /// instance, so each helper opens and closes that same connection field in turn.
     /// </summary>
     class Sorgu
     {
         /// <summary>
-        /// This instance is shared by every method here. Helpers called in the middle of a read
-        /// call db_connect again, which replaces the connection field, and their Close closes only
-        /// that new connection.
+        /// This instance is shared by the helpers here. Each db_connect replaces the connection
+        /// field, and Close closes only the current connection.
         /// </summary>
         ZalreTix.Mysql db = new ZalreTix.Mysql();
 
@@ -212,8 +211,10 @@ namespace RalroRo
                     string gelensehir = select["sehir"].ToString();
                     string gelenilce = select["ilce"].ToString();
                     string gelensemt = select["semt"].ToString();
+                    select.Close();
+                    db.Close();
                     // Each helper is called twice, once to test and once to append. Every call
-                    // opens and closes the shared connection while the outer reader is still open.
+                    // opens and closes the shared connection after the outer reader is closed.
                     if (uyeadresbul_semt(gelensehir, gelenilce, gelensemt) != "") semt = " - " + uyeadresbul_semt(gelensehir, gelenilce, gelensemt);
                     if (uyeadresbul_ilce(gelensehir, gelenilce) != "") ilce = " / " + uyeadresbul_ilce(gelensehir, gelenilce);
                     if (uyeadresbul_sehir(gelensehir) != "") sehir = " / " + uyeadresbul_sehir(gelensehir);
@@ -347,6 +348,7 @@ namespace RalroRo
             /// </summary>
             public void kasa_gonder()
             {
+                ZalreTix.Mysql kasadb = new ZalreTix.Mysql();
                 try
                 {
                     string firmaid = string.Empty;
@@ -382,15 +384,14 @@ namespace RalroRo
                     string gunsonu = string.Empty;
                     string gunsonuzaman = string.Empty;
 
-                    db.db_connect();
+                    kasadb.db_connect();
                     string sql = "select * from tbl_kasa" + " left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid"
                         + " where tbl_kasa.guncelle = 'Y' limit 1";
-                    MySqlDataReader select = db.sql_query_select(sql);
+                    MySqlDataReader select = kasadb.sql_query_select(sql);
                     if (select.Read())
                     {
-                        // This call and the lookups below reconnect the shared db while the outer
-                        // reader is open. They replace its connection field, so the final db.Close
-                        // closes only the last helper's connection.
+                        // This call and the lookups below use the shared db while the outer
+                        // reader, which has its own connection in kasadb, stays open.
                         firmaid = firmaid_bul();
                         kuryeeleman = select["kuryeeleman"].ToString();
                         kasaid = select["kasaid"].ToString();
@@ -520,12 +521,13 @@ namespace RalroRo
                         }
                     }
                     select.Close();
-                    db.Close();
+                    kasadb.Close();
                 }
                 catch (Exception tx)
                 {
                     // When the test flag is off, errors are swallowed silently and the next
                     // attempt happens on the next timer tick.
+                    kasadb.Close();
                     db.Close();
                     if (Program.test) MessageBox.Show(tx.ToString());
                 }
@@ -539,6 +541,7 @@ namespace RalroRo
             /// </summary>
             public void kasa_detay_gonder()
             {
+                ZalreTix.Mysql kasadb = new ZalreTix.Mysql();
                 try
                 {
                     string firmaid = string.Empty;
@@ -564,12 +567,12 @@ namespace RalroRo
                     string takas = string.Empty;
                     string iptal = string.Empty;
 
-                    db.db_connect();
+                    kasadb.db_connect();
                     string sql = "select * from tbl_kasadetay"
                                + " left join tbl_kasa on tbl_kasa.kasaid = tbl_kasadetay.kasaid"
                                + " left join tbl_siparisdetay on tbl_siparisdetay.siparisdetayid = tbl_kasadetay.siparisdetayid"
                                + " where tbl_kasadetay.guncelle = 'Y' and tbl_kasadetay.odendi = 'Y' limit 1";
-                    MySqlDataReader select = db.sql_query_select(sql);
+                    MySqlDataReader select = kasadb.sql_query_select(sql);
                     if (select.Read())
                     {
                         firmaid = firmaid_bul();
@@ -622,10 +625,11 @@ namespace RalroRo
                         }
                     }
                     select.Close();
-                    db.Close();
+                    kasadb.Close();
                 }
                 catch (Exception tx)
                 {
+                    kasadb.Close();
                     db.Close();
                     if (Program.test) MessageBox.Show(tx.ToString());
                 }
