@@ -152,7 +152,7 @@ namespace ZalreTix
             #region SELECT Sorgusu Çalıştırma
             /// <summary>
             /// Also clears the parameters when there is no connection. After a failed query it
-            /// returns the previous reader, or null.
+            /// returns null.
             /// </summary>
             public MySqlDataReader sql_query_select(string sql)
             {
@@ -166,6 +166,7 @@ namespace ZalreTix
                     }
                     catch (Exception ex)
                     {
+                        reader = null;
                         MessageBox.Show("Sorgunuzu kontrol Ediniz." + ex.Message);
                     }
                 }
@@ -344,7 +345,7 @@ namespace ZalreTix
             /// </summary>
             public void Close()
             {
-                connection.Close();
+                if (connection != null) connection.Close();
             }
 
         #endregion
