@@ -50,7 +50,8 @@ namespace ZalreTixService
         public object Registry_VeriOku(string Alan)
         {
             object VeriAl = string.Empty;
-            VeriAl = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix").GetValue(Alan); return VeriAl;
+            Microsoft.Win32.RegistryKey Anahtar = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix");
+            VeriAl = Anahtar == null ? null : Anahtar.GetValue(Alan); return VeriAl;
         }
         /// <summary>
         /// Polled every 10 s, independently of the sync timers that read the resulting status.
