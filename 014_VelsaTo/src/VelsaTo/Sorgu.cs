@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ZalreTix;
 using CaltaNix;
 using System.Windows.Forms;
@@ -38,9 +39,13 @@ namespace VelsaTo
             if (r.Read())
             {
                 string siparisid = r["siparisid"].ToString();
+                string yazdir_durum = r["yazdir"].ToString();
+                string adisyon_durum = r["adisyon_yazdir"].ToString();
+                r.Close();
+                db.Close();
                 // The flag values are compared exactly against "Y". Any other value, such as
                 // lowercase "y", is treated as not set.
-                if (r["yazdir"].ToString() == "Y")
+                if (yazdir_durum == "Y")
                 {
                     // The print runs first and the flag is cleared afterwards. If printing throws,
                     // the flag stays 'Y' and the same order is picked again on the next pass.
@@ -50,7 +55,7 @@ namespace VelsaTo
                     // This includes lines the print may not have covered.
                     CodeDB.Veritabanı("update tbl_siparisdetay set yazildi = 'Y' where siparisid = '" + sql_temizle(siparisid) + "'");
                 }
-                else if (r["adisyon_yazdir"].ToString() == "Y")
+                else if (adisyon_durum == "Y")
                 {
                     // The bill is printed before its flag is cleared, for the same retry reason as
                     // the order print.
@@ -1190,17 +1195,23 @@ namespace VelsaTo
             // count toward the total.
             string q = "select * from tbl_siparisdetay where siparisid = '" + sql_temizle(siparisid) + "' and iptal = 'N' and ikram = 'N' and onayeleman != ''";
             MySql.Data.MySqlClient.MySqlDataReader r = db.sql_query_select(q);
+            List<string[]> satirlar = new List<string[]>();
             while (r.Read())
             {
-                // Each line is charged only for the quantity not yet moved to the till. For
-                // example, 5 ordered with 2 already in tbl_kasadetay at price 10 adds (5 - 2) * 10
-                // = 30. This calls a helper that opens and closes the same db object while this
-                // reader is still open.
-                geneltutar += (Convert.ToDouble(r["adet"].ToString()) - kasa_siparisdetay_adet_bul(siparisid, r["siparisdetayid"].ToString())) * Convert.ToDouble(r["fiyat"].ToString());
+                satirlar.Add(new string[] { r["adet"].ToString(), r["siparisdetayid"].ToString(), r["fiyat"].ToString() });
             }
             r.Close();
 
             db.Close();
+
+            foreach (string[] satir in satirlar)
+            {
+                // Each line is charged only for the quantity not yet moved to the till. For
+                // example, 5 ordered with 2 already in tbl_kasadetay at price 10 adds (5 - 2) * 10
+                // = 30. The helper opens and closes the same db object after this reader is
+                // closed.
+                geneltutar += (Convert.ToDouble(satir[0]) - kasa_siparisdetay_adet_bul(siparisid, satir[1])) * Convert.ToDouble(satir[2]);
+            }
 
             return geneltutar;
         }
