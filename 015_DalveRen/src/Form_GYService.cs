@@ -63,7 +63,7 @@ namespace DalveRen
         private void button_GYSiparis_Click(object sender, EventArgs e)
         {
             
-            string json = File.ReadAllText("json.txt");
+            string json = File.Exists("json.txt") ? File.ReadAllText("json.txt") : null;
             sorgu.YemekGetir_Login(null);
         }
 
