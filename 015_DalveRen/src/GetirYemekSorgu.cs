@@ -68,7 +68,7 @@ namespace DalveRen
         {
             object sonuc = String.Empty;
             RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("ZalreTix");
-            sonuc = rk.GetValue(Alan);
+            if (rk != null) sonuc = rk.GetValue(Alan);
             return sonuc;
         }
         public string telefon_kontrol(string telefon)
@@ -143,7 +143,7 @@ namespace DalveRen
                 CodeTool.Log("İşlem : " + islem + " - Json : *** - Dönüş : " + (islem == "/auth/login" ? "***" : response.Content), "GetirYemek");
                 if (response.Content == "")
                     return null;
-                else if (response.Content.IndexOf("code") == -1)
+                else if (response.Content.IndexOf("code") == -1 || response.Content.TrimStart().StartsWith("["))
                     return response.Content;
                 else
                 {
@@ -184,11 +184,12 @@ namespace DalveRen
         #region YemekGetir_Bilgiler
         public void YemekGetir_Login(string test = null)
         {
+            MySqlDataReader myData = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'GetirYemek' and entegrasyondurum = 'Y'";
-                MySqlDataReader myData = db.sql_query_select(sql);
+                myData = db.sql_query_select(sql);
                 while (myData.Read())
                 {
                     string entegrasyonid = myData["entegrasyonid"].ToString();
@@ -202,7 +203,13 @@ namespace DalveRen
                 myData.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (myData != null && !myData.IsClosed)
+                    myData.Close();
+                db.Close();
+                CodeTool.Log("YemekGetir_Login : " + ex.Message, "GetirYemek");
+            }
         }
         public void YemekGetir_Login_Kayit(string entegrasyonid, string entegrasyonuser, string entegrasyonpass)
         {
@@ -285,7 +292,7 @@ namespace DalveRen
                 string ilce = Veri_Bul("tbl_ayar", "", "firmailce");
                 string semt = Veri_Bul("tbl_ayar", "", "firmasemt");
                 if (uyeadresid == "")
-                    uyeadresid = Veri_Kaydet("insert into tbl_uyeadres (uyeid,gyuyeadresid,adres,aciklama,sehir,ilce,semt,guncelle) value ('" + uyeid + "','" + gyuyeadresid + "','" + adres.ToUpper() + "','" + aciklama.ToUpper() + "','" + sehir + "','" + ilce + "','" + semt + "','Y')");
+                    uyeadresid = Veri_Kaydet("insert into tbl_uyeadres (uyeid,gyuyeadresid,adres,aciklama,sehir,ilce,semt,guncelle) value ('" + uyeid + "','" + gyuyeadresid + "','" + adres.ToUpper() + "','" + (aciklama ?? "").ToUpper() + "','" + sehir + "','" + ilce + "','" + semt + "','Y')");
                 else
                     Veri_Guncelle("update tbl_uyeadres set adres = '" + adres.ToUpper() + "',guncelle = 'Y',sil = 'N' where uyeadresid = '" + uyeadresid + "'");
                 return uyeadresid;
@@ -417,7 +424,7 @@ namespace DalveRen
                 string count = Veri_Temizle(YemekGetir_Parse(product, "count"));
                 string priceWithOption = Veri_Temizle(YemekGetir_Parse(product, "priceWithOption"));
                 string totalPriceWithOption = YemekGetir_Parse(product, "totalPriceWithOption");
-                string detay = Veri_Temizle(YemekGetir_Parse(product, "displayInfo", "options", "tr").Replace("[", "").Replace("]", "").Replace("\n", "").Replace("\r", "").Trim());
+                string detay = Veri_Temizle((YemekGetir_Parse(product, "displayInfo", "options", "tr") ?? "").Replace("[", "").Replace("]", "").Replace("\n", "").Replace("\r", "").Trim());
                 string detayAciklama = Veri_Temizle(YemekGetir_Parse(product, "note"));
 
                 string entegrasyonkategoriid = Veri_Temizle(CodeDB.Veritabanı("select categoryid from tbl_entegrasyonurun where entegrasyonid = '" + entegrasyonid + "' and cast(productid as char) = '" + productId + "'").Rows[0][0].ToString());
@@ -629,12 +636,12 @@ namespace DalveRen
                     {
                         string categoryid = YemekGetir_Parse(category, "id");
                         string categoryname = YemekGetir_Parse(category, "name", "tr").Replace("'", "");
-                        foreach (JObject product in YemekGetir_Parse_List(category, "products"))
+                        foreach (JObject product in YemekGetir_Parse_List(category, "products") ?? new JArray())
                         {
                             string productid = YemekGetir_Parse(product, "id");
                             string productname = YemekGetir_Parse(product, "name", "tr").Replace("'", "");
                             string productprice = YemekGetir_Parse(product, "price").Replace(",", ".");
-                            string productdescription = YemekGetir_Parse(product, "description", "tr").Replace("'", "");
+                            string productdescription = (YemekGetir_Parse(product, "description", "tr") ?? "").Replace("'", "");
                             YemekGetir_Urun_Kayit(entegrasyontur, entegrasyonid, categoryid, categoryname, productid, productname, productprice, productdescription);
                         }
                     }
