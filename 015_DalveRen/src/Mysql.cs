@@ -137,11 +137,10 @@ namespace DalveRen
                 }
                 catch
                 {
-
+                    reader = null;
                 }
             }
-            // After a failed query this still returns whatever reader the previous call left,
-            // which can be stale or closed.
+            // After a failed query this returns null.
             return reader;
         }
 
