@@ -76,7 +76,8 @@ namespace ZalreTix
         public object Registry_VeriOku(string Alan)
         {
             object deger = string.Empty;
-            deger = Registry.CurrentUser.OpenSubKey("ZalreTix").GetValue(Alan);
+            RegistryKey rk = Registry.CurrentUser.OpenSubKey("ZalreTix");
+            if (rk != null) deger = rk.GetValue(Alan);
             return deger;
         }
 
@@ -405,7 +406,7 @@ namespace ZalreTix
                     string entegrasyonid = rdr["entegrasyonid"].ToString(); // AYAR ENTEGRASYON TABLO ID
                     string ysusername = rdr["entegrasyonuser"].ToString(); // YEMEKSEPETİ USERNAME
                     string yspassword = rdr["entegrasyonpass"].ToString(); // YEMEKSEPETİ USERPASS
-                    string iptalnot = rdr["iptalnot"].ToString(); // YEMEKSEPETİ İPTAL NOT
+                    string iptalnot = System.Security.SecurityElement.Escape(rdr["iptalnot"].ToString()); // YEMEKSEPETİ İPTAL NOT
                     string websiparisid = rdr["websiparisid"].ToString(); // YEMEKSEPETİ SİPARİŞ ID
                     // KURYE TUTULAN DURUM
                     string kuryeislem = rdr["kuryeislem"].ToString();
