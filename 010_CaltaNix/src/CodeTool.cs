@@ -254,12 +254,12 @@ namespace CaltaNix
             if (Değer is null) //Bilgiyi Geri Döner
             {
                 // A missing value reads back as the literal text "null", so callers compare
-                // against "null" rather than checking for a null reference. If the key Dosya
-                // itself is missing, OpenSubKey returns null and the call throws.
+                // against "null" rather than checking for a null reference. A missing key Dosya
+                // reads back as "null" too.
                 if (!Oluştur)
                 {
                     //Bilgiyi Geri dön
-                    object Bilgi = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Dosya).GetValue(Alan);
+                    object Bilgi = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Dosya)?.GetValue(Alan);
 
                     //Bilgi Boşsa Geri
                     if (Bilgi is null) Geri = "null"; else Geri = (string)Bilgi;
