@@ -148,6 +148,7 @@ namespace ZalreTix
                 }
                 catch (System.Exception e)
                 {
+                    reader = null;
                     var uyarı = "Sorgunuzu kontrol Ediniz." + e.Message + "\n\nSorgu : " + sql;
                     Log(uyarı);
                     MessageBox.Show(uyarı, "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -109,8 +109,8 @@ namespace ZalreTix
         }
 
         /// <summary>
-        /// When not connected, or when the query fails, this returns the previous reader, which may
-        /// be null, closed or belong to an older query.
+        /// When not connected, this returns the previous reader, which may be null, closed or belong
+        /// to an older query; when the query fails, it returns null.
         /// </summary>
         public MySqlDataReader sql_query_select(string sql)
         {
@@ -123,6 +123,7 @@ namespace ZalreTix
                 }
                 catch (Exception ex)
                 {
+                    reader = null;
                     MessageBox.Show("Sorgunuzu kontrol Ediniz." + ex.Message);
                 }
             }

@@ -96,11 +96,9 @@ namespace ZalreTix
                 try
                 {
                     command = new MySqlCommand(sql, connection);
-                    // On failure the previous reader is returned unchanged, so a caller can get
-                    // stale or null results.
                     reader = command.ExecuteReader();
                 }
-                catch { }
+                catch { reader = null; }
             }
             return reader;
         }
