@@ -165,13 +165,15 @@ namespace SelneNix
             MySqlDataReader q = db.sql_query_select(query);
             if (q.Read())
             { 
-                // The fields are copied out before the nested lookups run, because those reopen db
-                // on this same instance.
+                // The fields are copied out, and the reader and connection closed, before the
+                // nested lookups run, because those reopen db on this same instance.
                 string qadres = q["adres"].ToString();
                 string qaciklama = " ( " + q["aciklama"].ToString() + " ) ";
                 string qsehir = q["sehir"].ToString();
                 string qilce = q["ilce"].ToString();
                 string qsemt = q["semt"].ToString();
+                q.Close();
+                db.Close();
 
                 if (uyeadresbul_semt(qsehir, qilce, qsemt) != "") semt = " - " + uyeadresbul_semt(qsehir, qilce, qsemt);
                 if (uyeadresbul_ilce(qsehir, qilce) != "") ilce = " / " + uyeadresbul_ilce(qsehir, qilce);
