@@ -808,7 +808,7 @@ namespace ZalreTix1001Service
         }
         public string BinBirSiparis_Kategori_Kayit(string entegrasyontur, string entegrasyonid, string categoryid, string categoryname)
         {
-            string entegrasyonkategoriid = Veri_Bul("select * from tbl_entegrasyonkategori where categoryid = '" + Guvenli(categoryid) + "'", "entegrasyonkategoriid");
+            string entegrasyonkategoriid = Veri_Bul("select * from tbl_entegrasyonkategori where categoryid = '" + Guvenli(categoryid) + "' and entegrasyonid = '" + Guvenli(entegrasyonid) + "'", "entegrasyonkategoriid");
             if (entegrasyonkategoriid == "")
             {
                 db.db_connect();
@@ -826,7 +826,7 @@ namespace ZalreTix1001Service
         public void BinBirSiparis_Urun_Kayit(string entegrasyontur, string entegrasyonid, string categoryid, string categoryname, string productid, string productname, string productprice, string productdescription)
         {
             string entegrasyonkategoriid = BinBirSiparis_Kategori_Kayit(entegrasyontur, entegrasyonid, categoryid, categoryname);
-            string entegrasyonurunid = Veri_Bul("select * from tbl_entegrasyonurun where productid = '" + Guvenli(productid) + "'", "entegrasyonurunid");
+            string entegrasyonurunid = Veri_Bul("select * from tbl_entegrasyonurun where productid = '" + Guvenli(productid) + "' and entegrasyonid = '" + Guvenli(entegrasyonid) + "'", "entegrasyonurunid");
             if (entegrasyonurunid == "")
             {
                 db.db_connect();
