@@ -306,11 +306,15 @@ namespace ZalreTix
         }
         private void radioButton_iskonto_tl_CheckedChanged(object sender, EventArgs e)
         {
-            textBox_geneltutar.Text = (siparistutar - Convert.ToDouble(textBox_iskonto.Text)).ToString();
+            double iskonto;
+            double.TryParse(textBox_iskonto.Text, out iskonto);
+            textBox_geneltutar.Text = (siparistutar - iskonto).ToString();
         }
         private void radioButton_iskonto_yuzde_CheckedChanged(object sender, EventArgs e)
         {
-            textBox_geneltutar.Text = (siparistutar - ((siparistutar / 100) * Convert.ToDouble(textBox_iskonto.Text))).ToString();
+            double iskonto;
+            double.TryParse(textBox_iskonto.Text, out iskonto);
+            textBox_geneltutar.Text = (siparistutar - ((siparistutar / 100) * iskonto)).ToString();
         }
         #endregion
 
@@ -366,8 +370,7 @@ namespace ZalreTix
                 }
                 else
                 {
-                    sorgu.masa_siparis_sil(siparisdetayid);
-                    siparis_doldur();
+                    button_sil_Click(sender, e);
                 }
             }
         }
@@ -1220,6 +1223,7 @@ namespace ZalreTix
             Array.Sort(sor);
             foreach (string k in sor)
             {
+                if (k == null) continue;
                 string aciklama = k.Substring(0, k.IndexOf('|'));
                 string uruncarpanid = k.Substring(k.IndexOf('|') + 1);
 
@@ -1288,7 +1292,7 @@ namespace ZalreTix
                 if (urun_alturun != "")
                 {
                     if (urun_alturun.IndexOf("," + dr["urunaltid"].ToString() + ",") != -1 && btn.Tag.ToString() == "alt") btn.BackColor = Color.LawnGreen;
-                    else if (urun_alturun.IndexOf(dr["urunaltid"].ToString() + ",") != -1 && btn.Tag.ToString() == "alt") btn.BackColor = Color.LawnGreen;
+                    else if (urun_alturun.IndexOf(dr["urunaltid"].ToString() + ",") == 0 && btn.Tag.ToString() == "alt") btn.BackColor = Color.LawnGreen;
                 }
                 panel_ekurun.Controls.Add(btn);
                 btn.Click += Alturun_Click;

@@ -1100,7 +1100,7 @@ namespace ZalreTix
                 {
                     if (urun_alturun.IndexOf("," + sorgu["urunaltid"].ToString() + ",") != -1 && alturun.Tag.ToString() == "alt")
                         alturun.BackColor = Color.LawnGreen;
-                    else if (urun_alturun.IndexOf(sorgu["urunaltid"].ToString() + ",") != -1 && alturun.Tag.ToString() == "alt")
+                    else if (urun_alturun.IndexOf(sorgu["urunaltid"].ToString() + ",") == 0 && alturun.Tag.ToString() == "alt")
                         alturun.BackColor = Color.LawnGreen;
                 }
                 panel_ekurun.Controls.Add(alturun);

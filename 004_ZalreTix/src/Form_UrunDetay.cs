@@ -268,12 +268,9 @@ namespace ZalreTix
                         button.Tag = "alt";
                         if (urun_alturun != "")
                         {
-                            // The second test matches "id," anywhere. A shorter id can therefore
-                            // also light up when a longer id ending in the same digits is
-                            // selected, e.g. "2," inside ",12,".
                             if (urun_alturun.IndexOf("," + dr["urunaltid"].ToString() + ",") != -1 && button.Tag.ToString() == "alt")
                                 button.BackColor = System.Drawing.Color.LawnGreen;
-                            else if (urun_alturun.IndexOf(dr["urunaltid"].ToString() + ",") != -1 && button.Tag.ToString() == "alt")
+                            else if (urun_alturun.IndexOf(dr["urunaltid"].ToString() + ",") == 0 && button.Tag.ToString() == "alt")
                                 button.BackColor = System.Drawing.Color.LawnGreen;
                         }
                         // An extra without a price is never added to the panel, although its slot
