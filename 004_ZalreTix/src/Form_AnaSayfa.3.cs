@@ -853,7 +853,7 @@ namespace ZalreTix
         {
             if (sorgu.siparisid_telefon_bul(siparisid) != "")
             {
-                if (sorgu.siparisid_telefon_bul(siparisid).Substring(0, 1) == "5")
+                if (sorgu.siparisid_telefon_bul(siparisid).StartsWith("5", StringComparison.Ordinal))
                 {
                     sorgu.sms_gonder("TEK", sorgu.siparisid_telefon_bul(siparisid), sorgu.teslim_sms_metin(), "");
                 }
@@ -868,9 +868,8 @@ namespace ZalreTix
                 {
                     try
                     {
-                        // Only numbers starting with "5" get a notification row; an empty number
-                        // throws here and the catch drops the notification.
-                        if (sorgu.siparisid_telefon_bul(siparisid).Substring(0, 1) == "5")
+                        // Only numbers starting with "5" get a notification row.
+                        if (sorgu.siparisid_telefon_bul(siparisid).StartsWith("5", StringComparison.Ordinal))
                         {
                             db.db_connect(sorgu.sunucu_ip());
                             db.insert_values("gsm", sorgu.siparisid_telefon_bul(siparisid));

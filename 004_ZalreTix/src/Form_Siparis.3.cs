@@ -364,7 +364,7 @@ namespace ZalreTix
             {
                 if (sorgu.onay_sms())
                 {
-                    if (textBox_uyetelefon.Text.Substring(0, 1) == "5")
+                    if (textBox_uyetelefon.Text.StartsWith("5", StringComparison.Ordinal))
                     {
                         if (sorgu.Veri_Bul("tbl_ayarprogram", "", "smsuyarimesajgoster", "*") == "Y")
                         {
@@ -507,7 +507,7 @@ namespace ZalreTix
                 {
                     if (sorgu.durum_sms())
                     {
-                        if (textBox_uyetelefon.Text.Substring(0, 1) == "5")
+                        if (textBox_uyetelefon.Text.StartsWith("5", StringComparison.Ordinal))
                             sorgu.sms_gonder("TEK", textBox_uyetelefon.Text, sorgu.durum_sms_metin(), "");
                         sorgu.gelensiparisid_durum(gelensiparisid, "MESAJ");
                     }
@@ -583,7 +583,7 @@ namespace ZalreTix
 
         private void Form_Siparis_KeyPress(object sender, KeyPressEventArgs e)
         {
-            barkod += e.KeyChar.ToString();
+            if (e.KeyChar != '\r') barkod += e.KeyChar.ToString();
         }
 
         private void textBox_uyetelefon_KeyPress(object sender, KeyPressEventArgs e)

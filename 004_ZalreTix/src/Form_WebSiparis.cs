@@ -1114,7 +1114,7 @@ namespace ZalreTix
         /// </summary>
         private void musteri_sms(String siparisid, String elemanid)
         {
-            if (sorgu.siparisid_telefon_bul(siparisid).Substring(0, 1) == "5")
+            if (sorgu.siparisid_telefon_bul(siparisid).StartsWith("5", StringComparison.Ordinal))
             {
                 db.db_connect(sorgu.sunucu_ip());
                 db.insert_values("gsm", sorgu.siparisid_telefon_bul(siparisid));

@@ -450,9 +450,8 @@ namespace ZalreTix
                     }
                     else
                     {
-                        // Only numbers whose first digit is "5" are queued. The phone label must
-                        // be non-empty for Substring to succeed.
-                        if (label_telefon.Text.Substring(0, 1) == "5")
+                        // Only numbers whose first digit is "5" are queued.
+                        if (label_telefon.Text.StartsWith("5", StringComparison.Ordinal))
                         {
                             db.db_connect(sorgu.sunucu_ip());
                             db.insert_values("gsm", label_telefon.Text);

@@ -577,9 +577,8 @@ namespace ZalreTix
                     }
                     else
                     {
-                        // SMS is sent only to numbers whose first digit is "5". An empty
-                        // label_telefon would make Substring throw.
-                        if (label_telefon.Text.Substring(0, 1) == "5")
+                        // SMS is sent only to numbers whose first digit is "5".
+                        if (label_telefon.Text.StartsWith("5", StringComparison.Ordinal))
                         {
                             db.db_connect(sorgu.sunucu_ip());
                             db.insert_values("gsm", label_telefon.Text);
