@@ -125,6 +125,7 @@ namespace ZalreTix
 
         private void dataGridView_AnaSayfaAyar_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0) return;
             index = 0;
             yeniindex = 0;
             gridid = dataGridView_AnaSayfaAyar.Rows[e.RowIndex].Cells["gridid"].Value.ToString();

@@ -751,6 +751,7 @@ namespace ZalreTix
         private void button_ysbildirim_Click(object sender, EventArgs e)
         {
             SoundPlayer simpleSound = new SoundPlayer();
+            if (comboBox_ysbildirim.SelectedItem == null) return;
             string ysbildirim = comboBox_ysbildirim.SelectedItem.ToString();
             if (ysbildirim == "orjinal")
                 simpleSound.Stream = Properties.Resources.ysorjinal;
@@ -776,6 +777,7 @@ namespace ZalreTix
         private void button_1001bildirim_Click(object sender, EventArgs e)
         {
             SoundPlayer simpleSound = new SoundPlayer();
+            if (comboBox_1001bildirim.SelectedItem == null) return;
             string ysbildirim = comboBox_1001bildirim.SelectedItem.ToString();
             // Only "orjinal" differs from the other sound button. Every other name plays the same
             // shared resource.

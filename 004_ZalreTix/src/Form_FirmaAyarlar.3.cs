@@ -90,7 +90,7 @@ namespace ZalreTix
         private void button_gybildirim_Click(object sender, EventArgs e)
         {
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
-            // SelectedItem is null when nothing is chosen, and ToString would then throw.
+            if (comboBox_gybildirim.SelectedItem == null) return;
             string seslinot = comboBox_gybildirim.SelectedItem.ToString(); 
                 if (seslinot == "orjinal")
                     player.Stream = Properties.Resources.ysorjinal;
@@ -122,6 +122,7 @@ namespace ZalreTix
             System.Media.SoundPlayer player = new System.Media.SoundPlayer();
             // Same lookup as the other preview button, driven by the second combo box; the names
             // must match the resource list in both places.
+            if (comboBox_tybildirim.SelectedItem == null) return;
             string seslinot = comboBox_tybildirim.SelectedItem.ToString();
             if (seslinot == "orjinal")
                 player.Stream = Properties.Resources.ysorjinal;
