@@ -718,7 +718,7 @@ namespace CaltaNix
                                                         "left join tbl_siparis on tbl_kasa.siparisid = tbl_siparis.siparisid  \r\n                        " +
                                                         "where tbl_siparis.iptal = 'N' and tbl_kasa.veresiye = 'Y'\r\n                        " +
                                                         "union \r\n                        " +
-                                                        "select 'Veresiye Siparis Tutarı' as aciklama,CONVERT(format(tbl_kasa.siparistutar,2),CHAR) as toplam,'TL' as uzanti from tbl_kasa  \r\n                        " +
+                                                        "select 'Veresiye Siparis Tutarı' as aciklama,CONVERT(format(sum(tbl_kasa.siparistutar),2),CHAR) as toplam,'TL' as uzanti from tbl_kasa  \r\n                        " +
                                                         "left join tbl_siparis on tbl_kasa.siparisid = tbl_siparis.siparisid  \r\n                        " +
                                                         "where tbl_siparis.iptal = 'N' and tbl_kasa.veresiye = 'Y'");
 
@@ -2153,7 +2153,7 @@ namespace CaltaNix
                     if (paraustu == "YOK") paraustu = "";
                     if (indirimtutar == "0") indirimtutar = "";
 
-                    if (siparistur == "GY") { for (; telefon.Substring(0, 1) == "0"; telefon = telefon.Substring(1)) { }; telefon = "8503469382 / " + telefon; }
+                    if (siparistur == "GY") { for (; telefon != "" && telefon.Substring(0, 1) == "0"; telefon = telefon.Substring(1)) { }; telefon = "8503469382 / " + telefon; }
                     if (teslimzaman != "") teslimzaman = Convert.ToDateTime(CodeÖzellik.Yazı(dr["teslimzaman"])).ToShortTimeString();
                     if (aciklamaadres == "Adres Açıklama") aciklamaadres = "";
                     if (aciklamaadres != "") aciklamaadres = " (" + aciklamaadres + ")";
@@ -2372,7 +2372,7 @@ namespace CaltaNix
                     if (paraustu == "YOK") paraustu = "";
                     if (indirimtutar == "0") indirimtutar = "";
 
-                    if (siparistur == "GY" && telefon.Substring(0, 1) == "0") telefon = "8503469382 / " + telefon.Substring(5, 5);
+                    if (siparistur == "GY" && telefon.Length >= 10 && telefon.Substring(0, 1) == "0") telefon = "8503469382 / " + telefon.Substring(5, 5);
 
                     if (garson == "false") garson = "";
 
