@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using MySql.Data.MySqlClient;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 namespace ZalreTix
@@ -424,12 +425,18 @@ namespace ZalreTix
 			db.db_connect(sunucu_ip());
 			string sql = "select * from tbl_siparisdetay where siparisid = '" + siparisid + "' and iptal = 'N' and ikram = 'N' and onayeleman is not null";
 			MySqlDataReader dr = db.sql_query_select(sql);
+			List<string[]> satirlar = new List<string[]>();
 			while (dr.Read())
 			{
-				tutar += (Convert.ToDouble(dr["adet"].ToString()) - kasa_siparisdetay_adet_bul(dr["siparisdetayid"].ToString())) * Convert.ToDouble(dr["fiyat"].ToString());
+				satirlar.Add(new string[] { dr["adet"].ToString(), dr["siparisdetayid"].ToString(), dr["fiyat"].ToString() });
 			}
 			dr.Close();
 			db.Close();
+			// The helper opens and closes the same db object, so it runs after this reader is closed.
+			foreach (string[] satir in satirlar)
+			{
+				tutar += (Convert.ToDouble(satir[0]) - kasa_siparisdetay_adet_bul(satir[1])) * Convert.ToDouble(satir[2]);
+			}
 			return tutar;
 		}
 
