@@ -12,8 +12,7 @@ namespace SelneNix
 {
     /// <summary>
     /// Sync logic between the local database and the web service. Every helper opens and closes the
-    /// shared Mysql instance itself, so helpers called while a reader is open reconnect the same
-    /// object.
+    /// shared Mysql instance itself; a reader kept open across helper calls has its own instance.
     /// </summary>
     class Sorgu
     {
@@ -255,6 +254,7 @@ namespace SelneNix
         /// </summary>
         public void sube_gonder()
         {
+            Mysql kasadb = new Mysql();
             try
             {
                 string sepetid = string.Empty;
@@ -274,12 +274,12 @@ namespace SelneNix
                 string paraustu = string.Empty;
                 string geneltutar = string.Empty;
 
-                db.db_connect();
+                kasadb.db_connect();
                 // The filter on subegonder, webuyeid, webuyeadresid and sepetid decides which rows
                 // are eligible; the close-out step depends on sepetid becoming non-null.
                 string sql = "select tbl_kasa.sepetid,tbl_kasa.siparistur,tbl_kasa.\r\n                kasaid,tbl_kasa.uyeid,webuyeid,tbl_kasa.uyeadresid,webuyeadresid,adres,subeid,tbl_kasa.odemezaman,siparisaciklama,\r\n                teslimzaman,odemetipi,paraustu,geneltutar from tbl_kasa  \r\n                left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid  \r\n                left join tbl_uye on tbl_uye.uyeid = tbl_kasa.uyeid  \r\n                left join tbl_uyeadres on tbl_uyeadres.uyeadresid = tbl_kasa.uyeadresid  \r\n                where subegonder = 'Y' and webuyeid is not null and webuyeadresid is not null and sepetid is null limit 1";
 
-                MySqlDataReader r = db.sql_query_select(sql);
+                MySqlDataReader r = kasadb.sql_query_select(sql);
                 if (r.Read())
                 {
                     sepetid = r["sepetid"].ToString();
@@ -298,8 +298,8 @@ namespace SelneNix
                     // The delivery time goes in the same format; a zero or empty one (Hemen) goes as the
                     // zero date, which the branch stores for "Hemen".
                     teslimzaman = r["teslimzaman"] is DateTime teslim && teslim != DateTime.MinValue ? teslim.ToString("yyyy-MM-dd HH:mm:ss") : "0000-00-00 00:00:00";
-                    // Nested lookups reconnect db while r is still being read from the old
-                    // connection; every field needed must be read before the web call.
+                    // Nested lookups reconnect the shared db while r, which has its own
+                    // connection in kasadb, stays open.
                     adres = uyeadres_bul(uyeadresid);
                     odemetipi = r["odemetipi"].ToString();
                     odemekod = kasaid_odemekod_bul(kasaid);
@@ -338,10 +338,11 @@ namespace SelneNix
                     }
                 }
                 r.Close();
-                db.Close();
+                kasadb.Close();
             }
             catch (Exception ex)
             {
+                kasadb.Close();
                 db.Close();
                 if (Program.test)
                     MessageBox.Show(ex.ToString());
@@ -356,6 +357,7 @@ namespace SelneNix
         public void sube_detay_gonder(string kasaid, string siparistur, string sepetid)
         {
             detay_hata = false;
+            Mysql kasadetaydb = new Mysql();
             try
             {
                 string sepetdetayid = string.Empty;
@@ -369,7 +371,7 @@ namespace SelneNix
                 string detay = string.Empty;
                 string detayyazi = string.Empty;
 
-                db.db_connect();
+                kasadetaydb.db_connect();
                 string sql = string.Empty;
                 
                 if (siparistur == "YS")
@@ -382,7 +384,7 @@ namespace SelneNix
 
                 }
 
-                MySqlDataReader r = db.sql_query_select(sql);
+                MySqlDataReader r = kasadetaydb.sql_query_select(sql);
                 // Each line is closed locally by storing the reply as sepetdetayid, so a rerun
                 // skips lines already sent.
                 while (r.Read())
@@ -423,12 +425,13 @@ namespace SelneNix
                     }
                 }
                 r.Close();
-                db.Close();
+                kasadetaydb.Close();
                 
             }
             catch (Exception txt2)
             {
                 detay_hata = true;
+                kasadetaydb.Close();
                 db.Close();
                 if (Program.test)
                     MessageBox.Show(txt2.ToString());
@@ -599,17 +602,18 @@ namespace SelneNix
         }
 
         /// <summary>
-        /// Polls the online status of each active branch. Each check reopens db while r is being
-        /// read, so the loop relies on the reader having already buffered its rows.
+        /// Polls the online status of each active branch. Each check reopens the shared db while r,
+        /// which has its own connection in subedb, is being read.
         /// </summary>
         public void subedurum_al()
         {
+            Mysql subedb = new Mysql();
             try
             {
-                db.db_connect();
+                subedb.db_connect();
                 string sql = "select * from tbl_sube where subeaktif = 'Y'";
 
-                MySqlDataReader r = db.sql_query_select(sql);
+                MySqlDataReader r = subedb.sql_query_select(sql);
 
                 while (r.Read())
                 {
@@ -619,10 +623,11 @@ namespace SelneNix
                 }
                 r.Close();
 
-                db.Close();
+                subedb.Close();
             }
             catch (Exception txt123)
             {
+                subedb.Close();
                 db.Close();
                 if (Program.test)
                     MessageBox.Show(txt123.ToString());

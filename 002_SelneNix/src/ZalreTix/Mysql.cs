@@ -253,7 +253,7 @@ namespace ZalreTix
 
         public void Close()
         {
-            this.connection.Close();
+            if (this.connection != null) this.connection.Close();
         }
 
     }

@@ -529,13 +529,14 @@ namespace RalroRo
 
         public void WebSiparis_Gonder()
         {
+            Mysql siparisdb = new Mysql();
             try
             {
-                db.db_connect();
+                siparisdb.db_connect();
                 string sql = @"select * from tbl_siparis  
                 left join tbl_gelensiparis on tbl_gelensiparis.gelensiparisid = tbl_siparis.gelensiparisid  
                 where siparistur = 'WEB' and guncelle = 'Y' limit 1";
-                MySqlDataReader reader = db.sql_query_select(sql);
+                MySqlDataReader reader = siparisdb.sql_query_select(sql);
                 while (reader.Read())
                 {
                     string websiparisid = reader["websiparisid"].ToString();
@@ -564,10 +565,11 @@ namespace RalroRo
                     }
                 }
                 reader.Close();
-                db.Close();
+                siparisdb.Close();
             }
             catch(Exception err)
             {
+                siparisdb.Close();
                 db.Close();
                 if (SydeTix.Program.test)
                 MessageBox.Show(err.ToString());

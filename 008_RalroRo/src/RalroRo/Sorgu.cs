@@ -29,11 +29,12 @@ namespace RalroRo
         
         public void sms_gonder()
         {
+            ZalreTix.Mysql smsdb = new ZalreTix.Mysql();
             try 
             {
-                db.db_connect();
+                smsdb.db_connect();
                 string sms = "select * from tbl_sms where gonderildi = 'N' and periyodik = 'N' and ((tur = 'TEK' and TIMESTAMPDIFF(MINUTE,smstarih,now()) < 10) or (tur != 'TEK' and TIMESTAMPDIFF(MINUTE,smstarih,now()) < 30)) limit 1";
-                MySqlDataReader sms_read = db.sql_query_select(sms);
+                MySqlDataReader sms_read = smsdb.sql_query_select(sms);
                 if (sms_read.Read())
                 {
                     string firmaid = firmaid_bul();
@@ -62,10 +63,11 @@ namespace RalroRo
                     
                 }
                 sms_read.Close();
-                db.Close();
+                smsdb.Close();
             }
             catch (Exception hata)
             {
+                smsdb.Close();
                 db.Close();
                 if ( Program.test ) System.Windows.Forms.MessageBox.Show( hata.ToString() );
             }

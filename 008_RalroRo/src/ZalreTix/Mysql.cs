@@ -223,7 +223,7 @@ namespace ZalreTix
 
         public void Close()
         {
-            connection.Close();
+            if (connection != null) connection.Close();
         }
     }
 }

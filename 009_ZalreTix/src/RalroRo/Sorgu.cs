@@ -128,7 +128,7 @@ namespace RalroRo
             catch (Exception ex)
             {
                 // Close is called on the shared db object; if the connection was never opened by
-                // this instance, Close throws inside the catch.
+                // this instance, Close does nothing.
                 db.Close();
                 if (PelreFen.Program.test) MessageBox.Show(ex.ToString());
             }
@@ -243,16 +243,16 @@ namespace RalroRo
         /// </summary>
         public void mesaj_gonder()
         {
+            Mysql mesajdb = new Mysql();
             try
             {
-                db.db_connect();
+                mesajdb.db_connect();
                 string query = "select * from tbl_mesaj where mesajgonder = 'Y' limit 1";
-                MySqlDataReader dr = db.sql_query_select(query);
+                MySqlDataReader dr = mesajdb.sql_query_select(query);
                 if (dr.Read())
                 {
                     // firmaid_bul and mesaj_gonder_kapat reopen the shared db connection while
-                    // this reader is still open, so the connection object behind dr is replaced
-                    // before dr.Close.
+                    // this reader, which has its own connection in mesajdb, stays open.
                     string firmaid = firmaid_bul();
                     string mesajid = dr["mesajid"].ToString();
                     string elemanid = dr["elemanid"].ToString();
@@ -275,10 +275,11 @@ namespace RalroRo
                     }
                 }
                 dr.Close();
-                db.Close();
+                mesajdb.Close();
             }
             catch (Exception ex)
             {
+                mesajdb.Close();
                 db.Close();
                 if (PelreFen.Program.test) MessageBox.Show(ex.ToString());
             }
@@ -303,6 +304,7 @@ namespace RalroRo
         /// </summary>
         public void kurye_gonder()
         {
+            Mysql kuryedb = new Mysql();
             try
             {
                 string firmaid = string.Empty;
@@ -310,12 +312,12 @@ namespace RalroRo
                 string kasaid = string.Empty;
                 string kasawebid = string.Empty;
                 string tutar = string.Empty;
-                db.db_connect();
+                kuryedb.db_connect();
                 string query = @"select * from tbl_kasa 
                 left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid
                 left join tbl_eleman on tbl_siparis.kuryeeleman = tbl_eleman.elemanid
                 where tbl_kasa.kuryeguncelle = 'Y' and kurye = 'Y' and aktif = 'Y' and sil = 'N' and kasawebid is not null limit 1";
-                MySqlDataReader dr = db.sql_query_select(query);
+                MySqlDataReader dr = kuryedb.sql_query_select(query);
                 if (dr.Read())
                 {
                     firmaid = firmaid_bul();
@@ -345,10 +347,11 @@ namespace RalroRo
                     }
                 }
                 dr.Close();
-                db.Close();
+                kuryedb.Close();
             }
             catch (Exception ex)
             {
+                kuryedb.Close();
                 db.Close();
                 if (PelreFen.Program.test) MessageBox.Show(ex.ToString());
             }
@@ -387,6 +390,7 @@ namespace RalroRo
         /// </summary>
         public void uzakkurye_gonder()
         {
+            Mysql uzakkuryedb = new Mysql();
             try
             {
                 if (tool.Veri_Bul("tbl_ayar", "", "uzakkuryeaktif") == "Y")
@@ -401,14 +405,14 @@ namespace RalroRo
                     string odemetipi = string.Empty;
                     string odemezaman = string.Empty;
                     string tutar = string.Empty;
-                    db.db_connect();
+                    uzakkuryedb.db_connect();
                     string query = @"select * from tbl_kasa 
                     left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid
                     left join tbl_eleman on tbl_siparis.kuryeeleman = tbl_eleman.elemanid
                     left join tbl_uye on tbl_kasa.uyeid = tbl_uye.uyeid
                     left join tbl_uyeadres on tbl_kasa.uyeadresid = tbl_uyeadres.uyeadresid
                     where tbl_kasa.kuryeguncelle = 'Y' and tbl_eleman.uzakkurye = 'Y' and tbl_eleman.aktif = 'Y' and tbl_eleman.sil = 'N' and kasawebid is not null limit 1";
-                    MySqlDataReader dr = db.sql_query_select(query);
+                    MySqlDataReader dr = uzakkuryedb.sql_query_select(query);
                     if (dr.Read())
                     {
                         firmaid = firmaid_bul();
@@ -445,11 +449,12 @@ namespace RalroRo
                         }
                     }
                     dr.Close();
-                    db.Close();
+                    uzakkuryedb.Close();
                 }
             }
             catch (Exception ex)
             {
+                uzakkuryedb.Close();
                 db.Close();
                 if (PelreFen.Program.test) MessageBox.Show(ex.ToString());
             }

@@ -265,7 +265,7 @@ namespace ZalreTix
 
         public void Close()
         {
-            connection.Close();
+            if (connection != null) connection.Close();
         }
     }
 }
