@@ -121,7 +121,7 @@ namespace OrderJobs.Tests
         [Fact]
         public void Serial_caller_id_records_are_parsed_by_device_type()
         {
-            string çift = Numara(), tek9 = Numara(), tek0 = Numara(), yerel = "2" + new Random().Next(100000, 999999), kapalı = Numara();
+            string çift = Numara(), sonraki = "54" + çift.Substring(2), tek9 = Numara(), tek0 = Numara(), yerel = "2" + new Random().Next(100000, 999999), kapalı = Numara();
             string gün = DateTime.Now.ToString("MMdd");
             Ekran.Çalıştır(() =>
             {
@@ -130,6 +130,8 @@ namespace OrderJobs.Tests
                 Assert.Null(Satır(f, çift, 3));
                 Gönder(çift.Substring(4) + "SON\r\n");
                 Assert.NotNull(Satır(f, çift));
+                Gönder("SON\r\nTelefon:0" + sonraki + "SON\r\n");   // a stray end mark before the label
+                Assert.NotNull(Satır(f, sonraki));
 
                 Gönder("Telefon:GIZLI SON\r\n");
                 Assert.Null(Satır(f, "GIZLI", 5));
@@ -152,7 +154,7 @@ namespace OrderJobs.Tests
                 Assert.NotNull(Satır(f, "232" + yerel));
             });
             Assert.Equal("0", Ekran.Tek("select count(*) from tbl_gelensiparis where numara in ('GIZLI', @p0)", kapalı));
-            Ekran.Yaz("delete from tbl_gelensiparis where numara in (@p0,@p1,@p2,@p3)", çift, tek9, tek0, "232" + yerel);
+            Ekran.Yaz("delete from tbl_gelensiparis where numara in (@p0,@p1,@p2,@p3,@p4)", çift, sonraki, tek9, tek0, "232" + yerel);
         }
     }
 }

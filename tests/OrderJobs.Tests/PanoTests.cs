@@ -77,6 +77,9 @@ namespace OrderJobs.Tests
                 Form_AnaSayfa f = Pano();
                 Assert.True(Listede(f, salon));
                 Assert.True(Listede(f, ys));
+                Ekran.Kontrol<ToolStripTextBox>(f, "toolStripTextBox_ara").Text = ad + " Sokak";   // an address kept on the till row
+                Ekran.Çağır(f, "ara_islem_hesap");
+                Assert.True(Listede(f, salon));
 
                 Ekran.Yaz("update tbl_ayarprogram set firmakisitlamasiparis = ',SALON,TEL,'");
                 Ekran.Çağır(f, "toplam_siparis_listele");

@@ -169,6 +169,54 @@ namespace OrderJobs.Tests
             Assert.Equal("BEKLIYOR", Ekran.Tek("select kuryeislem from tbl_kasa where kasaid = @p0", g[2]));
         }
 
+        // A payment type that is not offered on the screen: the order is approved and keeps it.
+        [Theory]
+        [InlineData("WEB")]
+        [InlineData("YS")]
+        [InlineData("GY")]
+        [InlineData("TY")]
+        [InlineData("1001")]
+        public void Order_paid_by_a_type_not_offered_is_approved_and_keeps_it(string tur)
+        {
+            long[] g = Gelen(tur, tur + "-" + ad);
+            long kart = Ekran.Yaz("insert into tbl_odemetipi (odemetanim,odemesec,odemegizle,odemesira) values (@p0,'N','N',0)", ad + " Kart");
+            Ekran.Yaz("update tbl_kasa set odemetipi = @p0 where kasaid = @p1", kart, g[2]);
+            Ekran.Çalıştır(() => Ekran.Tıkla(Aç(g[0]), "button_onay"));
+            Ekran.Yaz("delete from tbl_odemetipi where odemeid = @p0", kart);
+            Onaylı(g, tur != "1001");
+            Assert.Equal(kart.ToString(), Ekran.Tek("select odemetipi from tbl_kasa where kasaid = @p0", g[2]));
+        }
+
+        // While the reject note is written, neither Enter nor the auto-approve timer approves the order.
+        [Theory]
+        [InlineData("YS")]
+        [InlineData("GY")]
+        [InlineData("TY")]
+        public void Order_being_rejected_is_not_approved_by_Enter_or_the_timer(string tur)
+        {
+            long hesap = 0;
+            if (tur == "GY")   // its screen reads the cancel options of the order's account
+            {
+                Ekran.Tester("gyhesap", "{\"restaurantId\":\"r" + ad + "\",\"appSecretKey\":\"a" + ad + "\",\"restaurantSecretKey\":\"k" + ad + "\",\"name\":\"" + ad + "\",\"token\":\"t" + ad + "\"}");
+                Ekran.Tester("gysiparis", "{\"id\":\"GY-" + ad + "\",\"restaurantId\":\"r" + ad + "\",\"totalPrice\":40}");
+                Ekran.Tester("gyiptalnedeni", "[{\"id\":\"g1\",\"message\":\"Ürün kalmadı\"}]");
+                hesap = Hesap("GetirYemek", "a" + ad, "k" + ad, "t" + ad);
+            }
+            long[] g = Gelen(tur, tur + "-" + ad, hesap);
+            Ekran.Çalıştır(() =>
+            {
+                Form f = Aç(g[0]);
+                Ekran.Tıkla(f, "button_iptal");
+                Ekran.Kontrol<TextBox>(f, "textBox_ys_iptal").Text = "Müşteriye ulaşılamadı";
+                Ekran.Çağır(f, f.Name + "_KeyDown", f, new KeyEventArgs(Keys.Return));
+                Ekran.Yaz("update tbl_ayarprogram set otomatikonay = 'Y'");
+                Ekran.Çağır(f, "timer_onay_Tick", null, EventArgs.Empty);
+                Application.DoEvents();
+                Assert.True(f.Visible);
+            });
+            Assert.Equal("N", Ekran.Tek("select onay from tbl_siparis where siparisid = @p0", g[1]));
+        }
+
         // Reject: the reason list of the platform, a reason and a note; the courier row becomes IPTAL.
         void Reddet(long[] g, string iptalpaneli, string not, string neden, string nedenid)
         {

@@ -80,6 +80,22 @@ namespace Platform.Tests
             Assert.Equal("Getir Kuryesine Teslim Edilecek !", Deger("select aciklama from tbl_uyeadres where gyuyeadresid = @p0", "kro2" + g));
         }
 
+        // "code" in the customer's note, an address without a description and a line without displayInfo: the order and its
+        // line are still written.
+        [Fact]
+        public void Order_with_code_in_its_note_and_optional_fields_left_out_is_written_with_its_line()
+        {
+            Cuzdan();
+            Hesap("GetirYemek", app, rest);
+            JObject s = Siparis("n1" + g, "5" + g, new { id = "ad5" + g, address = "İnönü Sok. 2", aptNo = "1", floor = "1", doorNo = "1" }, 1, Urun("l1", "p1" + g, "Hamburger", 1, 120));
+            s["clientNote"] = "Kapı code 1234";
+            ((JObject)s["products"][0]).Remove("displayInfo");
+            Tester("gysiparis", new[] { s });
+            Cagir(sorgu, "YemekGetir_Urun");
+            Cagir(sorgu, "YemekGetir_Login", new object[] { null });
+            Assert.Equal("Hamburger", Deger("select group_concat(d.entegrasyonurunad) from tbl_gelensiparis g join tbl_siparisdetay d on d.gelensiparisid = g.gelensiparisid where g.websiparisid = @p0", "n1" + g));
+        }
+
         [Fact]
         public void Order_state_out_sends_verify_prepare_and_cancel_from_kuryeislem()
         {

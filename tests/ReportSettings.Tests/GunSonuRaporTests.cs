@@ -57,6 +57,9 @@ namespace ReportSettings.Tests
                 Assert.Equal("50.00 TL", g.Rows[0].Cells["toplamtutar"].Value.ToString());
                 Assert.Equal("Mail", g.Columns[0].HeaderText);
                 Assert.Equal("Excel", g.Columns[1].HeaderText);
+                int sütunlar = g.Columns.Count;
+                Ekran.Tıkla(f, "button_GünSonu_Sıfırla");   // listed again
+                Assert.Equal(sütunlar, g.Columns.Count);
 
                 Ekran.Çağır(f, "dataGridView_GünSonu_Liste_CellDoubleClick", g, new DataGridViewCellEventArgs(Sütun(g, "gunsonuzaman"), 0));
                 Assert.Contains(Ekran.Kontrol<ListBox>(f, "listBox_GunSonu_TopluÜrünRapor").Items.Cast<object>(), i => i.ToString().Contains(ad + " Pide"));

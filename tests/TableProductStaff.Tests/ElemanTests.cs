@@ -72,5 +72,26 @@ namespace TableProductStaff.Tests
                 Ekran.Mesajlar);
             Assert.Equal(new[] { "Y|N|55|5321234567|Y|N|" + mesai }, Ekran.Sorgu("select garson,kasiyer,sifre,ceptel,sil,aktif,mesaiid from tbl_eleman where elemanid = @p0", id));
         }
+
+        // A new person entered after a manager was selected starts blank: none of the manager's roles are saved with it.
+        [Fact]
+        public void New_person_after_a_manager_was_selected_gets_only_the_roles_ticked()
+        {
+            long müdür = Ekran.Yaz("insert into tbl_eleman (adsoyad,cinsiyet,yonetici,kasiyer,sifre,aktif,sil) values ('TEST GARSON MÜDÜR','1','Y','Y','77','Y','N')");
+            Ekran.Çalıştır(() =>
+            {
+                Form_ElemanTanimla f = new Form_ElemanTanimla();
+                Ekran.Aç(f);
+                Tıkla(f, müdür.ToString());
+                Tıkla(f, "ekle");
+                Ekran.Kontrol<TextBox>(f, "textBox_adsoyad").Text = "TEST GARSON VELİ";
+                Ekran.Kontrol<RadioButton>(f, "radioButton_erkek").Checked = true;
+                Ekran.Kontrol<CheckBox>(f, "checkBox_garson").Checked = true;
+                Ekran.Kontrol<TextBox>(f, "textBox_sifre").Text = "56";
+                Ekran.Tıkla(f, "button_kaydet");
+            });
+            Assert.Equal(new[] { "Y|N|N" }, Ekran.Sorgu("select garson,kasiyer,yonetici from tbl_eleman where adsoyad = 'TEST GARSON VELİ'"));
+            Assert.Equal(new[] { "Y|Y" }, Ekran.Sorgu("select kasiyer,yonetici from tbl_eleman where elemanid = @p0", müdür));
+        }
     }
 }
