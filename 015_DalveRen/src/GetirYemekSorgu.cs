@@ -442,11 +442,12 @@ namespace DalveRen
         }
         public void GYDurum()
         {
+            MySqlDataReader myData = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'GetirYemek' and entegrasyondurum = 'Y' and entegrasyonupdate = 'Y'";
-                MySqlDataReader myData = db.sql_query_select(sql);
+                myData = db.sql_query_select(sql);
                 while (myData.Read())
                 {
                     string entegrasyonid = myData["entegrasyonid"].ToString();
@@ -483,15 +484,22 @@ namespace DalveRen
                 myData.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (myData != null && !myData.IsClosed)
+                    myData.Close();
+                db.Close();
+                CodeTool.Log("GYDurum : " + ex.Message, "GetirYemek");
+            }
         }
         public void GYDurumKontrol()
         {
+            MySqlDataReader myData = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'GetirYemek' and entegrasyondurum = 'Y'";
-                MySqlDataReader myData = db.sql_query_select(sql);
+                myData = db.sql_query_select(sql);
                 while (myData.Read())
                 {
                     string entegrasyonid = myData["entegrasyonid"].ToString();
@@ -517,10 +525,17 @@ namespace DalveRen
                 myData.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (myData != null && !myData.IsClosed)
+                    myData.Close();
+                db.Close();
+                CodeTool.Log("GYDurumKontrol : " + ex.Message, "GetirYemek");
+            }
         }
         public void GYSiparisDurum()
         {
+            MySqlDataReader myData = null;
             try
             {
                 db.db_connect();
@@ -529,7 +544,7 @@ namespace DalveRen
                 left join tbl_gelensiparis on tbl_gelensiparis.gelensiparisid = tbl_siparis.gelensiparisid  
                 left join tbl_ayarentegrasyon on tbl_ayarentegrasyon.entegrasyonid = tbl_gelensiparis.entegrasyonid
                 where tbl_kasa.siparistur = 'GY' and tbl_siparis.guncelle = 'Y'";
-                MySqlDataReader myData = db.sql_query_select(sql);
+                myData = db.sql_query_select(sql);
                 while (myData.Read())
                 {
                     string siparisid = myData["siparisid"].ToString();
@@ -593,17 +608,24 @@ namespace DalveRen
                 myData.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (myData != null && !myData.IsClosed)
+                    myData.Close();
+                db.Close();
+                CodeTool.Log("GYSiparisDurum : " + ex.Message, "GetirYemek");
+            }
         }
         #endregion
         #region YemekGetir_Urun
         public void YemekGetir_Urun()
         {
+            MySqlDataReader myData = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'GetirYemek' and entegrasyondurum = 'Y'";
-                MySqlDataReader myData = db.sql_query_select(sql);
+                myData = db.sql_query_select(sql);
                 while (myData.Read())
                 {
                     string entegrasyonid = myData["entegrasyonid"].ToString();
@@ -618,7 +640,13 @@ namespace DalveRen
                 myData.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (myData != null && !myData.IsClosed)
+                    myData.Close();
+                db.Close();
+                CodeTool.Log("YemekGetir_Urun : " + ex.Message, "GetirYemek");
+            }
         }
         public void YemekGetir_Urun_Islem(string entegrasyonid, string entegrasyontur)
         {

@@ -270,7 +270,7 @@ namespace DalveRen
 
         public void Close()
         {
-            connection.Close();
+            if (connection != null) connection.Close();
         }
     }
 }

@@ -174,11 +174,12 @@ namespace ZalreTix
         // YEMEKSEPETİ - SİPARİŞ BİLGİ
         public void YemekSepeti_Siparis(string test = null)
         {
+            MySqlDataReader rdr = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'YemekSepeti' and entegrasyondurum = 'Y'";
-                MySqlDataReader rdr = db.sql_query_select(sql);
+                rdr = db.sql_query_select(sql);
                 while (rdr.Read())
                 {
                     string entegrasyonid = rdr["entegrasyonid"].ToString();
@@ -227,7 +228,13 @@ namespace ZalreTix
                 rdr.Close();
                 db.Close();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                if (rdr != null && !rdr.IsClosed)
+                    rdr.Close();
+                db.Close();
+                CodeTool.Log("YemekSepeti_Siparis : " + ex.Message, "YemekSepeti");
+            }
         }
         // YEMEKSEPETİ - SİPARİŞ MÜŞTERİ KAYIT
         public string YSMusteri(string YemekSepeti_Siparis)
@@ -395,11 +402,12 @@ namespace ZalreTix
         // YEMEKSEPETİ - SİPARİŞ DURUM
         public void YemekSepeti_SiparisDurum()
         {
+            MySqlDataReader rdr = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_siparis  \r\n                left join tbl_kasa on tbl_siparis.siparisid = tbl_kasa.siparisid  \r\n                left join tbl_gelensiparis on tbl_gelensiparis.gelensiparisid = tbl_siparis.gelensiparisid  \r\n                left join tbl_ayarentegrasyon on tbl_ayarentegrasyon.entegrasyonid = tbl_gelensiparis.entegrasyonid\r\n                where tbl_kasa.siparistur = 'YS' and tbl_siparis.guncelle = 'Y'";
-                MySqlDataReader rdr = db.sql_query_select(sql);
+                rdr = db.sql_query_select(sql);
                 while (rdr.Read())
                 {
                     string siparisid = rdr["siparisid"].ToString(); // SİPARİŞ İŞLEM KAYIT ID
@@ -434,8 +442,12 @@ namespace ZalreTix
                 rdr.Close();
                 db.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                if (rdr != null && !rdr.IsClosed)
+                    rdr.Close();
+                db.Close();
+                CodeTool.Log("YemekSepeti_SiparisDurum : " + ex.Message, "YemekSepeti");
             }
         }
 
@@ -444,11 +456,12 @@ namespace ZalreTix
         //--------------------------------------------------------------------------------
         public void YemekSepeti_Durum()
         {
+            MySqlDataReader rdr = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'YemekSepeti' and entegrasyondurum = 'Y'";
-                MySqlDataReader rdr = db.sql_query_select(sql);
+                rdr = db.sql_query_select(sql);
                 while (rdr.Read())
                 {
                     string entegrasyonid = rdr["entegrasyonid"].ToString();
@@ -475,8 +488,12 @@ namespace ZalreTix
                 rdr.Close();
                 db.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                if (rdr != null && !rdr.IsClosed)
+                    rdr.Close();
+                db.Close();
+                CodeTool.Log("YemekSepeti_Durum : " + ex.Message, "YemekSepeti");
             }
         }
 
@@ -513,11 +530,12 @@ namespace ZalreTix
         //--------------------------------------------------------------------------------
         public void YemekSepeti_Urun()
         {
+            MySqlDataReader rdr = null;
             try
             {
                 db.db_connect();
                 string sql = "select * from tbl_ayarentegrasyon where entegrasyontur = 'YemekSepeti' and entegrasyondurum = 'Y'";
-                MySqlDataReader rdr = db.sql_query_select(sql);
+                rdr = db.sql_query_select(sql);
                 while (rdr.Read())
                 {
                     string entegrasyonid = rdr["entegrasyonid"].ToString(); // AYAR ENTEGRASYON TABLO ID
@@ -532,8 +550,12 @@ namespace ZalreTix
                 rdr.Close();
                 db.Close();
             }
-            catch
+            catch (Exception ex)
             {
+                if (rdr != null && !rdr.IsClosed)
+                    rdr.Close();
+                db.Close();
+                CodeTool.Log("YemekSepeti_Urun : " + ex.Message, "YemekSepeti");
             }
         }
         // ÜRÜN VERİ ÇEKME
