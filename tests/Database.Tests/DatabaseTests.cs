@@ -83,7 +83,7 @@ namespace Database.Tests
             string zaman = DateTime.Now.ToString("yyyy-MM-dd H:mm:ss");
             // 003 SydeTix Sorgu / 004 Form_AnaSayfa: the incoming call or web order
             Ekle("tbl_gelensiparis", "websiparisid,tarihsaat,tur,numara,durum,program,bilgi", "", zaman, "TEL", "5321234567", "BEKLEMEDE", "ZalreTix", "");
-            // 004 Form_Siparis.2 / Sorgu.4 / 003: customer and address, '' where the screen has no value
+            // 004 Form_Siparis.Onay / Sorgu.Uye / 003: customer and address, '' where the screen has no value
             string uyeid = Ekle("tbl_uye", "uyegrupid,uyeadsoyad,uyefirma,uyetelefon,guncelle", "1", "Ali Veli", "", "5321234567", "Y");
             Ekle("tbl_uye", "webuyeid,uyegrupid,uyeadsoyad,uyetelefon,siparistoplam,firmasiparis,guncelle", "77", "", "Ayşe", "5330000000", "2", "1", "N");
             string uyeadresid = Ekle("tbl_uyeadres", "uyeid,adres,sehir,ilce,semt,guncelle,aciklama", uyeid, "Atatürk Cd. 5", "34", "1", "2", "Y", "zil bozuk");
@@ -92,10 +92,10 @@ namespace Database.Tests
             string siparisid = Ekle("tbl_siparis", "gelensiparisid,siparistur,sipariszaman", "", "TEL", zaman);
             Ekle("tbl_siparis", "siparistur,sipariszaman,masagrup,masano,masadurum", "SALON", zaman, "A", "3", "D");
             Ekle("tbl_siparis", "gelensiparisid,siparistur,sipariszaman,siparistutar,siparisaciklama,teslimzaman,paraustu,servis", "1", "WEB", zaman, "45.50", "", "", "", "");
-            // 004 Form_Siparis.4 / Form_UrunDetay: the order lines
+            // 004 Form_Siparis.Urun / Form_UrunDetay: the order lines
             string siparisdetayid = Ekle("tbl_siparisdetay", "siparisid,urunid,entegrasyonurunad,kategoriid,entegrasyonkategoriad,adet,carpanid,alturun,fiyat,ikram,iptal,emanet,takas,onayzaman", siparisid, "1", "Adana", "1", "Kebap", "2", "", ",", "45.50", "N", "N", "1", "0", zaman);
             Ekle("tbl_siparisdetay", "siparisid,gelensiparisid,urunid,entegrasyonurunad,kategoriid,entegrasyonkategoriad,carpanid,detay,detayyazi,alturun,adet,fiyat,ikram,emanet,takas,iptal,onayzaman", siparisid, "", "2", "Ayran", "2", "İçecek", "", "", "", ",", "1", "5", "N", "1", "0", "N", zaman);
-            // 004 Form_Siparis.3 / Form_HizliSiparis: the till
+            // 004 Form_Siparis.Kasa / Form_HizliSiparis: the till
             string kasaid = Ekle("tbl_kasa", "hareket,siparistur,siparisid,adisyonid,siparistutar,iskonto,iskontotipi,geneltutar,uyeid,uyeadresid,veresiye,odemetipi,odemeolay,odemezaman,guncelle", "GELIR", "TEL", siparisid, "1", "96.00", "", "P", "96.00", uyeid, uyeadresid, "N", "1", "PARASIALINDI", zaman, "Y");
             Ekle("tbl_kasa", "hareket,siparistur,siparisid,adisyonid,uyesiparisadres,siparistutar,iskonto,iskontotipi,geneltutar,odemetipi,odemezaman,guncelle", "GELIR", "SALON", siparisid, "2", "", "10", "0.00", "P", "10", "1", zaman, "Y");
             Ekle("tbl_kasadetay", "kasaid,siparisid,siparisdetayid,urunid,urunad,kategoriid,kategoriad,adet,fiyat,ikram,emanet,takas,odendi,guncelle", kasaid, siparisid, siparisdetayid, "1", "Adana", "1", "Kebap", "2", "45.50", "N", "1", "0", "Y", "Y");
