@@ -94,15 +94,8 @@ namespace ZalreTix
         {
             if (conn)
             {
-                try
-                {
-                    command = new MySqlCommand(sql, connection);
-                    reader = command.ExecuteReader();
-                }
-                catch
-                {
-                    throw;
-                }
+                command = new MySqlCommand(sql, connection);
+                reader = command.ExecuteReader();
             }
             return reader;
         }
