@@ -865,10 +865,10 @@ namespace ZalreTix1001Service
         {
             try
             {
-                DataTable dt33 = CodeDB.Veritabanı("select * from tbl_urunkategori where guncellebinbir = 'Y' limit 1");
-                if (CodeÖzellik.DataTable_Tek(dt33, false) != "false")
+                DataTable kategori = CodeDB.Veritabanı("select * from tbl_urunkategori where guncellebinbir = 'Y' limit 1");
+                if (CodeÖzellik.DataTable_Tek(kategori, false) != "false")
                 {
-                    string webrankingid = CodeÖzellik.Yazı(dt33.Rows[0]["kategoridetay"], false);
+                    string webrankingid = CodeÖzellik.Yazı(kategori.Rows[0]["kategoridetay"], false);
 
                     string kategoridetayad = "";
 
@@ -879,10 +879,10 @@ namespace ZalreTix1001Service
                         if (urundetay__ != "false") kategoridetayad = CodeSorgu.Dizi(true, kategoridetayad, urundetay__, ',', true);
                     }
                     if (kategoridetayad != "") kategoridetayad = kategoridetayad.Substring(1, kategoridetayad.Length - 2);
-                    dt33.Columns.Add("kategoridetayad", typeof(string));
-                    dt33.Rows[0]["kategoridetayad"] = kategoridetayad;
+                    kategori.Columns.Add("kategoridetayad", typeof(string));
+                    kategori.Rows[0]["kategoridetayad"] = kategoridetayad;
 
-                    string json = JsonConvert.SerializeObject(dt33);
+                    string json = JsonConvert.SerializeObject(kategori);
                     string firmaid = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select firmaid from tbl_ayar"), false);
                     string response = CodeTool.WebClient(Program.phpconfig, "1001KategoriGonder", firmaid, json);
                     if (response != "")
@@ -892,12 +892,12 @@ namespace ZalreTix1001Service
                         CodeDB.Veritabanı("update tbl_urunkategori set kategoriidbinbir = '" + kategoriidbinbir + "', guncellebinbir = 'N' where kategoriid = '" + kategoriid1 + "'");
                     }
                 }
-                DataTable dt34 = CodeDB.Veritabanı("select tbl_urun.*,kategoriidbinbir from tbl_urun " +
+                DataTable urun = CodeDB.Veritabanı("select tbl_urun.*,kategoriidbinbir from tbl_urun " +
                 "left join tbl_urunkategori on tbl_urunkategori.kategoriid = tbl_urun.urunkategoriid " +
                 "where tbl_urun.guncellebinbir = 'Y' and kategoriidbinbir is not null limit 1");
-                if (CodeÖzellik.DataTable_Tek(dt34, false) != "false")
+                if (CodeÖzellik.DataTable_Tek(urun, false) != "false")
                 {
-                    string weburunid = CodeÖzellik.Yazı(dt34.Rows[0]["urunid"], false);
+                    string weburunid = CodeÖzellik.Yazı(urun.Rows[0]["urunid"], false);
 
                     string weburuncarpan = "";
                     DataTable weburuncarpandt = CodeDB.Veritabanı("select * from tbl_uruncarpan where urunid = '" + weburunid + "' and carpanfiyat is not null");
@@ -914,8 +914,8 @@ namespace ZalreTix1001Service
                         }
                     }
                     if (weburuncarpan != "") weburuncarpan = weburuncarpan.Substring(1, weburuncarpan.Length - 2);
-                    dt34.Columns.Add("uruncarpanad", typeof(string));
-                    dt34.Rows[0]["uruncarpanad"] = weburuncarpan;
+                    urun.Columns.Add("uruncarpanad", typeof(string));
+                    urun.Rows[0]["uruncarpanad"] = weburuncarpan;
 
                     string weburunalturun = "";
                     DataTable weburunalturundt = CodeDB.Veritabanı("select urunad,alturunfiyat from tbl_urunalt left join tbl_urun on tbl_urun.urunid = tbl_urunalt.alturunid " +
@@ -931,10 +931,10 @@ namespace ZalreTix1001Service
                         }
                     }
                     if (weburunalturun != "") weburunalturun = weburunalturun.Substring(1, weburunalturun.Length - 2);
-                    dt34.Columns.Add("urunalturunad", typeof(string));
-                    dt34.Rows[0]["urunalturunad"] = weburunalturun;
+                    urun.Columns.Add("urunalturunad", typeof(string));
+                    urun.Rows[0]["urunalturunad"] = weburunalturun;
 
-                    string weburundetay = CodeÖzellik.Yazı(dt34.Rows[0]["urundetay"], false);
+                    string weburundetay = CodeÖzellik.Yazı(urun.Rows[0]["urundetay"], false);
                     string weburundetay_ = "";
                     string[] weburundetayArray = (string[])CodeSorgu.Dizi_Array(weburundetay, ',').ToArray(typeof(string));
                     foreach (string item in weburundetayArray)
@@ -943,10 +943,10 @@ namespace ZalreTix1001Service
                         if (urundetay__ != "false") weburundetay_ = CodeSorgu.Dizi(true, weburundetay_, urundetay__, ',', true);
                     }
                     if (weburundetay_ != "") weburundetay_ = weburundetay_.Substring(1, weburundetay_.Length - 2);
-                    dt34.Columns.Add("urundetayad", typeof(string));
-                    dt34.Rows[0]["urundetayad"] = weburundetay_;
+                    urun.Columns.Add("urundetayad", typeof(string));
+                    urun.Rows[0]["urundetayad"] = weburundetay_;
 
-                    string json = JsonConvert.SerializeObject(dt34);
+                    string json = JsonConvert.SerializeObject(urun);
 
                     string firmaid = CodeDB.Veritabanı("select firmaid from tbl_ayar").Rows[0][0].ToString();
                     string response = CodeTool.WebClient(Program.phpconfig, "1001UrunGonder", firmaid, json);

@@ -49,13 +49,13 @@ namespace ZalreTix
             while (dr.Read()){
                 string eid = dr["elemanid"].ToString();
                 string ead = dr["adsoyad"].ToString();
-                string ect = dr["cinsiyet"].ToString();
+                string cinsiyet = dr["cinsiyet"].ToString();
                 string uzakkurye = dr["uzakkurye"].ToString();
 
                 // Image index: remote couriers use 4. Everyone else uses their cinsiyet value as
                 // the index, 0 or 1, matching the K and E images. A cinsiyet value that is not a
                 // number makes Convert.ToInt32 throw.
-                if(uzakkurye == "N") { listView_eleman.Items.Add(eid, ead, Convert.ToInt32(ect)); }
+                if(uzakkurye == "N") { listView_eleman.Items.Add(eid, ead, Convert.ToInt32(cinsiyet)); }
                 else { listView_eleman.Items.Add(eid, ead, 4); }
             }dr.Close();
             db.Close();

@@ -362,10 +362,10 @@ namespace ZalreTix
             {
                 if (sorgu.Veri_Bul("tbl_ayarprogram", "", "eskistil_urunekle", "*") == "N")
                 {
-                    Form_UrunDetay fsds = new Form_UrunDetay();
-                    fsds.islem = "Form_HizliSiparis";
-                    fsds.siparisdetayid = siparisdetayid;
-                    sorgu.form_kontrol(fsds);
+                    Form_UrunDetay frm_urundetay = new Form_UrunDetay();
+                    frm_urundetay.islem = "Form_HizliSiparis";
+                    frm_urundetay.siparisdetayid = siparisdetayid;
+                    sorgu.form_kontrol(frm_urundetay);
                     timer_yenile.Enabled = true;
                 }
                 else
@@ -378,10 +378,10 @@ namespace ZalreTix
         {
             if (siparisdetayid != "")
             {
-                Form_UrunDetay fsds = new Form_UrunDetay();
-                fsds.islem = "Form_HizliSiparis";
-                fsds.siparisdetayid = siparisdetayid;
-                sorgu.form_kontrol(fsds);
+                Form_UrunDetay frm_urundetay = new Form_UrunDetay();
+                frm_urundetay.islem = "Form_HizliSiparis";
+                frm_urundetay.siparisdetayid = siparisdetayid;
+                sorgu.form_kontrol(frm_urundetay);
                 timer_yenile.Enabled = true;
             }
         }
@@ -929,11 +929,11 @@ namespace ZalreTix
                         bool yeni_form_kontrol = Application.OpenForms.Cast<Form>().Any(form => form.Name == "Form_UrunDetay");
                         if (!yeni_form_kontrol)
                         {
-                            Form_UrunDetay fsds = new Form_UrunDetay();
-                            fsds.islem = "Form_HizliSiparis";
-                            fsds.urunid = urunid;
-                            fsds.siparisid = siparisid;
-                            sorgu.form_kontrol(fsds);
+                            Form_UrunDetay frm_urundetay = new Form_UrunDetay();
+                            frm_urundetay.islem = "Form_HizliSiparis";
+                            frm_urundetay.urunid = urunid;
+                            frm_urundetay.siparisid = siparisid;
+                            sorgu.form_kontrol(frm_urundetay);
                             timer_yenile.Enabled = true;
                         }
                     }
@@ -1622,10 +1622,10 @@ namespace ZalreTix
 
         private void button_masaya_tasi_Click(object sender, EventArgs e)
         {
-            Form_MasaListe fsd = new Form_MasaListe();
-            fsd.hizlisiparisid = siparisid;
-            fsd.masalistedurum = "Hızlı";
-            sorgu.form_kontrol(fsd);
+            Form_MasaListe liste = new Form_MasaListe();
+            liste.hizlisiparisid = siparisid;
+            liste.masalistedurum = "Hızlı";
+            sorgu.form_kontrol(liste);
         }
 
         private void textBox_us_sifre_KeyDown(object sender, KeyEventArgs e)
