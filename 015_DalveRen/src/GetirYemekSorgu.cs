@@ -64,6 +64,14 @@ namespace DalveRen
                 return null;
             return MySqlHelper.EscapeString(deger);
         }
+        // A job that fails inside its read loop closes the reader and the connection and logs the error.
+        private void Okuma_Hatasi(MySqlDataReader okuyucu, string islem, Exception ex)
+        {
+            if (okuyucu != null && !okuyucu.IsClosed)
+                okuyucu.Close();
+            db.Close();
+            CodeTool.Log(islem + " : " + ex.Message, "GetirYemek");
+        }
         public object Registry_VeriOku(String Alan)
         {
             object sonuc = String.Empty;
@@ -205,10 +213,7 @@ namespace DalveRen
             }
             catch (Exception ex)
             {
-                if (myData != null && !myData.IsClosed)
-                    myData.Close();
-                db.Close();
-                CodeTool.Log("YemekGetir_Login : " + ex.Message, "GetirYemek");
+                Okuma_Hatasi(myData, "YemekGetir_Login", ex);
             }
         }
         public void YemekGetir_Login_Kayit(string entegrasyonid, string entegrasyonuser, string entegrasyonpass)
@@ -486,10 +491,7 @@ namespace DalveRen
             }
             catch (Exception ex)
             {
-                if (myData != null && !myData.IsClosed)
-                    myData.Close();
-                db.Close();
-                CodeTool.Log("GYDurum : " + ex.Message, "GetirYemek");
+                Okuma_Hatasi(myData, "GYDurum", ex);
             }
         }
         public void GYDurumKontrol()
@@ -527,10 +529,7 @@ namespace DalveRen
             }
             catch (Exception ex)
             {
-                if (myData != null && !myData.IsClosed)
-                    myData.Close();
-                db.Close();
-                CodeTool.Log("GYDurumKontrol : " + ex.Message, "GetirYemek");
+                Okuma_Hatasi(myData, "GYDurumKontrol", ex);
             }
         }
         public void GYSiparisDurum()
@@ -610,10 +609,7 @@ namespace DalveRen
             }
             catch (Exception ex)
             {
-                if (myData != null && !myData.IsClosed)
-                    myData.Close();
-                db.Close();
-                CodeTool.Log("GYSiparisDurum : " + ex.Message, "GetirYemek");
+                Okuma_Hatasi(myData, "GYSiparisDurum", ex);
             }
         }
         #endregion
@@ -642,10 +638,7 @@ namespace DalveRen
             }
             catch (Exception ex)
             {
-                if (myData != null && !myData.IsClosed)
-                    myData.Close();
-                db.Close();
-                CodeTool.Log("YemekGetir_Urun : " + ex.Message, "GetirYemek");
+                Okuma_Hatasi(myData, "YemekGetir_Urun", ex);
             }
         }
         public void YemekGetir_Urun_Islem(string entegrasyonid, string entegrasyontur)

@@ -68,6 +68,14 @@ namespace ZalreTix
                 return deger;
             return deger.Replace("'", " ").Replace("\\", " ");
         }
+        // A job that fails inside its read loop closes the reader and the connection and logs the error.
+        private void Okuma_Hatasi(MySqlDataReader okuyucu, string islem, Exception ex)
+        {
+            if (okuyucu != null && !okuyucu.IsClosed)
+                okuyucu.Close();
+            db.Close();
+            CodeTool.Log(islem + " : " + ex.Message, "YemekSepeti");
+        }
 
         //--------------------------------------------------------------------------------
         // REGISTRY'DE VERİ OKUMA
@@ -230,10 +238,7 @@ namespace ZalreTix
             }
             catch (Exception ex)
             {
-                if (rdr != null && !rdr.IsClosed)
-                    rdr.Close();
-                db.Close();
-                CodeTool.Log("YemekSepeti_Siparis : " + ex.Message, "YemekSepeti");
+                Okuma_Hatasi(rdr, "YemekSepeti_Siparis", ex);
             }
         }
         // YEMEKSEPETİ - SİPARİŞ MÜŞTERİ KAYIT
@@ -444,10 +449,7 @@ namespace ZalreTix
             }
             catch (Exception ex)
             {
-                if (rdr != null && !rdr.IsClosed)
-                    rdr.Close();
-                db.Close();
-                CodeTool.Log("YemekSepeti_SiparisDurum : " + ex.Message, "YemekSepeti");
+                Okuma_Hatasi(rdr, "YemekSepeti_SiparisDurum", ex);
             }
         }
 
@@ -490,10 +492,7 @@ namespace ZalreTix
             }
             catch (Exception ex)
             {
-                if (rdr != null && !rdr.IsClosed)
-                    rdr.Close();
-                db.Close();
-                CodeTool.Log("YemekSepeti_Durum : " + ex.Message, "YemekSepeti");
+                Okuma_Hatasi(rdr, "YemekSepeti_Durum", ex);
             }
         }
 
@@ -552,10 +551,7 @@ namespace ZalreTix
             }
             catch (Exception ex)
             {
-                if (rdr != null && !rdr.IsClosed)
-                    rdr.Close();
-                db.Close();
-                CodeTool.Log("YemekSepeti_Urun : " + ex.Message, "YemekSepeti");
+                Okuma_Hatasi(rdr, "YemekSepeti_Urun", ex);
             }
         }
         // ÜRÜN VERİ ÇEKME
