@@ -17,7 +17,6 @@ namespace SelneNix
     class Sorgu
     {
         Mysql db = new Mysql();
-        private bool detay_hata;
 
         /// <summary>
         /// Reachability probe: any reply counts as online, and the response content is ignored.
@@ -330,8 +329,7 @@ namespace SelneNix
 
                         // Line items go out before the header row is closed locally. If a later
                         // step throws, the catch leaves subegonder at Y and the order is retried.
-                        sube_detay_gonder(kasaid, siparistur, responseString);
-                        if (detay_hata)
+                        if (!sube_detay_gonder(kasaid, siparistur, responseString))
                             throw new Exception("subesiparisdetay_gonder");
                         sube_gonder_kapat(kasaid, responseString);
                         sube_siparis_kesinlesti(responseString);
@@ -352,11 +350,10 @@ namespace SelneNix
         /// <summary>
         /// Sends every unsent paid line of one order, one request per line. YS orders keep the
         /// stored product name and send empty carpanid and alturun. Other orders skip cancelled
-        /// lines and expand detail ids into names.
+        /// lines and expand detail ids into names. Answers false when the lines could not all be sent.
         /// </summary>
-        public void sube_detay_gonder(string kasaid, string siparistur, string sepetid)
+        public bool sube_detay_gonder(string kasaid, string siparistur, string sepetid)
         {
-            detay_hata = false;
             Mysql kasadetaydb = new Mysql();
             try
             {
@@ -426,15 +423,15 @@ namespace SelneNix
                 }
                 r.Close();
                 kasadetaydb.Close();
-                
+                return true;
             }
             catch (Exception txt2)
             {
-                detay_hata = true;
                 kasadetaydb.Close();
                 db.Close();
                 if (Program.test)
                     MessageBox.Show(txt2.ToString());
+                return false;
             }
         }
 
