@@ -516,9 +516,8 @@ namespace ZalreTix
             if (e.KeyCode == Keys.Return)
             {
                 // Enter confirms only while the password box and the cancel panel are hidden and
-                // the confirm button is enabled.
-                // Otherwise the key belongs to those controls, which this form sees first because
-                // KeyPreview is on.
+                // the confirm button is enabled. Otherwise the key belongs to those controls, which
+                // this form sees first because KeyPreview is on.
                 if (!textBox_sifre.Visible && !panel_ys_iptal.Visible && button_onay.Enabled)
                 {
                     siparis_onay();

@@ -106,8 +106,7 @@ namespace ZalreTix
             db.db_connect(sorgu.sunucu_ip());
             int i = 0;
             // Lines whose product does not join to a category are reported together under
-            // "Entegrasyon". This sums price times quantity, so 3 × 25
-            // counts as 75.
+            // "Entegrasyon". This sums price times quantity, so 3 × 25 counts as 75.
             string sql = @"select if(k.kategoriad is null,'Entegrasyon',k.kategoriad) as kategoriad,sum(kd.adet) as adet,sum(kd.adet * fiyat) as fiyat from tbl_kasadetay_yedek as kd
             left join tbl_urun as u on cast(u.urunid as char) = kd.urunid
             left join tbl_urunkategori as k on k.kategoriid = u.urunkategoriid
