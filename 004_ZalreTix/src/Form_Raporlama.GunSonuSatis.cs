@@ -16,10 +16,8 @@ namespace ZalreTix
             string gider = string.Empty;
             db.db_connect(sorgu.sunucu_ip());
             int i = 0;
-            // Without a GROUP BY, SUM makes this return a single row: every GIDER entry for the
-            // day is merged, and aciklama comes from one arbitrary row. With no matching rows the
-            // sum is NULL, so the amount is empty and that row is skipped.
-            string sql = "select if(aciklama is null,'Açıklama Yok',aciklama) as aciklama,sum(geneltutar) as geneltutar from tbl_kasa_yedek where gunsonuzaman = '" + gunsonu_zaman.ToString("yyyy-MM-dd H:mm:ss") + "' and hareket = 'GIDER' and (iptal = 'N' or iptal is null)";
+            // One row per description, with the day's GIDER entries of that description summed.
+            string sql = "select if(aciklama is null,'Açıklama Yok',aciklama) as aciklama,sum(geneltutar) as geneltutar from tbl_kasa_yedek where gunsonuzaman = '" + gunsonu_zaman.ToString("yyyy-MM-dd H:mm:ss") + "' and hareket = 'GIDER' and (iptal = 'N' or iptal is null) group by aciklama";
             MySqlDataReader dr_gider = db.sql_query_select(sql);
             while (dr_gider.Read())
             {
@@ -27,8 +25,7 @@ namespace ZalreTix
                 // Decimal commas from the current culture are turned into dots so amounts read the
                 // same in every report line.
                 string geneltutar = dr_gider["geneltutar"].ToString().Replace(',', '.');
-                // Skips the all-NULL aggregate row a day without expenses produces, so the result
-                // stays empty instead of showing " Tutar :  TL".
+                // Skips a row whose amounts are all NULL, so the result never shows " Tutar :  TL".
                 if(geneltutar != "")
                 {
                     string giderrapor = aciklama + " Tutar : " + geneltutar + " TL";

@@ -34,6 +34,26 @@ namespace ReportSettings.Tests
             gunsonuid = Ekran.Sorgu("select max(gunsonuid) from tbl_gunsonu")[0];
         }
 
+        [Fact]
+        public void Day_end_keeps_the_day_when_its_copy_to_the_archive_fails()
+        {
+            long k = Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,geneltutar,odemezaman) values ('GELIR','SALON',10,now())");
+            Ekran.Yaz("rename table tbl_mesaj_yedek to tbl_mesaj_yedek_kapali");
+            try { Assert.False(new CodeSorgu().GünSonu()); }
+            finally { Ekran.Yaz("rename table tbl_mesaj_yedek_kapali to tbl_mesaj_yedek"); }
+            Assert.Equal(k.ToString(), Ekran.Sorgu("select kasaid from tbl_kasa")[0]);
+        }
+
+        [Fact]
+        public void Closed_day_lists_one_expense_line_per_description()
+        {
+            Ekran.Yaz("delete from tbl_kasa_yedek where gunsonuzaman = '2026-01-02 03:04:05'");
+            Ekran.Yaz("insert into tbl_kasa_yedek (hareket,geneltutar,aciklama,gunsonu,gunsonuzaman,iptal) values ('GIDER',5,'Ekmek','Y','2026-01-02 03:04:05','N'),('GIDER',7,'Su','Y','2026-01-02 03:04:05','N')");
+            string gider = (string)Ekran.Çağır(new Form_Raporlama(), "gunsonu_rapor_gidertur", new DateTime(2026, 1, 2, 3, 4, 5));
+            Assert.Contains("Ekmek Tutar : 5", gider);
+            Assert.Contains("Su Tutar : 7", gider);
+        }
+
         static Form_Raporlama GünSonuSekmesi()
         {
             Form_Raporlama f = new Form_Raporlama();
