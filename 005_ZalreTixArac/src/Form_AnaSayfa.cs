@@ -543,7 +543,7 @@ namespace ZalreTixArac
 
                 label_ciftadres_bilgi.Text = "Adres : " + okuyucu["adres"].ToString();
                 progressBar_ciftadres_bilgi.Value += Convert.ToInt32(okuyucu["sayi"].ToString());
-                ciftadres_sil(okuyucu["uyeid"].ToString());
+                ciftadres_sil(okuyucu["uyeid"].ToString(), okuyucu["adres"].ToString());
             }
             else
             {
@@ -553,11 +553,11 @@ namespace ZalreTixArac
             db.Close();
         }
 
-        private void ciftadres_sil(string uyeid)
+        private void ciftadres_sil(string uyeid, string adres)
         {
             int kosul = 0;
             db.db_connect();
-            string sql = "select * from tbl_uyeadres where uyeid = '" + sql_kacis(uyeid) + "'";
+            string sql = "select * from tbl_uyeadres where uyeid = '" + sql_kacis(uyeid) + "' and adres = '" + sql_kacis(adres) + "' and sil = 'N'";
             MySqlDataReader okuyucu = db.sql_query_select(sql);
             while (okuyucu.Read())
             {
@@ -979,7 +979,7 @@ namespace ZalreTixArac
 
         private void backgroundWorker_FileList_DoWork(object sender, DoWorkEventArgs e)
         {
-            listBox_Yedek.Items.Clear();
+            listBox_Yedek.Invoke(new MethodInvoker(() => listBox_Yedek.Items.Clear()));
             List<string> liste = new List<string>();
 
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ftpAddress + Registry_Oku("firmaid") + "/");
@@ -1003,7 +1003,7 @@ namespace ZalreTixArac
             foreach (var satir in liste)
             {
                 if (satir.IndexOf("zip") != -1)
-                    listBox_Yedek.Items.Add(satir);
+                    listBox_Yedek.Invoke(new MethodInvoker(() => listBox_Yedek.Items.Add(satir)));
             }
         }
 

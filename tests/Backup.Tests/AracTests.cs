@@ -88,6 +88,15 @@ insert into tbl_urunkategori (kategoriid, kategoriad, kategoriidweb, guncelle, g
         }
 
         [Fact]
+        public void Double_address_repair_keeps_the_members_other_addresses()
+        {
+            Sql(@"insert into tbl_uye (uyeid, uyeadsoyad, uyetelefon) values (1, 'A', '5321112233');
+insert into tbl_uyeadres (uyeadresid, uyeid, adres, sil, webuyeadresid) values (1, 1, 'Ev', 'N', ''), (2, 1, 'Ev', 'N', ''), (3, 1, 'İş', 'N', '')");
+            Cagir(form, "ciftadres_duzelt");
+            Assert.Equal("1,3", Tek("select group_concat(uyeadresid order by uyeadresid) from tbl_uyeadres"));
+        }
+
+        [Fact]
         public void Backup_goes_to_a_file_and_the_FTP_server_and_restores_from_both()
         {
             Sql("insert into tbl_uye (uyeid, uyeadsoyad, uyetelefon) values (1, 'Yedekli', '5321112233')");
