@@ -440,6 +440,7 @@ namespace ZalreTix
                     siparisid = string.Empty;
                     listView_siparisler.Clear();
                     textBox_siparistutar.Text = "0";
+                    radioButton_iskonto_tl.Checked = true;
                     string indirim = sorgu.Veri_Bul("tbl_ayarprogram", "", "indirimhizli", "*");
                     if (indirim != "0")
                     {
@@ -450,7 +451,6 @@ namespace ZalreTix
 
                     textBox_geneltutar.Text = "0";
                     comboBox_odemetipi.SelectedIndex = 0;
-                    radioButton_iskonto_tl.Checked = true;
                 }
             }
 
@@ -832,7 +832,7 @@ namespace ZalreTix
         {
             string okutulanbarkod = "";
             string adet = "1";
-            if (barkod.Substring(0, 1) == "0")
+            if (barkod.Substring(0, 1) == "0" && barkod.Length > 10)
             {
                 okutulanbarkod = barkod.Substring(0, 6);
                 adet = barkod.Substring(6, 2) + "." + barkod.Substring(8, 3);
@@ -993,7 +993,7 @@ namespace ZalreTix
             string sql_tbl_siparis = db.sql_insert("tbl_siparis");
             if (db.sql_query(sql_tbl_siparis) == 1)
             {
-                siparisid = sorgu.siparisid_bul_son_hizli_siparis();
+                siparisid = db.sql_lastid().ToString();
                 urun_kaydet(siparisid, ikram, adet, urun_carpan, urun_alturun, urunid);
             }
             db.Close();

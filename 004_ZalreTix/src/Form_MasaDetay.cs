@@ -836,7 +836,7 @@ namespace ZalreTix
         {
             string barkodurn = "";
             string adet = "1";
-            if (barkod.Substring(0, 1) == "0")
+            if (barkod.Substring(0, 1) == "0" && barkod.Length > 10)
             {
                 barkodurn = barkod.Substring(0, 6);
                 adet = barkod.Substring(6, 2) + "." + barkod.Substring(8, 3);

@@ -462,7 +462,7 @@ namespace ZalreTix
         {
             string barkodSon = "";
             string barkodCarpan = "1";
-            if (barkod.Substring(0, 1) == "0")
+            if (barkod.Substring(0, 1) == "0" && barkod.Length > 10)
             {
                 barkodSon = barkod.Substring(0, 6);
                 barkodCarpan = barkod.Substring(6, 2) + "." + barkod.Substring(8, 3);
@@ -558,7 +558,7 @@ namespace ZalreTix
             int sqlQuery = db.sql_query(sqlString);
             if (sqlQuery == 1)
             {
-                siparisid = sorgu.siparisid_bul_son_siparis();
+                siparisid = db.sql_lastid().ToString();
                 urun_kaydet(siparisid, ikram, adet, urun_carpan, urun_alturun, urunid);
             }
             db.Close();

@@ -832,9 +832,8 @@ namespace ZalreTix
             string sql = db.sql_insert("tbl_siparis");
             if (db.sql_query(sql) == 1)
             {
-                // The new phone order's id is taken as the latest order. This depends on no other
-                // order being inserted in between.
-                siparisid = sorgu.siparisid_bul_son_siparis();
+                // The new phone order's id is the one this insert made.
+                siparisid = db.sql_lastid().ToString();
                 urun_kaydet(siparisid, ikram);
             }
             db.Close();
@@ -848,7 +847,7 @@ namespace ZalreTix
             string sql = db.sql_insert("tbl_siparis");
             if (db.sql_query(sql) == 1)
             {
-                siparisid = sorgu.siparisid_bul_son_hizli_siparis();
+                siparisid = db.sql_lastid().ToString();
                 urun_kaydet(siparisid, ikram);
             }
             db.Close();

@@ -213,10 +213,13 @@ namespace OrderJobs.Tests
                     Ekran.Çağır(form, ön + "_KeyPress", form, new KeyPressEventArgs('\r'));
                     Application.DoEvents();
                 }
+                // Köfte's code starts with 0 but is too short for a scale code (0 + product + weight): it is read whole.
+                string sıfırlı = "0" + new Random().Next(1000000, 9999999);
+                Ekran.Yaz("update tbl_urun set urunbarkod = @p0 where urunid = @p1", sıfırlı, urunler[0]);
                 Form_AnaSayfa ana = new Form_AnaSayfa();
                 Okut(ana, "Form_AnaSayfa", ad + "3");
                 Form_HizliSiparis f = Application.OpenForms.OfType<Form_HizliSiparis>().Single();
-                Okut(f, "Form_HizliSiparis", ad + "1");
+                Okut(f, "Form_HizliSiparis", sıfırlı);
                 Okut(f, "Form_HizliSiparis", ad + "2");
                 Assert.Equal(new[] { ad + " Ayran", ad + " Köfte", ad + " Pilav" }, Ekran.Sorgu("select entegrasyonurunad from tbl_siparisdetay where siparisid = @p0 order by siparisdetayid", f.siparisid));
                 Assert.Equal("60", Ekran.Kontrol<TextBox>(f, "textBox_siparistutar").Text);
@@ -225,6 +228,24 @@ namespace OrderJobs.Tests
                 Okut(ana, "Form_AnaSayfa", ad + "4");
                 Assert.Single(Application.OpenForms.OfType<Form_HizliSiparis>());
             });
+        }
+
+        [Fact]
+        public void Self_service_starts_the_next_sale_with_the_default_percent_discount()
+        {
+            Ekran.Yaz("update tbl_ayarprogram set selfservis = 'Y', indirimhizli = '10'");
+            try
+            {
+                Ekran.Çalıştır(() =>
+                {
+                    Form_HizliSiparis f = Satış(0);
+                    Ekran.Tıkla(f, "button_siparisonay");
+                    Assert.False(f.IsDisposed);
+                    Assert.True(Ekran.Kontrol<RadioButton>(f, "radioButton_iskonto_yuzde").Checked);
+                    Assert.Equal("10", Ekran.Kontrol<TextBox>(f, "textBox_iskonto").Text);
+                });
+            }
+            finally { Ekran.Yaz("update tbl_ayarprogram set selfservis = 'N', indirimhizli = '0'"); }
         }
 
         // The rule: the amount to pay is the order total less a TL discount; the change is the note given less that amount,
