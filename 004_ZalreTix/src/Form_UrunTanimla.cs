@@ -183,10 +183,12 @@ namespace ZalreTix
                 query = db.sql_insert("tbl_urunkategori");
 
                 // The new category's image is written with the id returned by kategoriid_bul after
-                // the insert, because the insert itself gives no id here.
+                // the insert, because the insert itself gives no id here. Multipliers added before
+                // this first save (stored with a null kategoriid) are attached to it.
                 if (Convert.ToBoolean(db.sql_query(query)))
                 {
                     if (openFileDialog_kategoriresim.FileName != "") kategoriresim_kaydet(sorgu.kategoriid_bul());
+                    sorgu.Veri_Guncelle("tbl_urunkategoricarpan", "kategoriid is null", "kategoriid", sorgu.kategoriid_bul());
                 }
 
                 db.Close();
@@ -463,7 +465,7 @@ namespace ZalreTix
             {
                 // A new category multiplier is inserted with kategoricarpanyeni = 'Y'. Saving the
                 // category's sort order in kategoricarpan_kaydet() sets it back to 'N'.
-                CodeDB.Veritabanı("insert into tbl_urunkategoricarpan (kategoriid,kategoricarpantip,kategoricarpanad,kategoricarpanyeni) value ('" + kategoriidsql + "','" + kategoricarpantip + "', '" + kategoricarpanad + "','Y')");
+                CodeDB.Veritabanı("insert into tbl_urunkategoricarpan (kategoriid,kategoricarpantip,kategoricarpanad,kategoricarpanyeni) value (" + (kategoriid == "" ? "null" : "'" + kategoriidsql + "'") + ",'" + kategoricarpantip + "', '" + kategoricarpanad + "','Y')");
             }
             else
             {
@@ -1376,10 +1378,11 @@ namespace ZalreTix
                 else
                 {
                     // The category list and combo are filled before the product list, because
-                    // product handling reads the combo's selected value.
+                    // product handling reads the combo's selected value. The notes come first, as
+                    // the combo's change handler checks the category's notes in that list.
+                    urundetay_doldur();
                     urunkategori_listele();
                     urunkategori_doldur();
-                    urundetay_doldur();
                     alturun_listele("");
                     urun_listele("");
                 }

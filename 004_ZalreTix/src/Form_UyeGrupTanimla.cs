@@ -136,11 +136,11 @@ namespace ZalreTix
             // the stored rate is kept.
             if (this.textBox_iskontoorani.Text != "")
             {
-                this.db.insert_values("iskontoorani", this.textBox_iskontoorani.Text);
+                this.db.insert_values("iskontoorani", this.textBox_iskontoorani.Text.Replace(",", "."));
             }
             if (this.textBox_bonusorani.Text != "")
             {
-                this.db.insert_values("bonusorani", this.textBox_bonusorani.Text);
+                this.db.insert_values("bonusorani", this.textBox_bonusorani.Text.Replace(",", "."));
             }
             string query = this.db.sql_insert("tbl_uyegrup");
             if (this.db.sql_query(query) == 1)
@@ -197,11 +197,11 @@ namespace ZalreTix
             this.db.update_values("uyegruptanim", this.textBox_uyegruptanim.Text);
             if (this.textBox_iskontoorani.Text != "")
             {
-                this.db.update_values("iskontoorani", this.textBox_iskontoorani.Text);
+                this.db.update_values("iskontoorani", this.textBox_iskontoorani.Text.Replace(",", "."));
             }
             if (this.textBox_bonusorani.Text != "")
             {
-                this.db.update_values("bonusorani", this.textBox_bonusorani.Text);
+                this.db.update_values("bonusorani", this.textBox_bonusorani.Text.Replace(",", "."));
             }
             string query = this.db.sql_update("tbl_uyegrup", "uyegrupid = '" + sql_temizle(uyegrupid) + "'");
             // sql_query returns a count. Convert.ToBoolean treats 0 as false and any other count
@@ -353,6 +353,7 @@ namespace ZalreTix
                                 // After a delete the form goes back to add mode, and isil returns
                                 // to 1 so the removed id cannot be deleted a second time.
                                 this.isil = 1;
+                                this.dataGridView_urunler.Columns.Clear();
                                 this.urun_listele();
                                 this.uyegrup_listele();
                             }
@@ -400,7 +401,7 @@ namespace ZalreTix
         private void textBox_iskontoorani_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Digits plus both ',' and '.' are allowed because either one may be typed as the
-            // decimal mark. The rate text itself is sent unchanged.
+            // decimal mark. A comma is sent as a dot.
             e.Handled = !char.IsDigit(e.KeyChar) && !char.IsControl(e.KeyChar) && (e.KeyChar != ',') && (e.KeyChar != '.');
         }
 

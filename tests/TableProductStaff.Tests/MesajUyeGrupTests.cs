@@ -79,7 +79,7 @@ namespace TableProductStaff.Tests
                 Application.DoEvents();
                 Ekran.Tıkla(f, "button_kaydet");       // no name
                 Ekran.Kontrol<TextBox>(f, "textBox_uyegruptanim").Text = "TESTBAYI";
-                Ekran.Kontrol<TextBox>(f, "textBox_iskontoorani").Text = "10";
+                Ekran.Kontrol<TextBox>(f, "textBox_iskontoorani").Text = "10,5";
                 Ekran.Kontrol<TextBox>(f, "textBox_bonusorani").Text = "2";
                 DataGridView ürünler = Ekran.Kontrol<DataGridView>(f, "dataGridView_urunler");
                 DataGridViewRow satır = ürünler.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value?.ToString() == urun.ToString());
@@ -89,7 +89,28 @@ namespace TableProductStaff.Tests
                 Ekran.Tıkla(f, "button_kaydet");
             });
             Assert.Equal(new[] { "Grup Adı Kısmını Doldurunuz.", "Üye Grup Kaydı Başarıyla Yapıldı." }, Ekran.Mesajlar);
-            Assert.Equal(new[] { "TESTBAYI|10|2|35|5|30" }, Ekran.Sorgu("select uyegruptanim,iskontoorani,bonusorani,urunfiyat,urunadetsonra,urunadetsonrafiyat from tbl_uyegrup g join tbl_uyegrupfiyat f on f.uyegrupid = g.uyegrupid where g.uyegruptanim = 'TESTBAYI' and f.urunid = @p0", urun));
+            Assert.Equal(new[] { "TESTBAYI|10,5|2|35|5|30" }, Ekran.Sorgu("select uyegruptanim,iskontoorani,bonusorani,urunfiyat,urunadetsonra,urunadetsonrafiyat from tbl_uyegrup g join tbl_uyegrupfiyat f on f.uyegrupid = g.uyegrupid where g.uyegruptanim = 'TESTBAYI' and f.urunid = @p0", urun));
+        }
+
+        [Fact]
+        public void Deleting_a_group_leaves_one_set_of_price_columns()
+        {
+            long grup = Ekran.Yaz("insert into tbl_uyegrup (uyegruptanim,iskontoorani,bonusorani) values ('TESTSIL',0,0)");
+            Ekran.Çalıştır(() =>
+            {
+                Form_UyeGrupTanimla f = new Form_UyeGrupTanimla();
+                Ekran.Aç(f);
+                ListView gruplar = Ekran.Kontrol<ListView>(f, "listView_grup");
+                DataGridView ürünler = Ekran.Kontrol<DataGridView>(f, "dataGridView_urunler");
+                int sütunlar = ürünler.Columns.Count;
+                gruplar.Items[grup.ToString()].Selected = true;
+                Application.DoEvents();
+                gruplar.SelectedItems.Clear();
+                gruplar.Items["sil"].Selected = true;
+                Application.DoEvents();
+                Assert.Equal(sütunlar, ürünler.Columns.Count);
+            });
+            Assert.Empty(Ekran.Sorgu("select uyegrupid from tbl_uyegrup where uyegrupid = @p0", grup));
         }
     }
 }

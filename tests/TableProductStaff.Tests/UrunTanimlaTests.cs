@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
@@ -29,7 +30,7 @@ namespace TableProductStaff.Tests
         static void Temizle()
         {
             Ekran.Yaz("delete from tbl_uruncarpan where urunid in (select urunid from tbl_urun where urunad like 'TEST %')");
-            Ekran.Yaz("delete from tbl_urunkategoricarpan where kategoriid in (select kategoriid from tbl_urunkategori where kategoriad like 'TEST %')");
+            Ekran.Yaz("delete from tbl_urunkategoricarpan where kategoriid in (select kategoriid from tbl_urunkategori where kategoriad like 'TEST %') or kategoriid is null");
             Ekran.Yaz("delete from tbl_urunalt where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
             Ekran.Yaz("delete from tbl_urunbagla where urunid in (select urunid from tbl_urun where urunad like 'TEST %') or urunid is null");
             Ekran.Yaz("delete from tbl_urun where urunad like 'TEST %'");
@@ -222,6 +223,24 @@ namespace TableProductStaff.Tests
         }
 
         [Fact]
+        public void Multiplier_added_to_a_new_category_is_listed_and_attached_when_it_is_first_saved()
+        {
+            Ekran.Çalıştır(() =>
+            {
+                Form_UrunTanimla f = Aç();
+                Seç(f, "listView_kategori", "ekle");
+                Ekran.Kontrol<TextBox>(f, "textBox_kategoriad").Text = "test tatlı";
+                Ekran.Kontrol<ComboBox>(f, "comboBox_kategoricarpantur").SelectedItem = "Boyut";
+                TextBox çarpan = Ekran.Kontrol<TextBox>(f, "textBox_kategoricarpanad");
+                çarpan.Text = "yarım";
+                Ekran.Çağır(f, "textBox_kategoricarpanad_KeyDown", çarpan, new KeyEventArgs(Keys.Return));
+                Assert.Contains("YARIM", Ekran.Kontrol<DataGridView>(f, "dataGridView_kategoricarpan").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["kategoricarpanad"].Value?.ToString()));
+                Ekran.Tıkla(f, "button_kaydet");
+            });
+            Assert.Equal(new[] { "Boyut|YARIM" }, Ekran.Sorgu("select kategoricarpantip,kategoricarpanad from tbl_urunkategoricarpan c join tbl_urunkategori k on k.kategoriid = c.kategoriid where k.kategoriad = 'TEST TATLI'"));
+        }
+
+        [Fact]
         public void Category_and_product_are_mapped_to_the_platforms_products_read_from_the_integration_tables()
         {
             // The rows the platform integrations leave (YemekSepeti, GetirYemek, 1001).
@@ -284,6 +303,26 @@ namespace TableProductStaff.Tests
             Assert.Equal(new[] { "Lütfen Kategori Adını Giriniz.", "Lütfen Ürün Adını Giriniz.", "Lütfen Ürün Fiyatı Giriniz." }, Ekran.Mesajlar);
             Assert.Empty(Ekran.Sorgu("select kategoriid from tbl_urunkategori where kategoriad = ''"));
             Assert.Empty(Ekran.Sorgu("select urunid from tbl_urun where urunkategoriid = @p0", kategori));
+        }
+
+        [Fact]
+        public void Product_tab_opens_when_the_first_category_has_notes_and_a_product_shows_only_its_own()
+        {
+            long a1 = Ekran.Yaz("insert into tbl_urundetay (urundetay) values ('TEST A1')"), a2 = Ekran.Yaz("insert into tbl_urundetay (urundetay) values ('TEST A2')");
+            List<string> açık = Ekran.Sorgu("select kategoriid from tbl_urunkategori where kategorigoster = 'Y'");
+            Ekran.Yaz("update tbl_urunkategori set kategorigoster = 'N'");
+            long kategori = Ekran.Yaz("insert into tbl_urunkategori (kategoriad,kategorigoster,kategorisira,paketucret,kategoridetay) values ('TEST NOTLU','Y',90,0,@p0)", "," + a1 + "," + a2 + ",");
+            long ürün = Ekran.Yaz("insert into tbl_urun (urunad,urunfiyat,urunkategoriid,urungoster,urunsiparis,urunweb,urunsira,kampanyaadet,urundetay) values ('TEST NOTLU',10,@p0,'Y','Y','Y',1,0,@p1)", kategori, "," + a1 + ",");
+            try
+            {
+                Ekran.Çalıştır(() =>
+                {
+                    Form_UrunTanimla f = ÜrünSekmesi(kategori);
+                    Seç(f, "listView_urun", ürün);
+                    Assert.Equal(new[] { "TEST A1" }, Ekran.Kontrol<CheckedListBox>(f, "checkedListBox_urundetay").CheckedItems.Cast<System.Data.DataRowView>().Select(r => r["urundetay"].ToString()));
+                });
+            }
+            finally { foreach (string id in açık) Ekran.Yaz("update tbl_urunkategori set kategorigoster = 'Y' where kategoriid = @p0", id); }
         }
 
         [Fact]
