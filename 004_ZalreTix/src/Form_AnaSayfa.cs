@@ -380,6 +380,7 @@ namespace ZalreTix
                     {
                         toolStripStatusLabel_CID.Text = CallerIDYazi + CallerIDAd + "Bağlantı Kurulamadı !";
                     }
+                    CheckForIllegalCrossThreadCalls = false;
                 }
             }
             else if (CallerID == "5")

@@ -79,7 +79,11 @@ namespace ZalreTix
 
         private void gridsira_degistir(string olay)
         {
-            if (index == 0) index = dataGridView_AnaSayfaAyar.CurrentRow.Index;
+            if (index == 0)
+            {
+                index = dataGridView_AnaSayfaAyar.CurrentRow.Index;
+                gridid = dataGridView_AnaSayfaAyar.CurrentRow.Cells["gridid"].Value.ToString();
+            }
 
             if (olay == "yukarı") yeniindex = index - 1;
             else if (olay == "aşağı") yeniindex = index + 1;

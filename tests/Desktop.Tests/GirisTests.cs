@@ -93,6 +93,7 @@ namespace Desktop.Tests
             });
             Assert.Equal(new[] { "Yanlış Giriş Yaptınız" }, Ekran.Mesajlar);
             Assert.Equal("0", tool.Registry("login"));
+            Assert.NotEqual("yanlis", tool.Registry("sifre"));   // kept only once the web service accepts it
         }
 
         [Fact]

@@ -102,14 +102,21 @@ namespace ReportSettings.Tests
         public void The_main_window_layout_lists_and_saves_its_columns()
         {
             Ekran.Yaz("delete from tbl_ayargrid where gridad = 'dataGridView_toplam_siparisler' and gridalanad like 'T%'");
-            Ekran.Yaz("insert into tbl_ayargrid (gridad,gridalanad,gridtext,gridboyut,griddurum,gridsira) values ('dataGridView_toplam_siparisler',@p0,'Adres',100,'Y',0)", "T" + ad);
+            long ilk = Ekran.Yaz("insert into tbl_ayargrid (gridad,gridalanad,gridtext,gridboyut,griddurum,gridsira) values ('dataGridView_toplam_siparisler',@p0,'Adres',100,'Y',-1)", "T" + ad);
+            string ikinci = null, sıra = null;
             Ekran.Çalıştır(() =>
             {
                 Form_AnaSayfaAyar f = new Form_AnaSayfaAyar();
                 Ekran.Aç(f);
                 DataGridView g = Ekran.Kontrol<DataGridView>(f, "dataGridView_AnaSayfaAyar");
                 Assert.Contains(g.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow && r.Cells["gridalanad"].Value.ToString() == "T" + ad);
+                ikinci = g.Rows[1].Cells["gridid"].Value.ToString();
+                sıra = g.Rows[1].Cells["gridsira"].Value.ToString();
+                Ekran.Tıkla(f, "button_asagi");   // the first row is the current one before any click
             });
+            string[] sıralar = { Ekran.Sorgu("select gridsira from tbl_ayargrid where gridid = @p0", ilk)[0], Ekran.Sorgu("select gridsira from tbl_ayargrid where gridid = @p0", ikinci)[0] };
+            Ekran.Yaz("update tbl_ayargrid set gridsira = @p0 where gridid = @p1", sıra, ikinci);
+            Assert.Equal(new[] { "1", "0" }, sıralar);
         }
     }
 }

@@ -42,8 +42,6 @@ namespace CyvaTra
         {
             if (tool.Registry_VeriOku("login").ToString() == "0")
             {
-                tool.Registry_VeriYaz("kgsm", textBox_kgsm.Text);
-                tool.Registry_VeriYaz("sifre", textBox_sifre.Text);
                 if (kontrol.internet_kontrol())
                 {
                     NameValueCollection nvc = new NameValueCollection
@@ -55,6 +53,8 @@ namespace CyvaTra
                     string uyeid = tool.Bilgi_Al(nvc);
                     if (uyeid != "")
                     {
+                        tool.Registry_VeriYaz("kgsm", textBox_kgsm.Text);
+                        tool.Registry_VeriYaz("sifre", textBox_sifre.Text);
                         MessageBox.Show("Başarılı Bir Şekilde Giriş Yaptınız.", "Uyarı", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (tool.Registry_VeriOku("firmaid") == null || tool.Registry_VeriOku("firmaid").ToString() == "")
                         {
