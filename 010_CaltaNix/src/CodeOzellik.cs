@@ -234,7 +234,7 @@ namespace CaltaNix
 
                 {
                     //Desen - Ülke Kodu + Tel Yapısı
-                    string desenTel = @"^(\+[0-9]{9})$";
+                    string desenTel = @"^(\+[0-9]{9,})$";
 
                     //Regular Expressions - Tonu
                     Regex reTel = new Regex(desenTel, RegexOptions.IgnoreCase);

@@ -266,9 +266,7 @@ namespace CaltaNix
                 }
                 else //Dosyayı Siler
                 {
-                    // OpenSubKey without the writable flag opens read-only, so this delete call
-                    // runs against a read-only handle.
-                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Dosya).DeleteValue(Alan);
+                    Microsoft.Win32.Registry.CurrentUser.OpenSubKey(Dosya, true).DeleteValue(Alan);
                 }
             }
             else

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace CaltaNix.Tests
 {
-    // The JSON rules of CodeTool that the web jobs rest on.
+    // The JSON, registry and phone rules of CodeTool and CodeÖzellik that the jobs rest on.
     public class CodeToolTests
     {
         CodeTool tool = new CodeTool();
@@ -24,6 +24,21 @@ namespace CaltaNix.Tests
             Assert.Equal("b", tool.JArrayParse("[{\"ad\":\"a\"},{\"ad\":\"b\"}]", "ad"));
             Assert.Equal("", tool.JArrayParse("[]", "ad"));
             Assert.Equal("{\"x\":\"1\",\"y\":\"2\"}", tool.Json_Object(tool.Json_Object("", "x", "1"), "y", "2"));
+        }
+
+        [Fact]
+        public void Registry_value_deleted_reads_back_as_null()
+        {
+            tool.Registry("silinecek", "1", false, "CaltaNixTest");
+            tool.Registry("silinecek", null, true, "CaltaNixTest");
+            Assert.Equal("null", tool.Registry("silinecek", null, false, "CaltaNixTest"));
+        }
+
+        [Fact]
+        public void International_phone_passes_with_its_country_code_and_a_short_one_does_not()
+        {
+            Assert.Equal("+905321112233", "+905321112233".YazıDoğrulama("Tel"));
+            Assert.Equal("", "+90532".YazıDoğrulama("Tel"));
         }
 
         [Fact]

@@ -115,8 +115,8 @@ namespace ZalreTix
             string sql = "select * from " + tablo;
             if (kosul != "") sql = sql + " where " + kosul;
             MySql.Data.MySqlClient.MySqlDataReader dr = db.sql_query_select(sql);
-            if(dr.Read()) result = dr[alan].ToString();
-            dr.Close();
+            if (dr != null && !dr.IsClosed && dr.Read()) result = dr[alan].ToString();
+            dr?.Close();
             db.Close();
             return result;
         }
@@ -127,8 +127,8 @@ namespace ZalreTix
             string sql = "select count(*) as sayi from " + tablo;
             if (kosul != "") sql = sql + " where " + kosul;
             MySql.Data.MySqlClient.MySqlDataReader dr = db.sql_query_select(sql);
-            if (dr.Read()) result = dr["sayi"].ToString();
-            dr.Close();
+            if (dr != null && !dr.IsClosed && dr.Read()) result = dr["sayi"].ToString();
+            dr?.Close();
             db.Close();
             return result;
         }
@@ -141,8 +141,8 @@ namespace ZalreTix
             // Clipboard calls need an STA thread; on other threads they throw.
             Clipboard.SetText(sql);
             MySql.Data.MySqlClient.MySqlDataReader dr = db.sql_query_select(sql);
-            if (dr.Read()) result = dr[alan].ToString();
-            dr.Close();
+            if (dr != null && !dr.IsClosed && dr.Read()) result = dr[alan].ToString();
+            dr?.Close();
             db.Close();
             return result;
         }
