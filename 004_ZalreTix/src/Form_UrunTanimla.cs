@@ -187,8 +187,9 @@ namespace ZalreTix
                 // this first save (stored with a null kategoriid) are attached to it.
                 if (Convert.ToBoolean(db.sql_query(query)))
                 {
-                    if (openFileDialog_kategoriresim.FileName != "") kategoriresim_kaydet(sorgu.kategoriid_bul());
-                    sorgu.Veri_Guncelle("tbl_urunkategoricarpan", "kategoriid is null", "kategoriid", sorgu.kategoriid_bul());
+                    string yenikategoriid = sorgu.kategoriid_bul();
+                    if (openFileDialog_kategoriresim.FileName != "") kategoriresim_kaydet(yenikategoriid);
+                    sorgu.Veri_Guncelle("tbl_urunkategoricarpan", "kategoriid is null", "kategoriid", yenikategoriid);
                 }
 
                 db.Close();

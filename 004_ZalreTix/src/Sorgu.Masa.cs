@@ -360,20 +360,6 @@ namespace ZalreTix
             db.Close();
             return sonuc;
         }
-        public string siparisid_bul_son_hizli_siparis()
-        {
-            string sonuc=string.Empty;
-            db.db_connect(sunucu_ip());
-            string sqlc = "select siparisid from tbl_siparis where siparistutar is null and siparistur = 'SALON' order by siparisid desc limit 1";
-            MySqlDataReader MyDR = db.sql_query_select(sqlc);
-            if (MyDR.Read())
-            {
-                sonuc = (MyDR["siparisid"].ToString());
-            }
-            MyDR.Close();
-            db.Close();
-            return sonuc;
-        }
         public string siparisid_bul_son_masa_siparis()
         {
             string sonuc = string.Empty;
