@@ -4,6 +4,9 @@ using System.Windows.Forms;
 using CaltaNix;
 using Xunit;
 
+// The forms of CodeDB and CodeTool share one X display and the registry: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CaltaNix.Tests
 {
     // CodeDB against the MariaDB that .ci/mariadb.sh starts (127.0.0.1:3312, db_zalretix).
