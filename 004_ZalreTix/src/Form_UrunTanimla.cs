@@ -182,12 +182,11 @@ namespace ZalreTix
 
                 query = db.sql_insert("tbl_urunkategori");
 
-                // The new category's image is written with the id returned by kategoriid_bul after
-                // the insert, because the insert itself gives no id here. Multipliers added before
-                // this first save (stored with a null kategoriid) are attached to it.
+                // The new category's image and the multipliers added before this first save (stored
+                // with a null kategoriid) take the id this insert made.
                 if (Convert.ToBoolean(db.sql_query(query)))
                 {
-                    string yenikategoriid = sorgu.kategoriid_bul();
+                    string yenikategoriid = db.sql_lastid().ToString();
                     if (openFileDialog_kategoriresim.FileName != "") kategoriresim_kaydet(yenikategoriid);
                     sorgu.Veri_Guncelle("tbl_urunkategoricarpan", "kategoriid is null", "kategoriid", yenikategoriid);
                 }

@@ -882,21 +882,6 @@ namespace ZalreTix
             db.Close();
             return deger;
         }
-        // *******************
-        public string kategoriid_bul()
-        {
-            string deger = string.Empty;
-            db.db_connect(sunucu_ip());
-            string sql = "select kategoriid from tbl_urunkategori order by kategoriid desc limit 1";
-            MySqlDataReader dr = db.sql_query_select(sql);
-            if (dr.Read())
-            {
-                deger = dr["kategoriid"].ToString();
-            }
-            dr.Close();
-            db.Close();
-            return deger;
-        }
         // **********************
         public string urunid_bul()
         {
