@@ -346,9 +346,8 @@ namespace ZalreTix
         }
 
         /// <summary>
-        /// Looks only at the oldest held detail row. It is released when the Minutes part of the
-        /// elapsed time is 0, e.g. 40 seconds releases it, 1 min 30 s does not, and 60 min 20 s
-        /// does again, since only the minutes component is compared.
+        /// Looks only at the oldest held detail row. It is released from a minute before its
+        /// bekletzaman on, however late the check comes.
         /// </summary>
         private void beklet_kontrol()
         {
@@ -358,7 +357,7 @@ namespace ZalreTix
             if (j.Read())
             {
                 TimeSpan t = DateTime.Now - Convert.ToDateTime(j["bekletzaman"].ToString());
-                if (t.Minutes == 0)
+                if (t.TotalMinutes > -1)
                 {
                     beklet_aktif(j["siparisdetayid"].ToString(), j["siparisid"].ToString());
                 }

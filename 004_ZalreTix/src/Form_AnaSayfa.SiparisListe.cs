@@ -115,12 +115,13 @@ namespace ZalreTix
 
             if (calisanEleman != "")
             {
-                // Only orders with no kuryewebid are reassigned. guncelle and kuryeguncelle are
-                // set so the change is picked up elsewhere.
+                // Only the day's orders with no courier and no kuryewebid are assigned, as the
+                // courier screen lists them. guncelle and kuryeguncelle are set so the change is
+                // picked up elsewhere.
                 string sorgum = @"update tbl_siparis
                 left join tbl_kasa on tbl_kasa.siparisid = tbl_siparis.siparisid
                 set kuryeeleman = '" + calisanEleman + @"', tbl_kasa.guncelle = 'Y' , tbl_kasa.kuryeguncelle = 'Y'
-                where tbl_siparis.siparistur in ('TEL', 'WEB', 'MOBIL', 'ROBOT', 'YS', '1001') and kuryewebid is null";
+                where tbl_siparis.siparistur in ('TEL', 'WEB', 'MOBIL', 'ROBOT', 'YS', '1001') and kuryewebid is null and gunsonu = 'N' and kuryeeleman is null";
                 sorgu.Veri_Kaydet(sorgum);
             }
 

@@ -876,6 +876,8 @@ namespace ZalreTix
         }
         private void checkedListBox_yazicikategori_MouseUp(object sender, MouseEventArgs e)
         {
+            // A release with no category selected (an empty list, or below the last row) changes nothing.
+            if (checkedListBox_yazicikategori.SelectedIndex == -1) return;
             string yazicikategoriid = checkedListBox_yazicikategori.SelectedValue.ToString();
             bool durum = checkedListBox_yazicikategori.GetItemChecked(checkedListBox_yazicikategori.SelectedIndex);
 

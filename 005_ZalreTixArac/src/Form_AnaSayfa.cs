@@ -76,6 +76,8 @@ namespace ZalreTixArac
 
         private void veritabani_tablo(string islem)
         {
+            // Each scan or repair reports what it finds itself.
+            durum = false;
             db.db_connect();
             string sql = "select TABLE_NAME from information_schema.tables where table_schema='db_zalretix'";
             MySqlDataReader okuyucu = db.sql_query_select(sql);
@@ -868,7 +870,6 @@ namespace ZalreTixArac
         {
             UseWaitCursor = true;
             Cursor.Current = Cursors.WaitCursor;
-            backgroundWorker_Download.RunWorkerAsync();
             if (backgroundWorker_Download.IsBusy != true)
             {
                 // Start the asynchronous operation.
@@ -961,16 +962,21 @@ namespace ZalreTixArac
 
         private void backgroundWorker_Download_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            String sonuc = e.Result.ToString();
+            // The size request runs outside processFtp_Download's try, so its failure comes as Error.
+            String sonuc = e.Error != null ? e.Error.Message : e.Result.ToString();
 
             mesaj_doldur(sonuc);
 
             if (sonuc.IndexOf("File successfully transferred") != -1)
                 mesaj_doldur("Sunucudan Yedek Başarıyla Alındı !");
 
-            CodeTool.Sql_Zip(false, Application.StartupPath + "/", "GeriYedek");
+            // Only a finished download is restored; after a failed one the database stays as it is.
+            if (sonuc.StartsWith("İndirme Tamamlandı"))
+            {
+                CodeTool.Sql_Zip(false, Application.StartupPath + "/", "GeriYedek");
 
-            Restore(Application.StartupPath + "/", "GeriYedek");
+                Restore(Application.StartupPath + "/", "GeriYedek");
+            }
 
             button_FTPRestore.Enabled = true;
             Cursor.Current = Cursors.Default;

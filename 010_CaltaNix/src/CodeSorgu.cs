@@ -666,7 +666,7 @@ namespace CaltaNix
                             }
                         }
                     }
-                    else Sonuc = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select iptalsiparis from tbl_gunsonu where gunsonuid = '" + DeğerBir + "'"));
+                    else Sonuc = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select iptalurun from tbl_gunsonu where gunsonuid = '" + DeğerBir + "'"));
                 }
 
                 //GelirTür
@@ -1467,7 +1467,7 @@ namespace CaltaNix
             string GünSonuZaman = CodeTool.TarihSaat;
             string GelirTutar = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select sum(tbl_kasa.geneltutar) as toplam from tbl_kasa left join tbl_odemetipi on tbl_odemetipi.odemeid = tbl_kasa.odemetipi where hareket = 'GELIR' and kuryeislem != 'IPTAL' and veresiye = 'N'"), true);
             string GiderTutar = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select sum(tbl_kasa.geneltutar) as toplam from tbl_kasa left join tbl_odemetipi on tbl_odemetipi.odemeid = tbl_kasa.odemetipi where hareket = 'GIDER'"), true);
-            string ToplamTutar = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select sum(hareket.geneltutar) as toplam from ( select sum(geneltutar) as geneltutar from tbl_kasa where hareket = 'GELIR' and kuryeislem != 'IPTAL' union select concat('-',sum(geneltutar)) as geneltutar from tbl_kasa where hareket = 'GIDER' ) hareket"), true);
+            string ToplamTutar = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select sum(hareket.geneltutar) as toplam from ( select sum(geneltutar) as geneltutar from tbl_kasa where hareket = 'GELIR' and kuryeislem != 'IPTAL' and veresiye = 'N' union select concat('-',sum(geneltutar)) as geneltutar from tbl_kasa where hareket = 'GIDER' ) hareket"), true);
             string GelirTür = Rapor("GelirTür", "Bilgi");
             string GelirÖdeme = Rapor("GelirÖdeme", "Bilgi");
             string Gider = Rapor("Gider", "Bilgi");

@@ -444,8 +444,8 @@ namespace CaltaNix
                             //Dosya İçerisindeki Satır Alan Adını Al - Boşluk İşaretlerini Temizle
                             string Ana = OkunanDosya.Substring(0, OkunanDosya.IndexOf("=")).Yazı();
 
-                            //Dosya İçerisindeki Satır Alan Değerini Al - Boşluk İşaretlerini Temizle - Eşittir İşaretini Silerek Geri Dön
-                            string Degistir = OkunanDosya.Substring(Ana.Length).Replace("=", "").Yazı();
+                            //Dosya İçerisindeki Satır Alan Değerini Al - İlk Eşittir İşaretinden Sonrası - Boşluk İşaretlerini Temizle
+                            string Degistir = OkunanDosya.Substring(OkunanDosya.IndexOf("=") + 1).Yazı();
 
                             //Eğer İstenen Alan Adı ve Dosya İçerisindeki Alan Adı Eşleşiyorsa…
                             if (Ana == Alan && Degistir == Veri) Dönüş = true;

@@ -991,9 +991,8 @@ namespace ZalreTixService
                         sorgu.kategoriidweb_yaz(kategoriid, cevap);
                         sorgu.urunkategoriguncelle_islem(kategoriid, "N");
 
-                        // kategoriidweb here is the value read from the row before this upload.
-                        // The id returned in cevap is stored by kategoriidweb_yaz but is not the
-                        // value passed on.
+                        // The options go under the id the server just returned, which is still
+                        // empty in kategoriidweb for a category sent the first time.
                         UrunKategoriCarpan_Gonder(firmaid, kategoriid, cevap);
                     }
                 }
@@ -1276,8 +1275,8 @@ namespace ZalreTixService
                         };
                         byte[] result = client.UploadValues(Program.phpconfig + "islem.php", "POST", data);
                         string cevap = UTF8Encoding.UTF8.GetString(result);
-                        // The reply is taken as the member's web id. The member's own guncelle
-                        // flag is not changed here.
+                        // The reply is taken as the member's web id, and webuyeid_yaz clears the
+                        // member's guncelle flag.
                         sorgu.webuyeid_yaz(uyeid, cevap);
                         // After a member is sent, its address flag is set with 'Y'. Address rows
                         // are picked up by UyeAdres_Gonder only while their guncelle is 'Y'.
@@ -1341,8 +1340,8 @@ namespace ZalreTixService
                         };
                         byte[] result = client.UploadValues(Program.phpconfig + "islem.php", "POST", data);
                         string cevap = UTF8Encoding.UTF8.GetString(result);
-                        // The reply is stored as the address's web id. This method does not clear
-                        // the address's guncelle flag.
+                        // The reply is stored as the address's web id, and webuyeadresid_yaz
+                        // clears the address's guncelle flag.
                         sorgu.webuyeadresid_yaz(uyeadresid, cevap);
                     }
                 }
@@ -1505,7 +1504,7 @@ namespace ZalreTixService
 
                 db.db_connect();
                 // Waiters (garson = 'Y') are never sent. Only the first matching row is read per
-                // call, and this method does not clear its guncelle flag.
+                // call, and elemanidweb_yaz clears its guncelle flag.
                 string sql = "select * from tbl_eleman where garson = 'N' and guncelle = 'Y'";
                 MySqlDataReader dr = db.sql_query_select(sql);
                 if (dr.Read())

@@ -65,6 +65,12 @@ insert into tbl_siparis (siparisid, siparistur, gelensiparisid) values (3, 'PAKE
             for (int i = 0; i < 2; i++) Cagir(form, "ciftadres_duzelt");
             // Of the two "Ev" rows the first stays; the other has a web id, so it is marked for deletion, not deleted.
             Assert.Equal("2N,3Y", Tek("select group_concat(concat(uyeadresid, sil) order by uyeadresid) from tbl_uyeadres where uyeid = 4"));
+
+            // A table that fails its check shows a problem, and the next scan of sound tables clears it.
+            Cagir(form, "veritabanı_hata_bul", "yok");
+            Assert.Equal("Sorun Var !", Metin("label_veritabani_bilgi"));
+            Cagir(form, "button_tara_Click", null, EventArgs.Empty);
+            Assert.Equal("Sorun Yok", Metin("label_veritabani_bilgi"));
         }
 
         [Fact]
@@ -123,6 +129,23 @@ insert into tbl_uyeadres (uyeadresid, uyeid, adres, sil, webuyeadresid) values (
             Assert.Contains("İndirme Tamamlandı", sonuc);
             Cagir(form, "backgroundWorker_Download_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(sonuc, null, false));
             Assert.Equal("Yedekli", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
+
+            // A second double-click while the download runs starts no second one; a download of a file
+            // the server does not have restores nothing.
+            var isci = (BackgroundWorker)Al(form, "backgroundWorker_Download");
+            Action indir = () =>
+            {
+                Sql("update tbl_uye set uyeadsoyad = 'Değişti'");
+                Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
+                Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
+                for (int i = 0; i < 100 && isci.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(100); }
+            };
+            indir();
+            Assert.Equal("Yedekli", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
+            liste.Items.Add("yok.zip");
+            liste.SelectedItem = "yok.zip";
+            indir();
+            Assert.Equal("Değişti", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
         }
 
         [Fact]

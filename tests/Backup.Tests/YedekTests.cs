@@ -45,7 +45,7 @@ namespace Backup.Tests
         }
 
         [Fact]
-        public void Upload_sends_the_zip_into_the_firms_folder_and_logs_when_the_server_is_down()
+        public void Upload_sends_the_zip_into_the_firms_folder_sends_no_old_one_and_logs_when_the_server_is_down()
         {
             using (Form f = Form())
             {
@@ -54,6 +54,14 @@ namespace Backup.Tests
                 for (int i = 0; i < 100 && isci.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(100); }
                 string gonderilen = Directory.GetFiles(Path.Combine(FtpKlasor, "1"), "*_OtoYedek.zip").OrderBy(x => x).Last();
                 Assert.Equal(new FileInfo("Yedek.zip").Length, new FileInfo(gonderilen).Length);
+
+                // With the database down no new backup is made, and the old Yedek.zip is not sent.
+                FieldInfo baglan = Exe.GetType("ZalreTix.Mysql").GetField("baglan");
+                string eski = (string)baglan.GetValue(null);
+                baglan.SetValue(null, eski.Replace("port=3312", "port=1"));
+                try { Cagir(f, "button_Yedek_Click", null, EventArgs.Empty); }
+                finally { baglan.SetValue(null, eski); }
+                Assert.False(isci.IsBusy);
 
                 Exe.GetType("ZalreTixYedek.Program").GetField("ftpAddress").SetValue(null, KapaliFtp);
                 Cagir(f, "timer_Upload_Tick", null, EventArgs.Empty);

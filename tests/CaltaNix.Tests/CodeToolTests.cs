@@ -3,7 +3,7 @@ using Xunit;
 
 namespace CaltaNix.Tests
 {
-    // The JSON, registry and phone rules of CodeTool and CodeÖzellik that the jobs rest on.
+    // The JSON, registry, settings file and phone rules of CodeTool and CodeÖzellik that the jobs rest on.
     public class CodeToolTests
     {
         CodeTool tool = new CodeTool();
@@ -32,6 +32,16 @@ namespace CaltaNix.Tests
             tool.Registry("silinecek", "1", false, "CaltaNixTest");
             tool.Registry("silinecek", null, true, "CaltaNixTest");
             Assert.Equal("null", tool.Registry("silinecek", null, false, "CaltaNixTest"));
+        }
+
+        [Fact]
+        public void Settings_file_entry_is_found_with_leading_spaces_and_an_equals_sign_in_its_value()
+        {
+            string dosya = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(dosya, new[] { "[mysqld]", "  port = 3312", "init-connect=SET NAMES=utf8" });
+            Assert.True(tool.INI_Bul(dosya, "port", "3312"));
+            Assert.True(tool.INI_Bul(dosya, "init-connect", "SET NAMES=utf8"));
+            Assert.False(tool.INI_Bul(dosya, "port", "3306"));
         }
 
         [Fact]

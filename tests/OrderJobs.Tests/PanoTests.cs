@@ -120,6 +120,20 @@ namespace OrderJobs.Tests
         }
 
         [Fact]
+        public void A_held_line_goes_back_to_print_once_its_time_has_passed_however_late_the_check_comes()
+        {
+            long siparisid = Sipariş("SALON");
+            long detay = Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,adet,fiyat,beklet,bekletzaman,yazildi) values (@p0,1,1,25,'Y',@p1,'Y')", siparisid, DateTime.Now.AddSeconds(-90));
+            Ekran.Çalıştır(() =>
+            {
+                Form_AnaSayfa f = new Form_AnaSayfa();
+                f.CreateControl();
+                Ekran.Çağır(f, "beklet_kontrol");
+            });
+            Assert.Equal("N|N|Y", Ekran.Tek("select concat(d.beklet,'|',d.yazildi,'|',s.yazdir) from tbl_siparisdetay d join tbl_siparis s on s.siparisid = d.siparisid where d.siparisdetayid = @p0", detay));
+        }
+
+        [Fact]
         public void Order_is_sent_to_a_branch_from_the_board()
         {
             long siparisid = Sipariş("TEL");

@@ -65,6 +65,16 @@ namespace ReportSettings.Tests
             };
             Assert.Equal(new[] { mutfak.ToString() }, new CodeSorgu().Dizi_Array(yönlendir("TEL")).Cast<string>().Where(x => x != ""));
             Assert.Equal(new[] { bar.ToString() }, new CodeSorgu().Dizi_Array(yönlendir("MASA")).Cast<string>().Where(x => x != ""));
+
+            // A release over the category list with no category selected changes nothing.
+            CodeTool tool = new CodeTool();
+            tool.Registry("cid", "0"); tool.Registry("cidcom", ""); tool.Registry("cidmic", "");
+            Ekran.Çalıştır(() =>
+            {
+                Form_CihazAyarlar f = new Form_CihazAyarlar();
+                Ekran.Aç(f);
+                Ekran.Çağır(f, "checkedListBox_yazicikategori_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            });
         }
 
         [Fact]

@@ -45,6 +45,18 @@ namespace ReportSettings.Tests
         }
 
         [Fact]
+        public void Day_end_total_leaves_out_credit_sales_and_the_closed_day_gives_its_cancelled_products()
+        {
+            Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,geneltutar,odemezaman,veresiye,kuryeislem) values ('GELIR','SALON',30,now(),'N','TESLIM'),('GELIR','SALON',20,now(),'Y','TESLIM'),('GIDER','SALON',4,now(),'N','TESLIM')");
+            long s = Ekran.Yaz("insert into tbl_siparis (siparistur,onay,iptal,siparistutar,sipariszaman) values ('SALON','Y','N',9,now())");
+            Ekran.Yaz("insert into tbl_siparisdetay (siparisid,urunid,entegrasyonurunad,adet,fiyat,ikram,iptal,onayeleman,iptalzaman) values (@p0,1,@p1,1,9,'N','Y','1',now())", s, ad + " Ayran");
+            Assert.True(new CodeSorgu().GünSonu());
+            string id = Ekran.Sorgu("select max(gunsonuid) from tbl_gunsonu")[0];
+            Assert.Equal("26", Ekran.Sorgu("select toplamtutar + 0 from tbl_gunsonu where gunsonuid = " + id)[0]);
+            Assert.Contains(ad + " Ayran", new CodeSorgu().Rapor("İptalÜrün", "Bilgi", id));
+        }
+
+        [Fact]
         public void Closed_day_lists_one_expense_line_per_description()
         {
             Ekran.Yaz("delete from tbl_kasa_yedek where gunsonuzaman = '2026-01-02 03:04:05'");

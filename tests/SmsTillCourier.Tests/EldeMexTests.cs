@@ -71,20 +71,20 @@ namespace Services.Tests
         }
 
         [Fact]
-        public void A_TEL_row_without_web_ids_waits_and_without_the_web_service_nothing_goes()
+        public void A_TEL_row_without_web_ids_waits_without_holding_back_later_rows_and_without_the_web_service_nothing_goes()
         {
             Sql("insert into tbl_uye (uyeid) values (1)",
-                "insert into tbl_siparis (siparisid) values (1)",
-                "insert into tbl_kasa (kasaid, siparisid, siparistur, uyeid, guncelle) values (1, 1, 'TEL', 1, 'Y')");
+                "insert into tbl_siparis (siparisid) values (1), (2)",
+                "insert into tbl_kasa (kasaid, siparisid, siparistur, uyeid, guncelle) values (1, 1, 'TEL', 1, 'Y'), (2, 2, 'SALON', null, 'Y')");
             Tick();
-            Assert.Equal("Y", Deger("select guncelle from tbl_kasa"));
-            Assert.Empty(Depo("kasa").Where(k => (string)k["firmaid"] == firma));
+            Assert.Equal("Y", Deger("select guncelle from tbl_kasa where kasaid = 1"));
+            Assert.Equal("2", (string)Depo("kasa").Single(k => (string)k["firmaid"] == firma)["kasaid"]);
 
             Sql("update tbl_kasa set siparistur = 'SALON'");
             Alan("EldeMex", "EldeMex.Program", "phpconfig", KapaliUrl);
             Assert.False((bool)Cagir(sorgu, "internet_kontrol"));
             Cagir(sorgu, "kasa_gonder");
-            Assert.Equal("Y", Deger("select guncelle from tbl_kasa"));
+            Assert.Equal("Y", Deger("select guncelle from tbl_kasa where kasaid = 1"));
         }
     }
 }

@@ -34,9 +34,9 @@ namespace ZalreTixYedek
         }
         /// <summary>
         /// Writes konum + dosya + ".sql" and then zips by name from the startup folder; any failure
-        /// is only logged, so the caller cannot tell whether a new backup exists.
+        /// is logged and answers false, so no upload sends an old or missing backup.
         /// </summary>
-        private void Backup(String konum, String dosya)// Export the database engine and backup into file.
+        private bool Backup(String konum, String dosya)// Export the database engine and backup into file.
         {
             try
             {
@@ -54,7 +54,7 @@ namespace ZalreTixYedek
                             mb.ExportToFile(konum + dosya + ".sql");
                             conn.Close();
 
-                            CodeTool.Sql_Zip(true, konum, dosya);
+                            return CodeTool.Sql_Zip(true, konum, dosya);
                         }
                     }
                 }
@@ -62,6 +62,7 @@ namespace ZalreTixYedek
             catch (Exception hatayakalama)
             {
                 Log_Yedek(hatayakalama.Message);
+                return false;
             }
         }
         private void Backup_Delete(String dosyakonum)
@@ -263,11 +264,10 @@ namespace ZalreTixYedek
             {
                 Klasor_Olustur(Registry_Oku("firmaid"));
                 // Writes Yedek.sql in the working folder and zips it to the Yedek.zip that
-                // processFtp uploads; this must finish before the worker starts.
-                Backup("", "Yedek");//Online Sql yedek
-                // If an upload is still running, this tick only refreshes the zip and starts no
-                // new upload.
-                if (!backgroundWorker_Upload.IsBusy)
+                // processFtp uploads; this must finish before the worker starts, and a failed
+                // backup starts no upload. If an upload is still running, this tick only
+                // refreshes the zip and starts no new upload.
+                if (Backup("", "Yedek") && !backgroundWorker_Upload.IsBusy)//Online Sql yedek
                     backgroundWorker_Upload.RunWorkerAsync();
             }
         }
@@ -277,8 +277,7 @@ namespace ZalreTixYedek
             if (internet_kontrol())
             {
                 Klasor_Olustur(Registry_Oku("firmaid"));
-                Backup("", "Yedek");//Online Sql yedek
-                if (!backgroundWorker_Upload.IsBusy)
+                if (Backup("", "Yedek") && !backgroundWorker_Upload.IsBusy)//Online Sql yedek
                     backgroundWorker_Upload.RunWorkerAsync();
             }
         }

@@ -386,7 +386,9 @@ namespace RalroRo
 
                     kasadb.db_connect();
                     string sql = "select * from tbl_kasa" + " left join tbl_siparis on tbl_siparis.siparisid = tbl_kasa.siparisid"
-                        + " where tbl_kasa.guncelle = 'Y' limit 1";
+                        + " where tbl_kasa.guncelle = 'Y' and (ifnull(tbl_kasa.siparistur, '') <> 'TEL'"
+                        + " or (select webuyeid from tbl_uye where uyeid = tbl_kasa.uyeid) <> ''"
+                        + " and (select webuyeadresid from tbl_uyeadres where uyeadresid = tbl_kasa.uyeadresid) <> '') limit 1";
                     MySqlDataReader select = kasadb.sql_query_select(sql);
                     if (select.Read())
                     {
@@ -435,8 +437,7 @@ namespace RalroRo
                         if (gunsonuzaman != "") gunsonuzaman = Convert.ToDateTime(gunsonuzaman).ToString("yyyy-MM-dd HH:mm:ss");
 
                         // A TEL order is sent only after both its member and its address have web
-                        // ids. Until then the row stays flagged with 'Y' and is picked again on
-                        // the next call, so the same row blocks later rows.
+                        // ids. Until then the select above passes it by, so later rows still go.
                         if (siparistur == "TEL" && uyewebid != "" && uyewebadresid != "")
                         {
                             using (WebClient wc = new WebClient())
