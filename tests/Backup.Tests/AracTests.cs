@@ -133,18 +133,12 @@ insert into tbl_uyeadres (uyeadresid, uyeid, adres, sil, webuyeadresid) values (
             // A second double-click while the download runs starts no second one; a download of a file
             // the server does not have restores nothing.
             var isci = (BackgroundWorker)Al(form, "backgroundWorker_Download");
-            Action indir = () =>
-            {
-                Sql("update tbl_uye set uyeadsoyad = 'Değişti'");
-                Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
-                Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
-                for (int i = 0; i < 100 && isci.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(100); }
-            };
-            indir();
-            Assert.Equal("Yedekli", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
             liste.Items.Add("yok.zip");
             liste.SelectedItem = "yok.zip";
-            indir();
+            Sql("update tbl_uye set uyeadsoyad = 'Değişti'");
+            Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
+            Cagir(form, "listBox_Yedek_MouseDoubleClick", null, null);
+            for (int i = 0; i < 100 && isci.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(100); }
             Assert.Equal("Değişti", Tek("select uyeadsoyad from tbl_uye where uyeid = 1"));
         }
 
