@@ -2292,10 +2292,10 @@ namespace ZalreTix
             }
             catch (Exception hata)
             {
-                // Exceptions are swallowed, so a partly drawn page still prints; the message box
-                // appears only in test mode.
-                if (sorgu.test())
-                    MessageBox.Show(hata.ToString());
+                // Any failure cancels the partly drawn page and shows the error, with its details
+                // in test mode.
+                e.Cancel = true;
+                MessageBox.Show(sorgu.test() ? hata.ToString() : hata.Message);
             }
         }
 

@@ -1737,9 +1737,10 @@ namespace ZalreTix
             }
             catch (Exception ex)
             {
-                // Any failure ends the page at the failing row. Details are shown only when
-                // sorgu.test() is true, and otherwise the error stays silent.
-                if (sorgu.test()) MessageBox.Show(ex.ToString());
+                // Any failure cancels the half-drawn page and shows the error, with its details
+                // when sorgu.test() is true.
+                e.Cancel = true;
+                MessageBox.Show(sorgu.test() ? ex.ToString() : ex.Message);
             }
         }
     }

@@ -948,7 +948,7 @@ namespace CaltaNix
                             }
                         }
                     }
-                    else Sonuc = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select gidertur from tbl_gunsonu where gunsonuid = '" + DeğerBir + "'"));
+                    else Sonuc = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select gidermaas from tbl_gunsonu where gunsonuid = '" + DeğerBir + "'"));
                 }
 
                 //GiderÖdeme
@@ -2513,7 +2513,7 @@ namespace CaltaNix
                 Yazdır_Rapor(e, "***Gelir Ödeme Rapor***", "Ödeme Türü = Tutar Uzantı", Rapor("GelirÖdeme", "Bilgi", DeğerBir));
                 Yazdır_Rapor(e, "***Gider Rapor***", "Zaman [Ödeme] Tutar - Açıklama", Rapor("Gider", "Bilgi", DeğerBir));
                 Yazdır_Rapor(e, "***Gider Ödeme Rapor***", "Ödeme Türü = Tutar Uzantı", Rapor("GiderÖdeme", "Bilgi", DeğerBir));
-                Yazdır_Rapor(e, "***Maaş Rapor***", "Zaman [Ödeme] Tutar - Eleman", Rapor("Maaş", "Bilgi"));
+                Yazdır_Rapor(e, "***Maaş Rapor***", "Zaman [Ödeme] Tutar - Eleman", Rapor("Maaş", "Bilgi", DeğerBir));
                 Yazdır_Rapor(e, "***Tahsilat Rapor***", "[Ödeme] Tutar - Müşteri", Rapor("Tahsilat", "Bilgi", DeğerBir));
                 Yazdır_Rapor(e, "***Veresiye Rapor***", "Tür [Zaman] Tutar - Üye", Rapor("Veresiye", "Bilgi", DeğerBir));
             }
@@ -2649,7 +2649,7 @@ namespace CaltaNix
             //VERESİYETOPLU
             if (Tür == "VERESİYETOPLU")
             {
-                foreach (string UyeID in Dizi_Array(DeğerBir)) Yazdır_Belge(e, "", null, UyeID);
+                foreach (string UyeID in Dizi_Array(DeğerBir)) Yazdır_Bakiye(e, Tür, UyeID);
             }
 
             //MASABARKOD

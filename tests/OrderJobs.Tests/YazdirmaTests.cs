@@ -29,6 +29,10 @@ namespace OrderJobs.Tests
                 Ekran.Yaz("delete from tbl_kasa where siparisid = @p0", id);
             }
             Ekran.Yaz("delete from tbl_siparis where siparisaciklama = @p0", ad);
+            Ekran.Yaz("delete from tbl_kasa where faturaaciklama = @p0", ad + " Bugün");
+            Ekran.Yaz("delete from tbl_gunsonu where gidermaas = @p0", ad + " Maaş");
+            Ekran.Yaz("delete from tbl_uye where uyeadsoyad = @p0", ad);
+            Ekran.Yaz("update tbl_ayarprogram set yazicicarigoster = null");
             Ekran.Yaz("delete from tbl_ayaryazici");
             Ekran.Yaz("delete from tbl_ayaryazicikategori");
             Ekran.MenüSil(ad);
@@ -88,6 +92,29 @@ namespace OrderJobs.Tests
             Assert.Equal(mutfak.ToString(), Yönlendir(Sipariş(urunler[0], urunler[1])).Trim(','));
             Assert.Equal(bar.ToString(), Yönlendir(Sipariş(urunler[3])).Trim(','));
             Assert.Equal(new[] { mutfak.ToString(), bar.ToString() }, Yönlendir(Sipariş(urunler[0], urunler[2])).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        // CodeSorgu's own reports: the bulk credit print gives each listed member's balance line; a closed day's general report
+        // prints that day's stored salaries, not today's.
+        [Fact]
+        public void Bulk_credit_print_and_a_closed_days_general_report()
+        {
+            Yazıcı("Y");
+            Ekran.Yaz("update tbl_ayar set yaziciaktif = 'Y'");
+            Ekran.Yaz("update tbl_ayarprogram set yazicicarigoster = 'Y'");
+            long bir = Ekran.Yaz("insert into tbl_uye (uyeadsoyad,uyetelefon,uyebakiye) values (@p0,'5320000001',30)", ad);
+            long iki = Ekran.Yaz("insert into tbl_uye (uyeadsoyad,uyetelefon,uyebakiye) values (@p0,'5320000002',45)", ad);
+            long gün = Ekran.Yaz("insert into tbl_gunsonu (gunsonuzaman,gidertur,gidermaas) values (now(),@p0,@p1)", ad + " Gider", ad + " Maaş");
+            Ekran.Yaz("insert into tbl_kasa (hareket,siparistur,geneltutar,odemezaman,elemanid,faturaaciklama) values ('GIDER','SALON',7,now(),1,@p0)", ad + " Bugün");
+            DateTime önce = Ekran.Şimdi();
+            new CaltaNix.CodeSorgu().Yazdır("VERESİYETOPLU", true, bir + "," + iki);
+            new CaltaNix.CodeSorgu().Yazdır("GENELRAPOR", true, gün.ToString());
+            var fişler = Ekran.Fişler(önce, 2);
+            Assert.Equal(2, fişler.Count);
+            Assert.Contains("Cari Veresiye Bakiye : 30 TL", fişler[0]);
+            Assert.Contains("Cari Veresiye Bakiye : 45 TL", fişler[0]);
+            Assert.Contains(ad + " Ma", fişler[1]);
+            Assert.DoesNotContain(ad + " Bug", fişler[1]);
         }
     }
 }
