@@ -2066,7 +2066,7 @@ namespace CaltaNix
             string FirmaTEL = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select firmatel from tbl_ayar"));
             string SiparişTür = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select siparistur from tbl_siparis where siparisid = '" + DeğerBir + "'"));
 
-            if (FirmaTEL != "false") FirmaTEL = "0 (" + FirmaTEL.Substring(0, 3) + ") " + FirmaTEL.Substring(3, 3) + " " + FirmaTEL.Substring(6, 2) + " " + FirmaTEL.Substring(8, 2);
+            if (FirmaTEL.Length >= 10) FirmaTEL = "0 (" + FirmaTEL.Substring(0, 3) + ") " + FirmaTEL.Substring(3, 3) + " " + FirmaTEL.Substring(6, 2) + " " + FirmaTEL.Substring(8, 2);
             if (SiparişTür == "YS" || SiparişTür == "GY" || SiparişTür == "TY" || SiparişTür == "1001") FirmaAD = CodeÖzellik.DataTable_Tek(CodeDB.Veritabanı("select entegrasyonname from tbl_siparis left join tbl_gelensiparis on tbl_siparis.gelensiparisid = tbl_gelensiparis.gelensiparisid left join tbl_ayarentegrasyon on tbl_gelensiparis.entegrasyonid = tbl_ayarentegrasyon.entegrasyonid where siparisid = '" + DeğerBir + "'"));
 
             Yazdır_Yazı(e, Font_Başlık, FirmaAD, "", 10, true);

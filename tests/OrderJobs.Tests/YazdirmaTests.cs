@@ -94,13 +94,13 @@ namespace OrderJobs.Tests
             Assert.Equal(new[] { mutfak.ToString(), bar.ToString() }, Yönlendir(Sipariş(urunler[0], urunler[2])).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
-        // CodeSorgu's own reports: the bulk credit print gives each listed member's balance line; a closed day's general report
-        // prints that day's stored salaries, not today's.
+        // CodeSorgu's own reports, for a firm with no phone number yet (a fresh firm): the bulk credit print gives each listed
+        // member's balance line; a closed day's general report prints that day's stored salaries, not today's.
         [Fact]
         public void Bulk_credit_print_and_a_closed_days_general_report()
         {
             Yazıcı("Y");
-            Ekran.Yaz("update tbl_ayar set yaziciaktif = 'Y'");
+            Ekran.Yaz("update tbl_ayar set yaziciaktif = 'Y', firmatel = ''");
             Ekran.Yaz("update tbl_ayarprogram set yazicicarigoster = 'Y'");
             long bir = Ekran.Yaz("insert into tbl_uye (uyeadsoyad,uyetelefon,uyebakiye) values (@p0,'5320000001',30)", ad);
             long iki = Ekran.Yaz("insert into tbl_uye (uyeadsoyad,uyetelefon,uyebakiye) values (@p0,'5320000002',45)", ad);
